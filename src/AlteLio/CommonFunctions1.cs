@@ -14,7 +14,7 @@ namespace AlteLio
 
         // ** STANDARD VARIABLE FUNCTIONS **
 
-        public bool WriteVariable(string Var, string VarType, string Text, char VarAddr)
+        public bool WriteVariable(string Var, string VarType, string Text, char VarAddr = (char)SBI1)
         {
             // A variable outside the "Customer" permission prompts for login. Declining aborts the
             // write.
@@ -450,6 +450,16 @@ namespace AlteLio
         {
             forcedHybrid = type > 0;
             cachedHybridType = type;
+        }
+
+        /// <summary>
+        /// The hybrid types of WhatHybridType, by generator stage count.
+        /// </summary>
+        public enum HybridTypesByStageCount
+        {
+            None = 0,
+            SingleStage = 1,
+            MultiStage = 2
         }
 
         public static int WhatHybridType(Common common, bool cached = false)
@@ -1018,7 +1028,7 @@ namespace AlteLio
         // ---- Standard Timer Read/Write Functions ----
         // Timers formatted dd:hh:mm, backed by 32bit variable 0.5s units
 
-        public string ReadTimer(string Var, string VarExtension, char VarAddr)
+        public string ReadTimer(string Var, string VarExtension, char VarAddr = (char)SBI1)
         {
             // Timer in seconds
             uint Response;

@@ -116,9 +116,9 @@ namespace AlteLio
         public delegate void LanguageChangedEventHandler();
         public static event LanguageChangedEventHandler LanguageChangedEvent;
 
-        public SelroVia.RENVELINComboBox BXCombo1;
-        public SelroVia.RENVELINComboBox BXCombo2;
-        public SelroVia.RENVELINComboBox BXCombo3;
+        public global::SelroVia.RENVELINComboBox BXCombo1;
+        public global::SelroVia.RENVELINComboBox BXCombo2;
+        public global::SelroVia.RENVELINComboBox BXCombo3;
 
         public CustomControls.CustomVariableData CustomVariables;
 
@@ -349,8 +349,8 @@ namespace AlteLio
 
         public void SetLanguage(string language)
         {
-            // Persists the choice and reloads the language file into the existing reader. Static
-            // text and the tree are then rebuilt.
+            // Persists the choice and reloads the language file into a fresh reader. Static text
+            // and the tree are then rebuilt.
             CurrentLanguage = language;
 
             //Add Set the default laguage in the settings
@@ -359,6 +359,7 @@ namespace AlteLio
 
             // load the new language file
             string path = Properties.Settings.Default.ConfigFilename;
+            _config = new ConfigReader();
             _config.Load(Common.MakePath(CurrentLanguage, path));
 
             InitialiseStaticTranslations();
@@ -503,7 +504,7 @@ namespace AlteLio
         }
 
         // ---- Standard Read Variable Function ----
-        public string ReadVariable(string Var, string VarType, char VarAddr)
+        public string ReadVariable(string Var, string VarType, char VarAddr = (char)SBI1)
         {
             return ReadVariable(Var, VarType, VarAddr, null);
         }
@@ -679,7 +680,7 @@ namespace AlteLio
         /// one. Differences: there is no "X" type, and no VarExtension is sent. "R_" always uses
         /// the selected bus and address. An empty reply is not treated as a failure.
         /// </summary>
-        public string ReadVariable_NoStatus(string Var, string VarType, char VarAddr)
+        public string ReadVariable_NoStatus(string Var, string VarType, char VarAddr = (char)SBI1)
         {
             string Response = null;
 

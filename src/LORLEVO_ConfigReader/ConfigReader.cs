@@ -48,7 +48,7 @@ namespace LORLEVO_ConfigReader
 
         //Page names, and the page each one is on and its sub-page id.
         public PageList[] PageList = new PageList[256];
-        public Configurator.PageEntry[] PageEntry = new Configurator.PageEntry[256];
+        public PageEntry[] PageEntry = new PageEntry[256];
         public int NumPages;
         public int PageEntryNum;
 
@@ -61,7 +61,7 @@ namespace LORLEVO_ConfigReader
         public Translation[] Translations=new Translation[1000];
         public int NumTranslations;
 
-        public List<Rectifier.RectifierEntry> RectifierList = new List<Rectifier.RectifierEntry>();
+        public List<RectifierEntry> RectifierList = new List<RectifierEntry>();
 
         public AlarmEntry[] RectifierAlarmList = new AlarmEntry[16];
         int NumRectifierAlarms;
@@ -620,7 +620,7 @@ namespace LORLEVO_ConfigReader
                         NumRectSaveEntrys++;
                         break;
                     case 12://Rectifier Types
-                        Rectifier.RectifierEntry Tmp = new Rectifier.RectifierEntry();
+                        RectifierEntry Tmp = new RectifierEntry();
                         Tmp.Var = checkhelper(check, 1);
                         Tmp.Type = checkhelper(check, 2);
                         Tmp.Description = checkhelper(check, 3);
@@ -794,7 +794,7 @@ namespace LORLEVO_ConfigReader
                                 string intnum = check[0].Remove(0, 5);
                                 intnum = intnum.Remove(intnum.Length - 1, 1);
                                 PageEntryNum = Int32.Parse(intnum);
-                                PageEntry[PageEntryNum].Controls = new Configurator.ControlList[256];
+                                PageEntry[PageEntryNum].Controls = new ControlList[256];
                                 NumControls = 0; //Reset control count
                                 EntryType = 4;
                                 GroupBoxX = 0;
@@ -845,7 +845,7 @@ namespace LORLEVO_ConfigReader
                             string intnum = check[0].Remove(0, 5);
                             intnum = intnum.Remove(intnum.Length - 1, 1);
                             PageEntryNum = Int32.Parse(intnum);
-                            PageEntry[PageEntryNum].Controls = new Configurator.ControlList[256];
+                            PageEntry[PageEntryNum].Controls = new ControlList[256];
                             NumControls = 0; //Reset control count
                             EntryType = 4;
                             GroupBoxX = 0;

@@ -74,8 +74,8 @@ namespace AlteLio.CustomControls
         public float absorption_AH, bulk_AH;
         public TimeSpan absorption_duration, bulk_duration;
         public float fuel_consumed_bulk, fuel_consumed_aborption;
-        public Hybrid.HybridMain.HybridStartReason start_reason;
-        public Hybrid.HybridMain.HybridFinishReason stop_reason;
+        public HybridMain.HybridStartReason start_reason;
+        public HybridMain.HybridFinishReason stop_reason;
         public HybridCycleByCycleFlags flags;
         public HybridPowerSourceFlags power_sources;
     }

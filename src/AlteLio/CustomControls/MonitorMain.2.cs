@@ -582,7 +582,7 @@ namespace AlteLio.CustomControls
             text2 += " [";
             text2 += common._config.Alarms[alarmWord].AlarmEntries[alarmBit].Var[1];
             text2 += ",0x";
-            text2 += common._config.Alarms[alarmWord].AlarmEntries[alarmBit].Var[2].ToString("X2");
+            text2 += ((int)common._config.Alarms[alarmWord].AlarmEntries[alarmBit].Var[2]).ToString("X2");
             text2 += "] )";
             return text2;
 		}

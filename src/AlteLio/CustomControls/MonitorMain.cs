@@ -355,18 +355,14 @@ namespace AlteLio.CustomControls
         // Start and stop scanning threads
         private Thread scanningThread; // the GUI scanning thread
         // delegates to be used when accessing the form's (other thread's) components from the new scanning thread
-        public delegate void DelegateScanCycleDone(); // delegate type
         /// <summary>
         /// The scanning thread raises these delegates at the end of a cycle, on an error, at thread
         /// end and on progress. Because they touch controls, they must be run on the GUI thread
         /// through Invoke or BeginInvoke, not called from the scanning thread directly.
         /// </summary>
         public DelegateScanCycleDone m_DelegateScanCycleDone; // declare the actual delegate object
-        public delegate void DelegateScanCycleError(); // delegate type
         public DelegateScanCycleError m_DelegateScanCycleError; // declare the actual delegate object
-        public delegate void DelegateScanThreadEnd(); // delegate type
         public DelegateScanThreadEnd m_DelegateScanThreadEnd; // declare the actual delegate object
-        public delegate void DelegateScanProgress(); // delegate type
         public DelegateScanProgress m_DelegateScanProgress; // declare the actual delegate object
 
         /// <summary>
@@ -375,9 +371,7 @@ namespace AlteLio.CustomControls
         /// other.
         /// </summary>
         private Thread phaseBalancingScanningThread;
-        public delegate void DelegatePhaseBalancingScanCycleDone();
         public DelegatePhaseBalancingScanCycleDone m_DelegatePhaseBalancingScanCycleDone;
-        public delegate void DelegatePhaseBalancingScanThreadEnd();
         public DelegatePhaseBalancingScanThreadEnd m_DelegatePhaseBalancingScanThreadEnd;
 
         private Common _common;

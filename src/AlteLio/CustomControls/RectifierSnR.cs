@@ -154,13 +154,13 @@ namespace AlteLio.CustomControls
                     switch (div)
                     {
                         case "0":
-                            this.dataGridViewSnR.Rows[cnt].Cells[3].Value = this._common.ReadVariable(reg, "I", true);
+                            this.dataGridViewSnR.Rows[cnt].Cells[3].Value = this._common.ReadVariable(reg, "I");
                             break;
                         case "10":
-                            this.dataGridViewSnR.Rows[cnt].Cells[3].Value = this._common.ReadVariable(reg, "div10", true);
+                            this.dataGridViewSnR.Rows[cnt].Cells[3].Value = this._common.ReadVariable(reg, "div10");
                             break;
                         case "100":
-                            this.dataGridViewSnR.Rows[cnt].Cells[3].Value = this._common.ReadVariable(reg, "div100", true);
+                            this.dataGridViewSnR.Rows[cnt].Cells[3].Value = this._common.ReadVariable(reg, "div100");
                             break;
                     }
                     // "----" is turned into an empty cell so that save and load treat it the same
@@ -170,7 +170,7 @@ namespace AlteLio.CustomControls
                 else
                 {
                     // Its a string
-                    this.dataGridViewSnR.Rows[cnt].Cells[3].Value = this._common.ReadVariable(reg, "S", true);
+                    this.dataGridViewSnR.Rows[cnt].Cells[3].Value = this._common.ReadVariable(reg, "S");
                 }
                 // Progress is taken before this row counts as done, so it reaches at most
                 // (n-1)*100/n; the final message sets 100.
@@ -324,7 +324,7 @@ namespace AlteLio.CustomControls
                 {
                     string reg = this.dataGridViewSnR.Rows[cnt].Cells[1].Value.ToString();
                     string value = this.dataGridViewSnR.Rows[cnt].Cells[3].Value.ToString();
-                    this._common.WriteVariable(reg, "I", value, true);
+                    this._common.WriteVariable(reg, "I", value);
                 }
             }
         }

@@ -13,7 +13,7 @@ namespace AlteLio.CustomControls
         /// </summary>
         Common _common = null;
 
-        LORLEVO_ConfigReader.ControlList _control =null;
+        LORLEVO_ConfigReader.ControlList _control;
 
         /// <summary>
         /// Index of the next list entry to print; it carries across PrintPage calls so a long list

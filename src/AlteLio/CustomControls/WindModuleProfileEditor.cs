@@ -53,7 +53,7 @@ namespace AlteLio.CustomControls
         private TextBox txt_pr1_inc;
         private Button btnBroadcast;
 		private Button btnReadOne;
-		private ControlList _control = null;
+		private ControlList _control;
 		private Common _common = null;
 
 		public WindModuleProfileEditor()

@@ -61,6 +61,11 @@ namespace Norsarix.DeviceAccess
 
         public offline_xml_access _offline_monitor;
 
+        /// <summary>
+        /// The serial port of a serial link; null for the other links.
+        /// </summary>
+        public SerialPort port;
+
         private Semaphore packetSemaphore;
         private DateTime lastPacketTimestamp;
 
@@ -348,7 +353,7 @@ namespace Norsarix.DeviceAccess
         /// <param name="parameterNameExtension">Parameter name extension</param>
         /// <param name="dest_addr">Destination address</param>
         /// <returns>Device reply</returns>
-        public string ReadVariable(string parameterName, string parameterNameExtension, char dest_addr)
+        public string ReadVariable(string parameterName, string parameterNameExtension = null, char dest_addr = addr_main_micro)
         {
             if (offline)
             {
@@ -363,6 +368,20 @@ namespace Norsarix.DeviceAccess
                     _offline_monitor.WriteVariable(parameterName, parameterNameExtension, response, dest_addr);
                 return response;
             }
+        }
+
+        /// <summary>
+        /// Reads several variables, one single read each, in the order given.
+        /// </summary>
+        /// <param name="parameterNames">Parameter names</param>
+        /// <param name="dest_addr">Destination address</param>
+        /// <returns>Hex values, null where there was no reply</returns>
+        public string[] ReadVariableMulti(string[] parameterNames, char dest_addr = addr_main_micro)
+        {
+            string[] values = new string[parameterNames.Length];
+            for (int i = 0; i < parameterNames.Length; i++)
+                values[i] = ReadVariable(parameterNames[i], null, dest_addr);
+            return values;
         }
 
         /// <summary>

@@ -28,8 +28,7 @@ namespace Norsarix.DeviceAccess
 
     public class Tester3x : BaseProtocol 
     {
-        // The com port object through which all communications flow
-        SerialPort port;
+        // The com port object through which all communications flow is the base's port.
 
         // Protocol framing characters
         private byte _frameStartChar = 127;
@@ -280,7 +279,7 @@ namespace Norsarix.DeviceAccess
                     Thread.Sleep(10);
                     RaiseException(ReturnCode.port_error, parameterName);
                 }
-                catch (TimeoutException)
+                catch (System.TimeoutException)
                     {
                     // Hot swap a usb port, the dynamic drivers and port disappear
                     // Force a close.
@@ -515,7 +514,7 @@ namespace Norsarix.DeviceAccess
                 // Force a close.
                 port.Close();
             }
-            catch (TimeoutException)
+            catch (System.TimeoutException)
             {
             }
         }

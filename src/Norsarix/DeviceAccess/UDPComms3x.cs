@@ -77,7 +77,7 @@ namespace Norsarix.DeviceAccess
             }
         }
 
-        public string UDPSendRecieve(string packetString)
+        public virtual string UDPSendRecieve(string packetString)
         {
             int sendSize=0;
             byte[] sendData = new byte[payloadMaxSize + packetHeaderSize];

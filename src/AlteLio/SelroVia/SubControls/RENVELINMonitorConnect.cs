@@ -264,11 +264,8 @@ namespace AlteLio.SelroVia.SubControls
 
 		public void SetUp()
 		{
-			if (_control != null)
-			{
-				Left = _control.X;
-				Top = _control.Y;
-			}
+			Left = _control.X;
+			Top = _control.Y;
 
 			InitialiseMonitorTypeList();
 
