@@ -255,11 +255,14 @@ static class Program
         foreach (XmlNode n in doc.DocumentElement.ChildNodes)
         {
             // The app's MonitorSnR reads every child of the root as a Var element, so refuse anything else.
-            if (n.NodeType != XmlNodeType.Element || !n.Name.StartsWith("Var") || n.Name.Length < 9 || n.Name.Length % 2 != 1)
+            if (n.NodeType != XmlNodeType.Element || !n.Name.StartsWith("Var", StringComparison.OrdinalIgnoreCase) || n.Name.Length < 9 || n.Name.Length % 2 != 1)
                 throw new FormatException(file + ": only <VarHEX> elements may sit inside the root, found " + n.OuterXml);
-            string id = Unhex(n.Name.Substring(3)), key = id[id.Length - 1] + id.Substring(0, id.Length - 1);
+            string id, value;
+            try { id = Unhex(n.Name.Substring(3)); value = Unhex(n.InnerText); }
+            catch (FormatException e) { throw new FormatException(file + ": " + n.OuterXml + ": " + e.Message); }
+            string key = id[id.Length - 1] + id.Substring(0, id.Length - 1);   // (char)addr + name + ext
             if (!Table.ContainsKey(key)) Order.Add(key);
-            Table[key] = Unhex(n.InnerText);
+            Table[key] = value;
             if (((XmlElement)n).GetAttribute("ro") == "1") ReadOnly.Add(key);
         }
     }

@@ -40,7 +40,7 @@ namespace Norsarix.DeviceAccess
         /// </summary>
         public static string ElementName(string name, string hexExt, char addr)
         {
-            return ("Var" + BaseProtocol.HexEncode(name) + (hexExt ?? "") + ((int)addr).ToString("X2")).ToUpperInvariant();
+            return "Var" + (BaseProtocol.HexEncode(name) + (hexExt ?? "") + ((int)addr).ToString("X2")).ToUpperInvariant();
         }
 
         public void ClearAllSettings()
@@ -64,12 +64,11 @@ namespace Norsarix.DeviceAccess
             {
                 foreach (string setting in settings)
                 {
-                    string prefix = setting.Length == 2 ? "VAR" + BaseProtocol.HexEncode(setting) : null;
+                    string prefix = setting.Length == 2 ? "Var" + BaseProtocol.HexEncode(setting) : null;
                     List<XmlNode> remove = new List<XmlNode>();
                     foreach (XmlNode node in data.DocumentElement.ChildNodes)
                     {
-                        string n = node.Name.ToUpperInvariant();
-                        if (prefix != null ? n.StartsWith(prefix) : n == setting.ToUpperInvariant())
+                        if (prefix != null ? node.Name.StartsWith(prefix) : node.Name == setting)
                             remove.Add(node);
                     }
                     foreach (XmlNode node in remove)
