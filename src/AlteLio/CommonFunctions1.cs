@@ -79,8 +79,9 @@ namespace AlteLio
 
                 switch(VarType)
                 {
-                    // Type I - integer
+                    // Type I - integer; CHECKBOX is "1" or "0", as ReadVariable gives it
                     case "I":
+                    case "CHECKBOX":
                         // Int32.Parse uses the current culture. Bad input throws and lands in the
                         // general catch as WriteFail.
                         if(!_monitor.WriteVariable(Var, null, Norsarix.DeviceAccess.BaseProtocol.it4h(Int32.Parse(Text)), VarAddr))

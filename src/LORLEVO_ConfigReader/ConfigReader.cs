@@ -502,9 +502,11 @@ namespace LORLEVO_ConfigReader
                                     inGB = true;
                                     // For containers, column 6 is reused as the box X and column 7
                                     // as the box Y. A blank Y places the box at the previous
-                                    // control's position.
-                                    if (checkhelper(check, 6) != "")
-                                        GroupBoxX = Int32.Parse(checkhelper(check, 6));
+                                    // control's position. A non-numeric column 6 is the SubType
+                                    // (e.g. "FW") and keeps the box X.
+                                    int boxX;
+                                    if (Int32.TryParse(checkhelper(check, 6), out boxX))
+                                        GroupBoxX = boxX;
                                     if (checkhelper(check, 7) != "")
                                         GroupBoxY = Int32.Parse(checkhelper(check, 7));
                                     else
@@ -788,7 +790,8 @@ namespace LORLEVO_ConfigReader
                             if (check[0] == "[WindConverterAlarms]") EntryType = 20;
                             // "[Page 12]" loses the first five characters and then the trailing
                             // bracket. That leaves " 12", which parses to 12. Each page marker
-                            // gives a fresh control table and resets the column offset.
+                            // gives a fresh control table and resets the column offset and the
+                            // layout cursor.
                             if (check[0].Contains("[Page "))
                             {
                                 string intnum = check[0].Remove(0, 5);
@@ -799,6 +802,9 @@ namespace LORLEVO_ConfigReader
                                 EntryType = 4;
                                 GroupBoxX = 0;
                                 GroupBoxY = 0;
+                                lastX = 0;
+                                lastY = 0;
+                                lastSpacer = TextSpacer;
                             }
                             if (check[0] == "[Hybrid Alarms]") EntryType = 21;
                             if (check[0] == "[Hybrid Flags]") EntryType = 22;
@@ -850,6 +856,9 @@ namespace LORLEVO_ConfigReader
                             EntryType = 4;
                             GroupBoxX = 0;
                             GroupBoxY = 0;
+                            lastX = 0;
+                            lastY = 0;
+                            lastSpacer = TextSpacer;
                             PageEntry[PageEntryNum].Title = check[1];
                         }
                         if (check[0] == "[Hybrid Alarms]") EntryType = 21;

@@ -44,7 +44,7 @@ namespace SelroVia
             // 
             // comboBox1
             // 
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.comboBox1.Location = new System.Drawing.Point(170, 0);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(110, 21);

@@ -10,7 +10,8 @@ namespace SelroVia
 {
     /// <summary>
     /// A value picked from a list: the items are Data, the values they stand for are Data2 (both
-    /// comma separated, as AlarmStatus splits them).
+    /// comma separated, as AlarmStatus splits them). The box is a DropDown so that a failed read
+    /// can show "----"; typed text selects nothing and is never written.
     /// </summary>
     public partial class RENVELINComboBox : UserControl
     {
@@ -59,11 +60,14 @@ namespace SelroVia
             if (!string.IsNullOrEmpty(_control.Data))
                 comboBox1.Items.AddRange(_control.Data.Split(','));
             values = (_control.Data2 ?? "").Split(',');
+            for (int i = 0; i < values.Length; i++)
+                values[i] = values[i].Trim();
             if (_control.ReadType == "R")
                 comboBox1.Enabled = false;
             if (!string.IsNullOrEmpty(_control.ToolTipText))
                 toolTip1.SetToolTip(comboBox1, _control.ToolTipText);
             buttonWrite.Text = _common._config.getDisplayText("Write");
+            toolStripMenuItem1.Text = _common._config.getDisplayText("ReadValue");
             if (_common.mAutoScan)
                 RefreshControl();
         }
@@ -93,10 +97,11 @@ namespace SelroVia
             baseRect.Y += 15;
             if (baseRect.Y > e.MarginBounds.Bottom)
                 return false;
+            baseRect.X += 5;
             e.Graphics.DrawString(labelCaption.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
-            Rectangle valueRect = baseRect;
-            valueRect.X += 250;
-            e.Graphics.DrawString(comboBox1.Text, MonitorSnR.printFont, Brushes.Black, valueRect);
+            baseRect.X += 350;
+            e.Graphics.DrawString(comboBox1.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
+            baseRect.X -= 355;
             return true;
         }
 

@@ -185,12 +185,18 @@ namespace SelroVia
       }
     }
 
+    /// <summary>
+    /// The child that did not fit on the last sheet; printing resumes there.
+    /// </summary>
+    private int printIndex = 0;
+
     //***************************************************************************
     public Boolean PrintControl(ref System.Drawing.Printing.PrintPageEventArgs e, ref Rectangle baseRect)
     {
       Boolean rtn = true;
       // Refreshing first makes the page show current values rather than what was last displayed.
-      RefreshControl();
+      if (printIndex == 0)
+        RefreshControl();
       // The title is drawn 20 below the incoming position, and the children start 7 below that, so
       // baseRect.Y grows by 27 before any child prints.
       baseRect.Y += 20;
@@ -201,8 +207,9 @@ namespace SelroVia
         // Only these Names are printed. AlarmStatus, RENVELINSecurityInterface, DPHRTCControl,
         // DPHNTP and RENVELINSetTimeControl are refreshed above but never drawn. Each printer
         // moves baseRect down by ref, so the order of the children sets their order on the page.
-        foreach (Control ctl in this.groupBox1.Controls)
+        for (; printIndex < this.groupBox1.Controls.Count; printIndex++)
         {
+          Control ctl = this.groupBox1.Controls[printIndex];
           if (ctl.Name == "BatteryCapacity")
           {
             BatteryCapacity tmp = (BatteryCapacity)ctl;
@@ -262,13 +269,16 @@ namespace SelroVia
             rtn = tmp.PrintControl(ref e, ref baseRect);
           }
           this.Update();
+          // A child that did not fit ends this sheet; the next call starts with it.
+          if (!rtn)
+            return false;
         }
       }
       catch
       {
       }
-      // This is the result of the last control printed. It stays true if none is printed or if an
-      // exception ends the loop before the first one.
+      // Every child was printed, or an exception ended the loop.
+      printIndex = 0;
       return rtn;
     }
 
