@@ -24,7 +24,6 @@ namespace AlteLio
         /// </summary>
         public SaveRestoreSettingsProgress saveRestoreSettingsDialog = null;
         public int commsRobustness = 1;
-        public bool AutoStartScanning = true;
         /// <summary>
         /// Every control the page builder made.
         /// </summary>
@@ -45,6 +44,14 @@ namespace AlteLio
         public MainApp()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The pages start polling when they are built on a live link.
+        /// </summary>
+        public bool AutoStartScanning
+        {
+            get { return !OfflineState; }
         }
 
         public bool OfflineState
