@@ -59,8 +59,9 @@ namespace SelroVia
         // Bottom is dropped from the designer anchor, so the frame stretches sideways only.
         groupBox1.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
         // This runs after SetUp, so it overrides _control.Width. For example, a 600-wide panel
-        // gives a width of 590.
+        // gives a width of 590; the anchor keeps that 10 px margin when the panel is resized.
         Width = pnl.Width - 10;
+        Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
       }
     }
 
