@@ -847,6 +847,7 @@ namespace AlteLio.CustomControls {
                     powerGen1 = false;
                     powerGen2 = true;
                 }
+                powerGrid = false;
             }
             else {
                 powerGen1 = false;
@@ -854,9 +855,7 @@ namespace AlteLio.CustomControls {
                 
                 // No generator running
                 // Grid must be on if the changeover relay is set and output 1 is on
-                if(hybridIO.gridContactorPositionUp) {
-                    powerGrid = hybridIO.gridACOn;
-                }
+                powerGrid = hybridIO.gridContactorPositionUp && hybridIO.gridACOn;
             }
 
             // set segments on

@@ -149,7 +149,7 @@ namespace AlteLio.CustomControls
 					fuelTank1Shared = true;
 					fuelTank2Shared = false;
 					fuelTank1Installed = true;
-					fuelTank2Installed = false;
+					fuelTank2Installed = true;
 
 					// In the shared configuration, both generator gauges show tank 1's level and
 					// alarms.
@@ -157,7 +157,7 @@ namespace AlteLio.CustomControls
 					                              fuelTank1Shared, fuelTank1LogicError);
 
 					vfgGen2FuelGauge.UpdateValues(fuelTank1Percentage, fuelTank1UrgentAlarm, fuelTank1NonUrgentAlarm,
-					                              fuelTank1Shared, fuelTank2LogicError);
+					                              fuelTank1Shared, fuelTank1LogicError);
 
 					break;
 

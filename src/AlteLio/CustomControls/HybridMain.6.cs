@@ -68,15 +68,13 @@ namespace AlteLio.CustomControls
 		private enum SolarOptimisationState
 		{
 			Init,
-			StepIdle,
-			Step1A,
-			Step1B,
-			Step2B,
-			Step1C,
-			Step2C,
-			TrackMPP,
-			Backoff,
-			Probe
+			FirstSunrise,
+			FirstSunset,
+			BeforeInhibit,
+			Inhibit,
+			AfterInhibit,
+			ErrorStartAfterStop,
+			ErrorGeneral
 		}
 		private SolarOptimisationState solarOptimisationState = SolarOptimisationState.Init;
 		
@@ -86,24 +84,32 @@ namespace AlteLio.CustomControls
 		private enum ManualControlState
 		{
 			Inactive,
-			Active,
-			ShutdownFuel,
-			Shutdown,
-			ShutdownRestoreFuel
+			Idle,
+			SetContactors,
+			WaitContactors,
+			RunPulse,
+			Running,
+			Quit
 		}
+		// The buttons' names are aliases of the opcodes the device reports back, so a pressed
+		// button's value equals the one read from packet 2.
 		private enum ManualControlOpcode
 		{
 			None,
-			Start1start2,
-			Start2start1,
-			Start1,
-			Start2,
-			StartAll,
-			Stop1,
-			Stop2,
-			StopAll,
-			Stop1stop2,
-			Stop2stop1
+			GoManual,
+			Quit,
+			RunGen1,
+			StopGen1,
+			RunGen2,
+			StopGen2,
+			RunGrid,
+			StopGrid,
+			Start1 = RunGen1,
+			Stop1 = StopGen1,
+			Start2 = RunGen2,
+			Stop2 = StopGen2,
+			StartAll = RunGrid,
+			StopAll = StopGrid
 		}
 		private ManualControlState manualControlState = ManualControlState.Inactive;
 		private ManualControlOpcode manualControlOpcode = ManualControlOpcode.None;
