@@ -114,6 +114,8 @@ namespace AlteLio.CustomControls
 
             newValue = FormatPacketField(rawPacket2.Substring(77, 2), "div100");
             // not used anywhere
+
+            UpdateSolarOptDebugWindow();
         }
 
         /// <summary>
