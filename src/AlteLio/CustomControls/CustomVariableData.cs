@@ -139,8 +139,8 @@ namespace AlteLio.CustomControls
             units[index] = value;
         }
         /// <summary>
-        /// Always returns true. An unparsable setup word stays 0, which gives divisor 1 and the
-        /// blank unit. High-byte codes other than 0x00, 0x01 and 0x03 leave the divisor as it was.
+        /// Always returns true. An unparsable or unset setup word counts as 0, which gives divisor
+        /// 1 and the blank unit. High-byte codes other than 0x00, 0x01 and 0x03 leave the divisor as it was.
         /// </summary>
         private bool ReadVariableSetup(int index, string settings_param)
         {
@@ -155,6 +155,8 @@ namespace AlteLio.CustomControls
             }
 
             int.TryParse(_common.ReadVariable_NoStatus(settings_param, "I", '\u0001'), out setup_word);
+            // An unset word (FFFF) gives divisor 1 and the blank unit, as in Fetch.
+            if (setup_word == -1) setup_word = 0;
             switch (setup_word & 0xFF00)
             {
                 case 0x0000: divisor[index] = 1; break;

@@ -74,6 +74,7 @@ namespace AlteLio.CustomControls
 	        this.m_DelegateScanThreadEnd = new DelegateScanThreadEnd(this.ScanThreadEnd);
 	        this.m_DelegateScanProgress = new DelegateScanProgress(this.ScanProgress);
 	        Common.StopScanningEvent += new Common.StopScanningEventHandler(this.StopScanningThread);
+	        Common.AutoStartScanningEvent += new Common.AutoStartScanningEventHandler(this.StartScanningThread);
 	        this.m_DelegatePhaseBalancingScanCycleDone =
                 new DelegatePhaseBalancingScanCycleDone(this.PhaseBalancingScanCycleDone);
 	        this.SetUp(x, y);
@@ -101,6 +102,7 @@ namespace AlteLio.CustomControls
 	        this.m_DelegateScanThreadEnd = new DelegateScanThreadEnd(this.ScanThreadEnd);
 	        this.m_DelegateScanProgress = new DelegateScanProgress(this.ScanProgress);
 	        Common.StopScanningEvent += new Common.StopScanningEventHandler(this.StopScanningThread);
+	        Common.AutoStartScanningEvent += new Common.AutoStartScanningEventHandler(this.StartScanningThread);
 	        this.m_DelegatePhaseBalancingScanCycleDone =
 	            new DelegatePhaseBalancingScanCycleDone(this.PhaseBalancingScanCycleDone);
 	        this.Anchor =
@@ -133,6 +135,8 @@ namespace AlteLio.CustomControls
 
 	    public void SetUp(int xpos, int ypos)
 	    {
+	        // The latest monitor page holds the priority masks the other screens colour by.
+	        myMonitorMain = this;
 	        this.Left = xpos;
 	        this.Top = ypos;
 	        this.Bus1Grid = new RectifierGridPanel(this._common, 0);
@@ -227,8 +231,8 @@ namespace AlteLio.CustomControls
 		}
 		
 		/// <summary>
-		/// Finds the priority of one module alarm bit from the masks of the first MonitorMain in
-		/// the main app's control list. That instance is found once and kept.
+		/// Finds the priority of one module alarm bit from the masks of the last MonitorMain set
+		/// up, else of the first in the main app's control list; Unknown while there is none.
 		/// </summary>
 		public static AlarmPriority.AlarmPriorities GetAlarmPriority(Common common, PowerModuleType powerModuleType, int alarmIndex)
 		{
@@ -257,6 +261,8 @@ namespace AlteLio.CustomControls
 					myMonitorMain = null;
 					return AlarmPriority.AlarmPriorities.Unknown;
 				}
+				if(myMonitorMain == null)
+					return AlarmPriority.AlarmPriorities.Unknown;
 			}
 		
 		    // Picks the alarm word row for each module type. Solar and wind have a second row for
@@ -827,10 +833,10 @@ namespace AlteLio.CustomControls
 			}
 			
 			try{
-				// On a read failure the custom value is shown empty.
+				// On a read failure the custom box is hidden.
 				coreStatus[16] = _common._monitor.ReadVariable(CustomValue, null, SubSys.BASE);	// Custom value
 			}catch(DeviceAccessException){
-				coreStatus[16] = "";
+				coreStatus[16] = "----";
 			}
 			
 			try{

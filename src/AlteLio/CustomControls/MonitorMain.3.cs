@@ -18,7 +18,7 @@ namespace AlteLio.CustomControls
 			// column 0.
 			String[,] ac_values = new String[2, 8];
 			uint val;
-			val = uint.Parse(_common.ReadVariable(PeripheralMapParam, "I"));
+			uint.TryParse(_common.ReadVariable(PeripheralMapParam, "I"), out val);
 			// Bit 0 of the peripheral map marks AC meter 1 as present, and bit 1 marks meter 2.
 			if ((val & 1) != 0)
 			{
@@ -339,14 +339,15 @@ namespace AlteLio.CustomControls
 		void contextMenuStrip4_Click(object sender, EventArgs e)
 		{
 			uint[] results = ReadAlarmWords();
-			UpdateAlarmStatus(results);
+			if (results != null)
+				UpdateAlarmStatus(results);
 		}//End of contextMenuStrip4_Click		
 
 		void toolStripMenuItem4_Click(object sender, EventArgs e)
 		{
 			uint[] PeripheralMap = new uint[2];
-			PeripheralMap[0] = uint.Parse(_common.ReadVariable(PeripheralMapParam, "I"));
-			PeripheralMap[1] = uint.Parse(_common.ReadVariable(PeripheralMissingParam, "I"));
+			uint.TryParse(_common.ReadVariable(PeripheralMapParam, "I"), out PeripheralMap[0]);
+			uint.TryParse(_common.ReadVariable(PeripheralMissingParam, "I"), out PeripheralMap[1]);
 			UpdatePeripheralMapValues(PeripheralMap);
 		}//End of toolStripMenuItem4_Click
 
@@ -595,7 +596,7 @@ namespace AlteLio.CustomControls
 			{
 				groupBox_FanControl2.Visible = false;
 			}
-			if (core_values[22] != null && core_values[22] != "----" && core_values[22] != "32767")
+			if (core_values[22] != null && core_values[22] != "----" && core_values[22] != "32767" && core_values[22] != "3276.7" && core_values[22] != "3276,7")
 			{
 				groupBox_BatteryCapacity.Visible = true;
 				groupBox_BatteryCapacity.Left = TwoCells_MoreLeft_X;
@@ -779,7 +780,7 @@ namespace AlteLio.CustomControls
 				textBox_Phase6_I.Text = ac_values[1, 5];
 				textBox_Phase4_F.Text = ac_values[1, 6];
 
-				u = uint.Parse(ac_values[1, 7]);
+				uint.TryParse(ac_values[1, 7], out u);
 				if ((u & 0x0007) != 0)
 				{
 					textBox_Phase4_V.BackColor = Color.Red;

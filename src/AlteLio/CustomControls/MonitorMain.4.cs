@@ -177,7 +177,7 @@ namespace AlteLio.CustomControls
 					}
 					catch (DeviceAccessException)
 					{
-						core_values[16] = "";
+						core_values[16] = "----";
 					}
 
 
@@ -330,7 +330,7 @@ namespace AlteLio.CustomControls
 							_common.mAutoScan = false;
 							_common.ShowStatusMessage("OfflineScanningModeError");
 						}));
-						return;
+						break;
 					}
 
 					// The sleep is inside the try block, so an Interrupt during the wait ends the
@@ -358,8 +358,8 @@ namespace AlteLio.CustomControls
 				}
 			}// while
 
-			// This runs after a break and also after ScanCycleError has been posted. The offline
-			// return skips it.
+			// This runs after a break, also the offline one, and after ScanCycleError has been
+			// posted.
 			BeginInvoke(m_DelegateScanThreadEnd);
 			Debug.WriteLine("Exit MonitorMainScan");
 		}
@@ -516,13 +516,13 @@ namespace AlteLio.CustomControls
 		public bool AssignAlarmPriorityMasks(string[] masks)
 		{
 			UInt64 pri_mask_fill_bits = 0;
-			// Builds the fallback used when a 12-hex-digit group fails to parse: the loop sets
-			// 3-bit value 4 and then shifts, 16 times, so field 15 ends up 4 and field 0 ends up
-			// 0. For example, after one pass the value is 0x20, and after two it is 0x120.
+			// Builds the fallback used when a 12-hex-digit group fails to parse: the loop shifts
+			// and then sets 3-bit value 4, 16 times, so every field is 4 (Critical). For example,
+			// after one pass the value is 0x4, and after two it is 0x24.
 			for (int bi = 0; bi < 16; bi++)
 			{
-				pri_mask_fill_bits |= 0x04;
 				pri_mask_fill_bits <<= 3;
+				pri_mask_fill_bits |= 0x04;
 			}
 
 			// Only the first entry decides whether any masks are applied. Later null or "----"
@@ -623,7 +623,8 @@ namespace AlteLio.CustomControls
 		{
 			// Update the Alarms
 			uint[] alarm_values = ReadAlarmWords();
-			UpdateAlarmStatus(alarm_values);
+			if (alarm_values != null)
+				UpdateAlarmStatus(alarm_values);
 		}
 
 		private void clearBatteryTemperatureSensorFailToolStripMenuItem_Click(object sender, EventArgs e)
@@ -633,7 +634,8 @@ namespace AlteLio.CustomControls
 			
 			// Update the Alarms
 			uint[] alarm_values = ReadAlarmWords();
-			UpdateAlarmStatus(alarm_values);
+			if (alarm_values != null)
+				UpdateAlarmStatus(alarm_values);
 		}
 
         public void ReselectControl()

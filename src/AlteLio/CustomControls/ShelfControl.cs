@@ -233,7 +233,8 @@ namespace AlteLio.CustomControls
             for (int i = 0; i < rectifier_status.Length; i++) 
             {
                 Norsarix.DeviceAccess.RectifierData data = rectifier_status[i];
-                if (data == null || data.status == 0)
+                // Status 0xFFFF: the module's read failed, so it tells nothing about the shelf.
+                if (data == null || data.status == 0 || data.status == 0xffff)
                     continue; 
                 // The low byte of product_id is matched against the hex Var codes in the config.
                 // The high byte is the type code used for the converter, inverter, solar and wind
@@ -340,7 +341,10 @@ namespace AlteLio.CustomControls
                     text = "Rectifier";
                 text += " # " + (i + 1) + "\r\n";
 
-                if (!(data == null) && data.status != 0)
+                // A failed read (status 0xFFFF) shows grey with no data.
+                if (data != null && data.status == 0xffff)
+                    currenttext = "----";
+                else if (!(data == null) && data.status != 0)
                 {
                     int productCode = data.product_id & 0xFF;
                     int typeCode    = data.product_id >> 8;
