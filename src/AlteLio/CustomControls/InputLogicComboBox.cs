@@ -378,13 +378,15 @@ namespace AlteLio.CustomControls
         }
 
         /// <summary>
-        /// Rebuilds the row controls from a token string. The read position is advanced without
-        /// bounds checks; a truncated string raises IndexOutOfRangeException, which is rethrown as
-        /// ReadLogicException. Layout is suspended for the whole rebuild.
+        /// Rebuilds the row controls from a token string, replacing the present ones. The read
+        /// position is advanced without bounds checks; a truncated string raises
+        /// IndexOutOfRangeException, which is rethrown as ReadLogicException. Layout is suspended
+        /// for the whole rebuild.
         /// </summary>
         private void TokensToDisplay(string line)
         {
             SuspendLayout();
+            ClearRows();
 
             int line_counter = 0;
             char token;
@@ -410,12 +412,11 @@ namespace AlteLio.CustomControls
                     variableSelector_LH_Var.SetMenuStrings(items.ToArray(), true);
                     AddVariableNameComboBox("", top, RIGHT_VAR_POSITION, false, false);
                     AddOperatorsComboBox("", top, OPERATOR_POSITION);
-                    return;
                 }
 
                 // Variable references are always four characters long, both as the assignment
                 // target and as operands.
-                if (line[line_counter] == TOKENS.START_ASSIGN)
+                else if (line[line_counter] == TOKENS.START_ASSIGN)
                 {
                     line_counter++;
                     text = "";
@@ -1014,22 +1015,7 @@ namespace AlteLio.CustomControls
             // exist. The recreated boxes are visible regardless of kind.
             variableSelector_LH_Var_InputLogicConditionalSelectedEvent(this.variableSelector_LH_Var.Text);
 
-            // Clean up our lists
-            foreach (ComboBox cb in operators)
-                Controls.Remove(cb);
-            operators.Clear();
-
-            foreach (ComboBox cb in variables)
-                Controls.Remove(cb);
-            variables.Clear();
-
-            foreach (Label lb in left_parentheses)
-                Controls.Remove(lb);
-            left_parentheses.Clear();
-
-            foreach (Label lb in right_parentheses)
-                Controls.Remove(lb);
-            right_parentheses.Clear();
+            ClearRows();
 
             // Clone the other control
             foreach (ComboBox cb in other.operators)
@@ -1076,6 +1062,28 @@ namespace AlteLio.CustomControls
             }
 
             ResumeLayout();
+        }
+
+        /// <summary>
+        /// Removes every operand row: its operator, operand and parenthesis controls.
+        /// </summary>
+        private void ClearRows()
+        {
+            foreach (ComboBox cb in operators)
+                Controls.Remove(cb);
+            operators.Clear();
+
+            foreach (ComboBox cb in variables)
+                Controls.Remove(cb);
+            variables.Clear();
+
+            foreach (Label lb in left_parentheses)
+                Controls.Remove(lb);
+            left_parentheses.Clear();
+
+            foreach (Label lb in right_parentheses)
+                Controls.Remove(lb);
+            right_parentheses.Clear();
         }
 
         /// <summary>
