@@ -80,11 +80,11 @@ namespace AlteLio
                 // Default name is yyyyMMdd_HHmm.xml in the remembered directory, or in the user's
                 // documents folder if none has been saved yet.
                 if (Properties.Settings.Default.RectifierLoggingDirectory == "")
-                    saveFileDialog1.FileName = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" +
-                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml";
+                    saveFileDialog1.FileName = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal),
+                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml");
                 else
-                    saveFileDialog1.FileName = Properties.Settings.Default.RectifierLoggingDirectory + "\\" +
-                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml";
+                    saveFileDialog1.FileName = Path.Combine(Properties.Settings.Default.RectifierLoggingDirectory,
+                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml");
 
                 textBoxLogFileName.Text = saveFileDialog1.FileName;
             }
@@ -104,11 +104,11 @@ namespace AlteLio
                 _common.TranslateComponents(this.Controls);
 
                 if (Properties.Settings.Default.RectifierLoggingDirectory == "")
-                    saveFileDialog1.FileName = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" +
-                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml";
+                    saveFileDialog1.FileName = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal),
+                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml");
                 else
-                    saveFileDialog1.FileName = Properties.Settings.Default.RectifierLoggingDirectory + "\\" +
-                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml";
+                    saveFileDialog1.FileName = Path.Combine(Properties.Settings.Default.RectifierLoggingDirectory,
+                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml");
 
                 textBoxLogFileName.Text = saveFileDialog1.FileName;
             }
@@ -723,11 +723,11 @@ namespace AlteLio
                 DateTime now = DateTime.Now;
 
                 if (Properties.Settings.Default.RectifierLoggingDirectory == "")
-                    saveFileDialog1.FileName = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" +
-                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml";
+                    saveFileDialog1.FileName = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal),
+                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml");
                 else
-                    saveFileDialog1.FileName = Properties.Settings.Default.RectifierLoggingDirectory + "\\" +
-                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml";
+                    saveFileDialog1.FileName = Path.Combine(Properties.Settings.Default.RectifierLoggingDirectory,
+                        now.Year.ToString("D4") + now.Month.ToString("D2") + now.Day.ToString("D2") + "_" + now.Hour.ToString("D2") + now.Minute.ToString("D2") + ".xml");
  
                 // Open a dialog to save selected file.
                 if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)

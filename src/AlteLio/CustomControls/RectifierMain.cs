@@ -220,8 +220,6 @@ namespace AlteLio.CustomControls
 
         private void UpdateAlarmLabels(int DeviceTypeID)
         {
-
-            ignoreScan = 1;
             LORLEVO_ConfigReader.AlarmEntry[] t;
 
             if (Common.IsConverter(DeviceTypeID >> 8)) 
@@ -284,6 +282,8 @@ namespace AlteLio.CustomControls
                 textBoxRectifierAddress.Text = string.Format("{0:D}", _common.SBIBusAddress);
                 comboBox_SBI_Select.SelectedIndex = bus;
                 comboBoxShelfAddress.SelectedIndex = shelf;
+                // A scan result still on its way belongs to the module selected before.
+                if (IsScanning()) ignoreScan = 1;
 
 
                 // Find out what type of device we are talking to

@@ -319,12 +319,20 @@ namespace AlteLio.CustomControls
             for (int cnt = 0; cnt < this.dataGridViewSnR.Rows.Count; cnt++)
             {
                 // The Upload cell holds a bool, so its text is "True" when the row is selected.
-                // Every value is sent as type "I", including string and scaled values.
+                // Each value is sent as Generate List reads it: alarm string, scaled or plain
+                // integer, or string.
                 if (this.dataGridViewSnR.Rows[cnt].Cells[0].Value.ToString() == "True")
                 {
                     string reg = this.dataGridViewSnR.Rows[cnt].Cells[1].Value.ToString();
                     string value = this.dataGridViewSnR.Rows[cnt].Cells[3].Value.ToString();
-                    this._common.WriteVariable(reg, "I", value);
+                    string type = this.dataGridViewSnR.Rows[cnt].Cells[5].Value.ToString();
+                    string div = this.dataGridViewSnR.Rows[cnt].Cells[4].Value.ToString();
+                    if ((reg.Length > 2) && (reg[0] == 'D'))
+                        this._common.WriteAlarmString(value, int.Parse(reg.Substring(2)));
+                    else if (type == "0")
+                        this._common.WriteVariable(reg, (div == "10") ? "div10" : (div == "100") ? "div100" : "I", value);
+                    else
+                        this._common.WriteVariable(reg, "S", value);
                 }
             }
         }

@@ -49,6 +49,7 @@ namespace AlteLio.CustomControls
             _common = com;
 
             this.SetUp();
+            this.Location = new Point(x, y);
 
             frm.Controls.Add(this);
             // Translation runs after SetUp, so the alarm labels created there are part of
@@ -68,6 +69,7 @@ namespace AlteLio.CustomControls
             _common = com;
 
             this.SetUp();
+            this.Location = new Point(x, y);
 
             pnl.Controls.Add(this);
             _common.TranslateComponents(this.Controls);
@@ -164,6 +166,7 @@ namespace AlteLio.CustomControls
                         static_bypass.mains_input_voltage = float.Parse(_common.ReadRectifierVariable("VA", "div10", 1, 0x5F));
                         static_bypass.inverter_input_voltage = float.Parse(_common.ReadRectifierVariable("VB", "div10", 1, 0x5F));
                         static_bypass.sts_output_voltage = float.Parse(_common.ReadRectifierVariable("VO", "div10", 1, 0x5F));
+                        static_bypass.ac_phase_number = int.Parse(_common.ReadRectifierVariable("AC", "I", 1, 0x5F));
                     }
                     catch (FormatException)
                     {
@@ -252,8 +255,6 @@ namespace AlteLio.CustomControls
                 textBox_VO.Text = static_bypass.sts_output_voltage.ToString();
 
                 textBox_BM.Text = MBSString(static_bypass.mbs_status, _common);
-                // Nothing in the scan loop sets ac_phase_number, so this shows whatever
-                // StaticBypassData holds by default.
                 textBox_AC.Text = ACString(static_bypass.ac_phase_number, _common);
 
                 // The alarm word is parsed from the SB reply. If that read fails, the indicators
