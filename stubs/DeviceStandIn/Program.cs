@@ -5,6 +5,7 @@
 //   --serial a pty path: Tester3x frames (5.3), plus Hayes modem AT text lines.
 // It is not a rebuild of the device. It keeps one table (addr, name+ext) -> value, loaded from a
 // .sm3x file (layout in device.md 4), and answers reads and writes by the rules of device.md 5.1.
+// A few seed attributes script what a table cannot: see Pick (record sequences, err, if).
 // All strings hold raw bytes as chars 0-255. One log line per request goes to stdout.
 using System;
 using System.Collections.Generic;
@@ -28,6 +29,8 @@ static class Program
     static readonly Dictionary<string, string> Table = new Dictionary<string, string>(StringComparer.Ordinal);
     static readonly List<string> Order = new List<string>();
     static readonly HashSet<string> ReadOnly = new HashSet<string>(StringComparer.Ordinal);
+    static readonly Dictionary<string, List<XmlElement>> Entries = new Dictionary<string, List<XmlElement>>(StringComparer.Ordinal);
+    static readonly Dictionary<string, int> Turns = new Dictionary<string, int>(StringComparer.Ordinal);
     static string rootName = "SM3X";
     static readonly Encoding Latin1 = Encoding.GetEncoding(28591);   // byte n <-> char n
 
@@ -99,8 +102,9 @@ static class Program
             status = StatusErr;
             if (type == 0x01)
             {
-                if (Table.TryGetValue((char)addr + p, out v)) { status = StatusOk; data = name2 + v; what = "read " + Show(p) + " = " + Hex(v); }
-                else { data = Code(ErrNotPresent); what = "read " + Show(p) + " -> not present"; }
+                int err = Table.TryGetValue((char)addr + p, out v) ? Pick((char)addr + p, ref v) : ErrNotPresent;
+                if (err < 0) { status = StatusOk; data = name2 + v; what = "read " + Show(p) + " = " + Hex(v); }
+                else { data = Code(err); what = "read " + Show(p) + (err == ErrNotPresent ? " -> not present" : " -> error " + err); }
             }
             else if (type == 0x03)
             {
@@ -112,6 +116,7 @@ static class Program
                 else
                 {
                     Table[best] = p.Substring(best.Length - 1);
+                    Entries.Remove(best);   // a written value answers from then on
                     status = StatusOk; data = name2; what = "write " + Show(best.Substring(1)) + " = " + Hex(Table[best]);
                 }
             }
@@ -119,6 +124,36 @@ static class Program
             Log(via + " @" + addr + " " + what + (status == StatusOk ? " [ok]" : " [err " + (int)data[0] + "]"));
             return data;
         }
+    }
+
+    // A variable seeded more than once, or with err/if attributes, answers from its elements: the
+    // first whose if="VarHEX=HEX" (or "!=") holds now, else the others in turn, cycling (e.g. log
+    // records, then err="6" for end_of_log). err="N" answers device error N. Returns -1 or the error.
+    static int Pick(string key, ref string v)
+    {
+        List<XmlElement> list;
+        if (!Entries.TryGetValue(key, out list)) return -1;
+        XmlElement e = list.Find(x => x.HasAttribute("if") && Holds(x.GetAttribute("if")));
+        if (e == null)
+        {
+            List<XmlElement> plain = list.FindAll(x => !x.HasAttribute("if"));
+            if (plain.Count == 0) return -1;
+            int turn;
+            Turns.TryGetValue(key, out turn);
+            Turns[key] = turn + 1;
+            e = plain[turn % plain.Count];
+        }
+        v = Unhex(e.InnerText);
+        return e.HasAttribute("err") ? int.Parse(e.GetAttribute("err")) : -1;
+    }
+
+    static bool Holds(string cond)
+    {
+        int eq = cond.IndexOf('=');
+        bool not = cond[eq - 1] == '!';
+        string id = Unhex(cond.Substring(3, eq - (not ? 4 : 3))), v;
+        bool same = Table.TryGetValue(id[id.Length - 1] + id.Substring(0, id.Length - 1), out v) && Hex(v) == cond.Substring(eq + 1).ToUpperInvariant();
+        return same != not;
     }
 
     static string Code(int c) { return ((char)c).ToString(); }
@@ -264,7 +299,11 @@ static class Program
             if (!Table.ContainsKey(key)) Order.Add(key);
             Table[key] = value;
             if (((XmlElement)n).GetAttribute("ro") == "1") ReadOnly.Add(key);
+            if (!Entries.ContainsKey(key)) Entries[key] = new List<XmlElement>();
+            Entries[key].Add((XmlElement)n);
         }
+        foreach (string key in Order)
+            if (Entries[key].Count == 1 && !Entries[key][0].HasAttribute("err") && !Entries[key][0].HasAttribute("if")) Entries.Remove(key);
     }
 
     static void SaveTable(string file)
