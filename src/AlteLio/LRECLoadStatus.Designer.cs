@@ -64,7 +64,7 @@ namespace AlteLio
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Loading Data";
             this.TopMost = true;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.LRECLoadStatus_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LRECLoadStatus_FormClosing);
             this.ResumeLayout(false);
         }
 

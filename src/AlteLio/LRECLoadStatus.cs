@@ -26,9 +26,17 @@ namespace AlteLio
             buttonClicked = true;
         }
 
-        private void LRECLoadStatus_FormClosed(object sender, FormClosedEventArgs e)
+        /// <summary>
+        /// Closing with X only hides the form, so the next load can show it again.
+        /// </summary>
+        private void LRECLoadStatus_FormClosing(object sender, FormClosingEventArgs e)
         {
             formClosed = true;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
     }
 }

@@ -45,9 +45,9 @@ namespace AlteLio.CustomControls
 
         public EventLogging()
         {
+            // Without a Common there is nothing to read: the designer's log names stay and the
+            // grid keeps its columns until a load binds a table.
             InitializeComponent();
-            dataGridView1.Columns[1].DefaultCellStyle.Format = "MM/dd/yyyy HH:mm:ss";
-            Setup();
 
             Form pf = this.FindForm();
             if (pf != null)
@@ -335,8 +335,8 @@ namespace AlteLio.CustomControls
             baseRect.X -= 355;
             try
             {
-                // Print output mirrors RefreshControl: LI:LJ is the interval, LC:LD the periodic
-                // flags and LE:LF the event flags. A read error stops the printing quietly at that
+                // Print output mirrors RefreshControl: LI:LJ is the interval, LC:LD:LG the periodic
+                // flags and LE:LF:LH the event flags. A read error stops the printing quietly at that
                 // point, and what was drawn is kept.
                 UInt32 interval = ((UInt32)UInt16.Parse(_common._monitor.ReadVariable("LI", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber)) << 16;
                 interval |= UInt16.Parse(_common._monitor.ReadVariable("LJ", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber);
@@ -349,8 +349,9 @@ namespace AlteLio.CustomControls
                 e.Graphics.DrawString("Seconds", MonitorSnR.printFont, Brushes.Black, baseRect);
                 baseRect.X -= 395;
 
-                UInt32 storage_flags = ((UInt32)UInt16.Parse(_common._monitor.ReadVariable("LC", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber)) << 16;
+                ulong storage_flags = ((UInt32)UInt16.Parse(_common._monitor.ReadVariable("LC", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber)) << 16;
                 storage_flags |= UInt16.Parse(_common._monitor.ReadVariable("LD", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber);
+                storage_flags |= (ulong)UInt16.Parse(_common._monitor.ReadVariable("LG", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber) << 32;
                 baseRect.Y += 7;
                 baseRect.Y += 15;
                 baseRect.X += 5;
@@ -368,6 +369,7 @@ namespace AlteLio.CustomControls
                 baseRect.Y += 7;
                 storage_flags = ((UInt32)UInt16.Parse(_common._monitor.ReadVariable("LE", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber)) << 16;
                 storage_flags |= UInt16.Parse(_common._monitor.ReadVariable("LF", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber);
+                storage_flags |= (ulong)UInt16.Parse(_common._monitor.ReadVariable("LH", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber) << 32;
                 baseRect.Y += 15;
                 baseRect.X += 5;
                 e.Graphics.DrawString("Alarm Flags", MonitorSnR.Italics, Brushes.Black, baseRect);
@@ -960,6 +962,8 @@ namespace AlteLio.CustomControls
         /// </summary>
         private void comboBoxLog_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (_common == null)
+                return;
             RefreshControl();
 
             //
@@ -1682,10 +1686,9 @@ namespace AlteLio.CustomControls
                 }
 
                 // Phase 3 Voltage
-                d = Norsarix.DeviceAccess.BaseProtocol.Divide1(resp.Substring(128, 4));
-                if (d != 32767)
+                d = Norsarix.DeviceAccess.BaseProtocol.Divide100(resp.Substring(128, 4));
+                if (d != 327.67)
                 {
-                    d = d / _common.CurrentDivider;
                     row[14] = d;
                     visible_columns[14] = true;
                 }
@@ -1793,8 +1796,8 @@ namespace AlteLio.CustomControls
                     //
                     // AC Monitor 2 Generator Alternater Temperature
                     //
-                    d = Norsarix.DeviceAccess.BaseProtocol.Divide100(resp.Substring(172, 4));
-                    if (d != 327.67)
+                    d = Norsarix.DeviceAccess.BaseProtocol.Divide10(resp.Substring(172, 4));
+                    if (d != 3276.7)
                     {
                         row[13] = d;
                         visible_columns[13] = true;

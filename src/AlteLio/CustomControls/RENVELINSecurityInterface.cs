@@ -293,15 +293,16 @@ namespace AlteLio.CustomControls
         {
             this.Left = _control.X;
             this.Top = _control.Y;
-            // The device is read only when auto scan is on. Otherwise the defaults below are
+            // The device is read only when auto scan is on. Otherwise the default access level is
             // shown.
             if (_common.mAutoScan)
                 RefreshControl();
+            else
+                labelAccessMode.Text = _common.getTranslation("ReadOnly");
 
             // RefreshControl sets textBoxUPW, which fires TextChanged and switches the button to
             // Write. This puts the button back to Disable.
             DisableWriteToggle = "Disable";
-            labelAccessMode.Text = _common.getTranslation("ReadOnly");
             buttonDisableWrite.Text = _common.getTranslation("Disable");
 
 
@@ -444,7 +445,8 @@ namespace AlteLio.CustomControls
 
         private void buttonChange_Click(object sender, EventArgs e)
         {
-            Form.ActiveForm.Activate();
+            if (Form.ActiveForm != null)
+                Form.ActiveForm.Activate();
             // The dialog is reused unless it was closed and disposed.
             if (pWD == null || pWD.IsDisposed)
                 pWD = new Dialogs.PasswordDialog(_common);

@@ -73,8 +73,10 @@ namespace AlteLio.CustomControls
             try
             {
                 GetSerialPortNames();
+                checkBoxUseModem.Checked = Settings.Default.UseModemState;
                 // Called directly so the saved modem checkbox state is applied to the controls at
-                // load. Its EventArgs is never read, so null is passed.
+                // load even when Checked did not change. Its EventArgs is never read, so null is
+                // passed.
                 checkBoxUseModem_CheckedChanged(this, null);
                 textBoxSPI2.Text = Settings.Default.ModemPhoneNumber;
                 textBoxSPI3.Text = Settings.Default.ModemInitString;
@@ -114,7 +116,8 @@ namespace AlteLio.CustomControls
         /// </summary>
         private void buttonSMSetupScan_Click(object sender, EventArgs e)
         {
-            Form.ActiveForm.Activate();
+            if (Form.ActiveForm != null)
+                Form.ActiveForm.Activate();
             ScanningPort scanningPort = new ScanningPort(_common._mainapp);
             _common.StopAllScanning();
             System.Threading.Thread.Sleep(1000);
@@ -123,8 +126,9 @@ namespace AlteLio.CustomControls
             string response = "";
             
                 // The monitor's own port is closed first so the scan can open the same COM port
-                // without an access conflict.
-                _common._monitor.port.Close();
+                // without an access conflict. A UDP or HTTP link has no port.
+                if (_common._monitor.port != null)
+                    _common._monitor.port.Close();
                 Application.DoEvents();
                 if (!scanningPort.UpdateScroll(0, "Initializing Scanner")) { return; }
                 for (int i = 0; i < portList.Length; i++)
@@ -267,7 +271,7 @@ namespace AlteLio.CustomControls
                 _common._monitor.port.DiscardInBuffer();
                 _common._monitor.port.DiscardOutBuffer();
                 name = textBoxSPI3.Text;   
-                name.ToUpper();
+                name = name.ToUpper();
                 len = (short) name.Length;
                 // The command shares one 30-byte buffer with the CR LF appended after it, so at
                 // most 28 characters fit: 28 + 2 = 30 bytes, filling write_array[0..29].
@@ -290,7 +294,7 @@ namespace AlteLio.CustomControls
                 {
                     name = GetNextStringFromPortHelper(_common._monitor.port);
                     if (name == null) { break; }
-                    name.ToUpper();
+                    name = name.ToUpper();
                     if (name.Contains("OK"))
                     {
                         linefound = true;
@@ -313,7 +317,7 @@ namespace AlteLio.CustomControls
                 // longer than the 5-second init reply.
                 _common._monitor.port.ReadTimeout = 30000;
                 name = "ATD" + textBoxSPI2.Text;                               
-                name.ToUpper();
+                name = name.ToUpper();
                 len = (short ) name.Length;
                 // "ATD" counts toward the 28-character limit, so the phone number itself may have
                 // at most 25 characters.
@@ -334,7 +338,7 @@ namespace AlteLio.CustomControls
                 {
                     name = GetNextStringFromPortHelper(_common._monitor.port);
                     if (name == null) { break; }
-                    name.ToUpper();
+                    name = name.ToUpper();
                     if (name.Contains("CONNECT"))
                     {
                         linefound = true;
@@ -354,11 +358,13 @@ namespace AlteLio.CustomControls
                 _common._mainapp.Enabled = true;
                 _common._monitor.port.Close();
                 MessageBox.Show(_common._config.getDisplayText("MonitorPortOpenFail"));
+                return;
             }
             this.Update();
             // From here the timer ticks send a periodic read so the dial-up link stays active. The
             // timer interval is 4500 ms.
             send_keep_alive_message = true;
+            timer1.Start();
             _common._monitor.port.ReadTimeout = 2000;
             _common._mainapp.OfflineState = false;
             
@@ -432,7 +438,7 @@ namespace AlteLio.CustomControls
                 {
                     name = GetNextStringFromPortHelper(_common._monitor.port);
                     if (name == null) { break; }
-                    name.ToUpper();
+                    name = name.ToUpper();
                     if (name.Contains("OK"))
                     {
                         linefound = true;

@@ -312,7 +312,7 @@ namespace AlteLio.CustomControls
             {
                 try
                 {
-                    for (int i = 0; i < 11; i++)
+                    for (int i = 0; i < alarms_menu.DropDownItems.Count; i++)
                     {
                         System.Windows.Forms.ToolStripItemCollection pri_list;
                         pri_list = ((ToolStripMenuItem)alarms_menu.DropDownItems[i]).DropDownItems;
