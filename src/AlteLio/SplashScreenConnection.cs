@@ -119,9 +119,7 @@ namespace AlteLio
                         proxyUser = param2;
                     }
 
-                    // url is read here at parse time, so a -url given after -proxy is not seen by
-                    // this call.
-                    renvelinMonitorConnect1.SetHTTPProxy(param1, url);
+                    renvelinMonitorConnect1.SetHTTPProxy(param1, proxyUser);
                 }
 
                 if (command == "-port")

@@ -150,9 +150,9 @@ namespace AlteLio.CustomControls
 						{
 							f.AddLine("Login Failed.");
 							System.Threading.Thread.Sleep(1000); // show the message for a sec
-							f.Hide();
-							f = null;
 						}
+						f.Hide();
+						f = null;
 						return; // don't try to write any settings.
 					}
 				}
@@ -193,7 +193,7 @@ namespace AlteLio.CustomControls
 					// Each element name is hex pairs after a three-character prefix: two address
 					// characters, then zero or more parameter characters, then the data type as
 					// the last pair. For example, an element named "Var" + "4C57" + "0001" + "01"
-					// yields address "LW", parameter "\0\x01" and data type 1. A name shorter than
+					// yields address "LW", parameter "0001" and data type 1. A name shorter than
 					// 9 characters throws here, because no guard is shown.
 					address += (char)int.Parse(name.Substring(3, 2), System.Globalization.NumberStyles.HexNumber); // convert it to text
 					address += (char)int.Parse(name.Substring(5, 2), System.Globalization.NumberStyles.HexNumber); // convert it to text
@@ -201,11 +201,10 @@ namespace AlteLio.CustomControls
 					addressA = (char)int.Parse(name.Substring(3, 2), System.Globalization.NumberStyles.HexNumber);
 					addressB = (char)int.Parse(name.Substring(5, 2), System.Globalization.NumberStyles.HexNumber);
 
-					param = "";
-					// The parameter runs from index 7 up to, but not including, the last pair. A
-					// name with exactly 9 characters gives an empty parameter, which becomes null
-					// so that the write call gets no parameter.
-					for (int x = 7; x < name.Length - 2; x += 2) param += (char)int.Parse(name.Substring(x, 2), System.Globalization.NumberStyles.HexNumber); // Parameters may be zero length so no number element
+					// The parameter runs from index 7 up to, but not including, the last pair, and
+					// stays hex, as WriteVariable expects. A name with exactly 9 characters gives an
+					// empty parameter, which becomes null so that the write call gets no parameter.
+					param = name.Substring(7, name.Length - 9); // Parameters may be zero length so no number element
 					if (param.Length == 0) param = null;
 					datatype = (char)int.Parse(name.Substring(name.Length - 2), System.Globalization.NumberStyles.HexNumber);
 

@@ -123,8 +123,9 @@ namespace AlteLio.CustomControls
             string response = "";
             
                 // The monitor's own port is closed first so the scan can open the same COM port
-                // without an access conflict.
-                _common._monitor.port.Close();
+                // without an access conflict. Links other than serial have none.
+                if (_common._monitor.port != null)
+                    _common._monitor.port.Close();
                 Application.DoEvents();
                 if (!scanningPort.UpdateScroll(0, "Initializing Scanner")) { return; }
                 for (int i = 0; i < portList.Length; i++)
@@ -178,14 +179,13 @@ namespace AlteLio.CustomControls
         {
             Settings.Default.MonitorPort = comboBoxPort1.Text;
             // The monitor is only rebuilt when the port name really changes, so reselecting the
-            // same port keeps the existing connection.
-            if (Settings.Default.MonitorPort != _common._monitor.port.PortName)
+            // same port keeps the existing connection. A link that is not serial is replaced.
+            if (_common._monitor.port == null || Settings.Default.MonitorPort != _common._monitor.port.PortName)
             {
-                _common._monitor.port.Close();
                 // These are the same 19200 8N1 settings that the scan uses, so a port found by the
-                // scan is reopened the same way.
-                _common._monitor = new Tester3x(new SerialPort(Settings.Default.MonitorPort,
-                    19200, System.IO.Ports.Parity.None, 8, StopBits.One), _common._mainapp);
+                // scan is reopened the same way. The old link is disconnected (its port closed).
+                _common.SetNewMonitorConnection(new Tester3x(new SerialPort(Settings.Default.MonitorPort,
+                    19200, System.IO.Ports.Parity.None, 8, StopBits.One), _common._mainapp));
             }
             Settings.Default.Save();
         }

@@ -1196,13 +1196,13 @@ namespace AlteLio.SelroVia.SubControls
 			switch (type)
 			{
 				case "none":
-					rbProxyNone.Select();
+					rbProxyNone.Checked = true;
 					break;
 				case "windows":
-					rbProxyWindows.Select();
+					rbProxyWindows.Checked = true;
 					break;
 				case "user":
-					rbProxyUser.Select();
+					rbProxyUser.Checked = true;
 					txtProxyURL.Text = url;
 					break;
 			}
