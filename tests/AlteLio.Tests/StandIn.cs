@@ -37,6 +37,20 @@ namespace AlteLio.Tests
             new Thread(() => { while (process.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// The program reads its data files beside the running exe, which in a test run is the
+        /// test host's: copy the built EN folder there before any test runs.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void CopyDataFiles()
+        {
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EN");
+            string target = Path.Combine(Application.StartupPath, "EN");
+            Directory.CreateDirectory(target);
+            foreach (string file in Directory.GetFiles(source))
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
+        }
+
         public static int FreePort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -86,4 +100,10 @@ namespace AlteLio.Tests
             }
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }

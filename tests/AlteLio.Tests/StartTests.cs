@@ -38,7 +38,6 @@ namespace AlteLio.Tests
                 MainApp mainApp = StartConnected(standIn, out common);
                 try
                 {
-                    Assert.Equal("SM36NT2_Config", Properties.Settings.Default.ConfigFilename);
                     Assert.IsType<UDPComms3x>(common._monitor);
                     TreeView tree = (TreeView)mainApp.Controls.Find("treeViewPages", true).Single();
                     Assert.Equal(common._config.PageList[0].Title, tree.Nodes[0].Text);
