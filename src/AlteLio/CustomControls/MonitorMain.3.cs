@@ -689,7 +689,8 @@ namespace AlteLio.CustomControls
 				}
 				if (ac_values[0, 6] == "32767")
 					ac_values[0, 6] = "----";
-				groupBoxACMeter1.Visible = true;
+				// A phase-balance monitor in position 1 shows its own box instead (ACMWidgetsArrange).
+				groupBoxACMeter1.Visible = phaseBalanceDisplay1.UIPhaseBalanceInformation.ACMPosition1 != PhaseBalanceDisplay.ACMWidgetType.PhaseBalance;
 				textBox_Phase1_V.Text = ac_values[0, 0];
 				textBox_Phase2_V.Text = ac_values[0, 1];
 				textBox_Phase3_V.Text = ac_values[0, 2];
@@ -936,8 +937,9 @@ namespace AlteLio.CustomControls
 		void ACMWidgetsArrange()
 		{
 			// Position 1 shows either the phase balancing box, 125 px high, or AC meter 1, 88 px
-			// high, at the same top. Meter 2 is stacked after it. Widget types not handled here
-			// leave those controls unchanged.
+			// high, at the same top. Meter 2 is stacked after it. Whether a meter is shown is
+			// left to UpdateACMonitorValues (peripheral map), except that the phase balancing box
+			// replaces meter 1.
 			int TopModifier = groupBoxDCMetering.Top;
 
 			if (phaseBalanceDisplay1.UIPhaseBalanceInformation.ACMPosition1 == PhaseBalanceDisplay.ACMWidgetType.PhaseBalance)
@@ -952,24 +954,20 @@ namespace AlteLio.CustomControls
 				grpPhaseBalancing.Top = TopModifier;
 				groupBoxACMeter1.Top = TopModifier;
 				grpPhaseBalancing.Visible = false;
-				groupBoxACMeter1.Visible = true;
 				TopModifier += 88;
 			} else if (phaseBalanceDisplay1.UIPhaseBalanceInformation.ACMPosition1 == PhaseBalanceDisplay.ACMWidgetType.None)
 			{
 				grpPhaseBalancing.Top = TopModifier;
 				groupBoxACMeter1.Top = TopModifier;
 				grpPhaseBalancing.Visible = false;
-				groupBoxACMeter1.Visible = false;
 			}
 			if (phaseBalanceDisplay1.UIPhaseBalanceInformation.ACMPosition2 == PhaseBalanceDisplay.ACMWidgetType.ACM)
 			{
 				groupBoxACMeter2.Top = TopModifier;
-				groupBoxACMeter2.Visible = true;
 				TopModifier += 88;
 			} else if (phaseBalanceDisplay1.UIPhaseBalanceInformation.ACMPosition2 == PhaseBalanceDisplay.ACMWidgetType.None)
 			{
 				groupBoxACMeter2.Top = TopModifier;
-				groupBoxACMeter2.Visible = false;
 			}
 
 		}//End of ACMWidgetsArrange
