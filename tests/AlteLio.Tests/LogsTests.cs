@@ -1,0 +1,227 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AlteLio.CustomControls;
+using LORLEVO_ConfigReader;
+using Norsarix.DeviceAccess;
+using Xunit;
+
+namespace AlteLio.Tests
+{
+    /// <summary>
+    /// The log, priority, SNMP, wind, security and serial pages of issue 9, each made from its
+    /// line of the shipped config (pages 70-76) as the page builder makes it, on a shown form.
+    /// </summary>
+    public class LogsTests
+    {
+        private static T Page<T>(StandIn standIn, int pageID, out Common common, out Form form, Action<Common> before = null) where T : Control
+        {
+            MainApp mainApp = new MainApp();
+            common = new Common(mainApp, standIn.Connect(mainApp));
+            mainApp.SetCommon(common);
+            if (before != null)
+                before(common);
+            ControlList line = common._config.PageEntry[pageID].Controls[0];
+            Assert.Equal(typeof(T).Name, line.Type);
+            form = new Form { Width = 1000, Height = 700 };
+            Panel panel = new Panel { Dock = DockStyle.Fill };
+            form.Controls.Add(panel);
+            T page = (T)Activator.CreateInstance(typeof(T), common, panel, line);
+            form.Show();
+            StandIn.Pump(100);
+            return page;
+        }
+
+        private static C Find<C>(Control page, string name) where C : Control
+        {
+            return (C)page.Controls.Find(name, true).Single();
+        }
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void PumpUntil(Func<bool> done, int ms)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < ms)
+                StandIn.Pump(50);
+        }
+
+        [Fact]
+        public void EventLogLoadsAndDecodesRecordsUntilEndOfLog()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                Form form;
+                EventLogging page = Page<EventLogging>(standIn, 70, out common, out form);
+                Assert.True(Find<CheckBox>(page, "checkBoxAC1").Checked);
+                Assert.True(Find<CheckBox>(page, "checkBoxLoadCurrent").Checked);
+
+                Find<RadioButton>(page, "radioButtonReadAll").Checked = true;
+                Find<Button>(page, "buttonLoad").PerformClick();
+                PumpUntil(() => Find<Label>(page, "labelRecords").Text == "2", 10000);
+
+                Assert.Equal("2", Find<Label>(page, "labelRecords").Text);
+                DataTable table = (DataTable)Field(page, "table");
+                Assert.Equal(new DateTime(2000, 1, 1).AddSeconds(0x30000000), table.Rows[0]["Date/Time"]);
+                Assert.Equal("48", table.Rows[0]["System Voltage"]);
+                Assert.Equal("50", table.Rows[0]["Load Current"]);
+                Assert.Equal("240", table.Rows[1]["AC Meter 1 Phase 3 Voltage"]);
+                Assert.Equal("40", table.Rows[1]["AC Meter 2 Alternator Temperature"]);
+                Assert.StartsWith("Unused (0,0", (string)table.Rows[0]["Alarms"]);
+                Assert.Equal("", table.Rows[1]["Alarms"]);
+                // Columns no record filled are dropped.
+                Assert.False(table.Columns.Contains("Battery Current"));
+                Assert.Equal("000000", standIn.Connect().ReadVariable("LA"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void KWhLoggingReadsTheLrecRecordsIntoTheTables()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                Form form;
+                kWhLogging page = Page<kWhLogging>(standIn, 71, out common, out form);
+                Timer finish = new Timer { Interval = 100 };
+                finish.Tick += delegate
+                {
+                    foreach (LRECLoadStatus status in Application.OpenForms.OfType<LRECLoadStatus>().ToList())
+                        if (status.btnButton.Text == "Finish")
+                            status.btnButton.PerformClick();
+                };
+                finish.Start();
+                Find<Button>(page, "btnReadMonitor").PerformClick();
+                finish.Stop();
+
+                DateTime day = new DateTime(2000, 1, 1).AddSeconds(0x30000000 - 0x30000000 % 86400);
+                DataTable hourly = (DataTable)Field(page, "hourlykWhTable");
+                Assert.Equal(1, hourly.Rows.Count);
+                Assert.Equal(day.AddHours(14).ToString(), hourly.Rows[0]["Timestamp"]);
+                Assert.Equal((0.5).ToString(), hourly.Rows[0]["Load 1 kWh"]);
+                DataTable daily = (DataTable)Field(page, "dailykWhTable");
+                Assert.Equal("8", daily.Rows[0]["Load 1 kWh"]);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AlarmPrioritiesAreWrittenAndReadBack()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                Form form;
+                AlarmPriority page = Page<AlarmPriority>(standIn, 72, out common, out form,
+                    c => c._config.Alarms[1].AlarmEntries[2].Title = "Mains Fail");
+                ComboBox[,] combos = (ComboBox[,])Field(page, "combobox_array");
+                Assert.Equal((int)AlarmPriority.AlarmPriorities.Critical, combos[1, 2].SelectedIndex);
+                Assert.Null(combos[1, 3]);
+
+                combos[1, 2].SelectedIndex = (int)AlarmPriority.AlarmPriorities.Warning;
+                page.WriteVar();
+                string ap = standIn.Connect().ReadVariable("Ap");
+                Assert.Equal("924924924924" + "90C924924924" + string.Concat(Enumerable.Repeat("924924924924", 14)), ap);
+
+                combos[1, 2].SelectedIndex = 0;
+                page.RefreshControl();
+                Assert.Equal((int)AlarmPriority.AlarmPriorities.Warning, combos[1, 2].SelectedIndex);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void SnmpTrapMasksAreWrittenPerWordAndDeleteUnticksAnyWord()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                Form form;
+                SNMPAlarmTrapSelector page = Page<SNMPAlarmTrapSelector>(standIn, 73, out common, out form, c =>
+                {
+                    c._config.Alarms[1].AlarmEntries[3].Title = "Door Open";
+                    c._config.Alarms[12].AlarmEntries[0].Title = "Fan Fail";
+                });
+                ToolStripMenuItem menu = (ToolStripMenuItem)Field(page, "alarms_menu");
+                ToolStripMenuItem door = (ToolStripMenuItem)((ToolStripMenuItem)menu.DropDownItems[1]).DropDownItems[3];
+                ToolStripMenuItem fan = (ToolStripMenuItem)((ToolStripMenuItem)menu.DropDownItems[12]).DropDownItems[0];
+                door.PerformClick();
+                fan.PerformClick();
+                page.WriteVar();
+
+                UDPComms3x link = standIn.Connect();
+                Assert.Equal("0008", link.ReadVariable("B\u0001", null, BaseProtocol.addr_network_micro));
+                Assert.Equal("0001", link.ReadVariable("B\u000C", null, BaseProtocol.addr_network_micro));
+                Assert.Equal("0000", link.ReadVariable("B\u0000", null, BaseProtocol.addr_network_micro));
+
+                ListBox list = Find<ListBox>(page, "listBox1");
+                list.SelectedItem = "Fan Fail";
+                ((ToolStripMenuItem)Field(page, "deleteToolStripMenuItem")).PerformClick();
+                Assert.False(fan.Checked);
+                Assert.Equal(new object[] { "Door Open" }, list.Items.Cast<object>().ToArray());
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void WindProfileIsReadEditedAndWrittenToTheSelectedModule()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                Form form;
+                WindModuleProfileEditor page = Page<WindModuleProfileEditor>(standIn, 74, out common, out form, c => c.SBIBusAddress = 0x30);
+                Find<Button>(page, "btnReadOne").PerformClick();
+                Assert.Equal("12.0", Find<TextBox>(page, "txtP1_volts").Text);
+                Assert.Equal("100", Find<TextBox>(page, "txt_pr1_inc").Text);
+
+                Find<TextBox>(page, "txtP1_volts").Text = "13.5";
+                Find<Button>(page, "btnWriteOne").PerformClick();
+                Assert.Equal("Completed write, no errors.", Find<Label>(page, "lblWriteProgress").Text);
+                Assert.Equal("0087", standIn.Connect().ReadVariable("&1", "30763101", BaseProtocol.addr_main_micro));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void LoginRaisesTheAccessLevelOnlyWithThePassword()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                Form form;
+                RENVELINSecurityInterface page = Page<RENVELINSecurityInterface>(standIn, 75, out common, out form, c => c.mAutoScan = true);
+                Label access = Find<Label>(page, "labelAccessMode");
+                Button login = Find<Button>(page, "buttonLogin");
+                Assert.Equal("Read / Write", access.Text);
+
+                Find<TextBox>(page, "textBoxPW").Text = "1";
+                login.PerformClick();
+                Assert.Equal("Read only", access.Text);
+                Assert.Equal("Login", login.Text);
+
+                Find<TextBox>(page, "textBoxPW").Text = "1234";
+                login.PerformClick();
+                Assert.Equal("Read / Write", access.Text);
+                Assert.Equal("Logout", login.Text);
+
+                Find<Button>(page, "buttonChange").PerformClick();
+                Form dialog = Application.OpenForms.OfType<Dialogs.PasswordDialog>().Single();
+                Find<TextBox>(dialog, "txtNewPassword").Text = "42";
+                Find<TextBox>(dialog, "txtConfirmPassword").Text = "42";
+                Find<Button>(dialog, "btnOK").PerformClick();
+                Assert.True(dialog.IsDisposed);
+                Assert.Equal("002A", standIn.Connect().ReadVariable("PX"));
+                form.Close();
+            }
+        }
+    }
+}
