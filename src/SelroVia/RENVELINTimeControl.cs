@@ -9,8 +9,8 @@ using LORLEVO_ConfigReader;
 namespace SelroVia
 {
     /// <summary>
-    /// A timer value "d:hh:mm" (Var in 0.5 s units) through Common.ReadTimer and WriteTimer; units
-    /// String2 and ToolTipText as in RENVELINTextEdit.
+    /// A timer value (Var in 0.5 s units) through Common.ReadTimer and WriteTimer, in the text
+    /// form they use; units String2 and ToolTipText as in RENVELINTextEdit.
     /// </summary>
     public partial class RENVELINTimeControl : UserControl
     {

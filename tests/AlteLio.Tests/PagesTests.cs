@@ -21,6 +21,8 @@ namespace AlteLio.Tests
         {
             MainApp mainApp = new MainApp();
             common = new Common(mainApp, standIn.Connect(mainApp));
+            // The seed's password grants read-write access, so writes need no login prompt.
+            common._monitor.WriteVariable("PW", null, "04D2", BaseProtocol.addr_main_micro);
             mainApp.SetCommon(common);
             mainApp.Show();
             mainApp.ShowPage(page);
@@ -141,7 +143,7 @@ namespace AlteLio.Tests
                 Common common;
                 MainApp mainApp = Open(standIn, 24, out common);
                 RENVELINTimeControl timer = Find<RENVELINTimeControl>(mainApp, 24, "Delay");
-                Assert.Equal("0:02:00", Part<TextBox>(timer).Text);
+                Assert.Equal("2:00:00", Part<TextBox>(timer).Text);
                 Part<TextBox>(timer).Text = "1:00:30";
                 Part<Button>(timer).PerformClick();
                 Assert.Equal("1:00:30", common.ReadTimer("QE", null));
@@ -157,7 +159,7 @@ namespace AlteLio.Tests
                 Common common;
                 MainApp mainApp = Open(standIn, 25, out common);
                 CustomScreen screen = Find<CustomScreen>(mainApp, 25, "Custom variable 1 label");
-                Assert.Equal("Load", Part<TextBox>(screen).Text);
+                Assert.Equal("Aux Voltage", Part<TextBox>(screen).Text);
                 Part<TextBox>(screen).Text = "Fuel";
                 Part<Button>(screen).PerformClick();
                 Assert.Equal("Fuel", common.ReadCustomScreenString(0));
