@@ -271,7 +271,7 @@ namespace AlteLio.Tests
                 using (Bitmap sheet = new Bitmap(850, 1100))
                 using (Graphics g = Graphics.FromImage(sheet))
                 {
-                    // Room for the box title and four of the twelve rows.
+                    // Room for the box title and four rows.
                     PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(0, 0, 800, 100), new Rectangle(0, 0, 850, 1100), new PageSettings());
                     Rectangle r = new Rectangle(0, 0, 800, 100);
                     Assert.False(mainApp.PrintPage(20, ref e, ref r));
@@ -279,7 +279,9 @@ namespace AlteLio.Tests
                     e = new PrintPageEventArgs(g, new Rectangle(0, 0, 800, 1000), new Rectangle(0, 0, 850, 1100), new PageSettings());
                     r = new Rectangle(0, 0, 800, 1000);
                     Assert.True(mainApp.PrintPage(20, ref e, ref r));
-                    Assert.Equal(27 + 8 * 15, r.Y);
+                    // The title again, then the rows from the fifth on, each once.
+                    int rows = Part<GroupBox>(mainApp.myControls.OfType<RENVELINGroupBox>().Single(b => OnPage(b, 20))).Controls.Count;
+                    Assert.Equal(27 + (rows - 4) * 15, r.Y);
                 }
                 mainApp.Close();
             }
