@@ -87,6 +87,7 @@ namespace AlteLio
         {
             if (_common != null)
                 _common.StopAllScanning();
+            DetachPages();
         }
 
         /// <summary>
@@ -100,6 +101,7 @@ namespace AlteLio
             treeViewPages.BeginUpdate();
             treeViewPages.Nodes.Clear();
             pnlPages.SuspendLayout();
+            DetachPages();
             foreach (Panel page in pages.Values)
             {
                 pnlPages.Controls.Remove(page);
@@ -208,6 +210,25 @@ namespace AlteLio
                             AddBuiltControl(ctl, c.Type, parent, topControls);
                         break;
                 }
+            }
+        }
+
+        /// <summary>
+        /// The page controls subscribe to Common's static events; pages that are thrown away
+        /// must leave them, or the next event reaches disposed controls.
+        /// </summary>
+        private void DetachPages()
+        {
+            foreach (FieldInfo field in typeof(Common).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+            {
+                Delegate handlers = field.GetValue(null) as Delegate;
+                if (handlers == null)
+                    continue;
+                foreach (Delegate handler in handlers.GetInvocationList())
+                    foreach (Panel page in pages.Values)
+                        if (handler.Target is Control && page.Contains((Control)handler.Target))
+                            handlers = Delegate.Remove(handlers, handler);
+                field.SetValue(null, handlers);
             }
         }
 
