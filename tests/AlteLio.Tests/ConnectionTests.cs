@@ -1,0 +1,294 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AlteLio.CustomControls;
+using AlteLio.SelroVia.SubControls;
+using Norsarix.DeviceAccess;
+using Xunit;
+
+namespace AlteLio.Tests
+{
+    public class ConnectionTests
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Connects the splash as its command line would (options are set while it is built,
+        /// connect runs once it shows), then shows the main window it hands the connection to.
+        /// </summary>
+        private static MainApp Start(Action<RENVELINMonitorConnect> connect, out Common common, out RENVELINMonitorConnect panel,
+            Action<RENVELINMonitorConnect> options = null)
+        {
+            MainApp mainApp = new MainApp();
+            SplashScreenConnection splash = new SplashScreenConnection(mainApp);
+            panel = (RENVELINMonitorConnect)Field(splash, "renvelinMonitorConnect1");
+            if (options != null)
+                options(panel);
+            splash.Show();
+            connect(panel);
+            StandIn.Pump(200);
+            Assert.False(splash.DidUserCloseApplication());
+            mainApp.Show();
+            StandIn.Pump(200);
+            common = (Common)Field(mainApp, "_common");
+            return mainApp;
+        }
+
+        private static void Close(MainApp mainApp, Common common)
+        {
+            common.StopAllScanning();
+            mainApp.Close();
+        }
+
+        /// <summary>
+        /// Answers the file dialogs of the settings page with the file, and presses Save, then OK,
+        /// in the progress window, while the page's job runs.
+        /// </summary>
+        private static Timer Answer(MonitorSnR page, string file)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                foreach (string name in new[] { "openFileDialog1", "saveFileDialog1" })
+                {
+                    object dialog = Field(page, name);
+                    Form form = (Form)Field(dialog, "form");
+                    if (form != null && form.Visible)
+                    {
+                        ((ComboBox)Field(dialog, "fileNameComboBox")).Text = file;
+                        ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                    }
+                }
+                foreach (SaveRestoreSettingsProgress p in Application.OpenForms.OfType<SaveRestoreSettingsProgress>().ToList())
+                {
+                    if (p.btnSave.Visible && p.btnSave.Enabled)
+                        p.btnSave.PerformClick();
+                    else if (p.btnCancel.Enabled)
+                        p.btnCancel.PerformClick();
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        /// <summary>
+        /// Runs a button's click handler (its page need not be the one shown).
+        /// </summary>
+        private static void Click(Control page, string button)
+        {
+            page.GetType().GetMethod(button + "_Click", Any).Invoke(page, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// A seed of its own (absolute path): the identification, a logged-in level and one
+        /// variable whose name carries an extension ("AS" + "01").
+        /// </summary>
+        private static string Seed(string hybrid)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "conn-" + Guid.NewGuid().ToString("N") + ".sm3x");
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<SM3X>\n" +
+                "  <Var3F3F01>00B0</Var3F3F01>\n  <Var3F4801>" + hybrid + "</Var3F4801>\n  <Var535601>0078</Var535601>\n" +
+                "  <Var535604>03F2</Var535604>\n  <Var505301>000F</Var505301>\n  <Var505701>0000</Var505701>\n" +
+                "  <Var4153303101>0000</Var4153303101>\n</SM3X>\n");
+            return file;
+        }
+
+        [Fact]
+        public void UdpConnectIdentifiesTheHybridMonitor()
+        {
+            using (StandIn standIn = new StandIn(Seed("0001")))
+            {
+                Common common;
+                RENVELINMonitorConnect panel;
+                MainApp mainApp = Start(c => c.ConnectUDP("127.0.0.1", standIn.Port), out common, out panel);
+                try
+                {
+                    Assert.Equal("SM36 with NT2 connected", ((TextBox)Field(panel, "txtConnect")).Text);
+                    Assert.IsType<UDPComms3x>(common._monitor);
+                    // The hybrid config (SM36NT2H_Config) has the hybrid-only pages.
+                    Assert.Contains(common._config.PageList.Take(common._config.NumPages), p => p.ExpertMode.Contains("H"));
+                }
+                finally
+                {
+                    Close(mainApp, common);
+                }
+            }
+        }
+
+        [Fact]
+        public void HttpConnectReadsAndWritesThroughAUserProxy()
+        {
+            int httpPort = StandIn.FreePort();
+            using (StandIn standIn = new StandIn(options: "--http 127.0.0.1:" + httpPort))
+            {
+                // The stand-in's listener also answers the proxied form of the request.
+                string url = "http://127.0.0.1:" + httpPort + "/";
+                Common common;
+                RENVELINMonitorConnect panel;
+                MainApp mainApp = Start(c => c.ConnectHTTP(url), out common, out panel, c => c.SetHTTPProxy("user", url));
+                try
+                {
+                    WebGet3x link = Assert.IsType<WebGet3x>(common._monitor);
+                    Assert.Equal(ProxyMode.UserSpecified, link.proxyMode);
+                    Assert.Equal(url, link.userSpecifiedProxy);
+                    Assert.Equal(url, link.baseURL);
+
+                    Assert.True(link.WriteVariable("PW", null, "1234", BaseProtocol.addr_main_micro));
+                    Assert.Equal("1234", link.ReadVariable("PW"));
+                    Assert.Throws<VariableNotPresentException>(() => link.ReadVariable("Q\u00D9"));
+                }
+                finally
+                {
+                    Close(mainApp, common);
+                }
+            }
+        }
+
+        [Fact]
+        public void HttpReportsNoServerAsPortErrorAndSilenceAsTimeout()
+        {
+            WebGet3x link = new WebGet3x(null);
+            link.baseURL = "http://127.0.0.1:" + StandIn.FreePort() + "/";
+            Assert.Throws<PortErrorException>(() => link.ReadVariable("??"));
+            Assert.Throws<OperationNotSupportedException>(() => link.ReadBootloaderStartInfo(BaseProtocol.addr_main_micro));
+
+            System.Net.Sockets.TcpListener silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            silent.Start();
+            try
+            {
+                link.baseURL = "http://127.0.0.1:" + ((System.Net.IPEndPoint)silent.LocalEndpoint).Port + "/";
+                link.ReadTimeout = 300;
+                Assert.Throws<Norsarix.DeviceAccess.TimeoutException>(() => link.ReadVariable("??"));
+            }
+            finally
+            {
+                silent.Stop();
+            }
+        }
+
+        [Fact]
+        public void OfflineModeReadsALoadedSettingsFile()
+        {
+            Common common;
+            RENVELINMonitorConnect panel;
+            MainApp mainApp = Start(c => c.ConnectOffline(), out common, out panel);
+            try
+            {
+                Assert.Null(common._monitor.ReadVariable("SV", null, BaseProtocol.addr_network_micro));
+                MonitorSnR page = mainApp.myControls.OfType<MonitorSnR>().Single();
+                using (Answer(page, Path.Combine(StandIn.Root, "stubs", "DeviceStandIn", "seeds", "sm36nt2.sm3x")))
+                    Click(page, "buttonLoadVariablesAndEnterOfflineMode");
+
+                Assert.True(mainApp.OfflineState);
+                Assert.Equal("03F2", common._monitor.ReadVariable("SV", null, BaseProtocol.addr_network_micro));
+                Assert.Equal("1010", common.ReadVariable("SV", "I", BaseProtocol.addr_network_micro));
+            }
+            finally
+            {
+                Close(mainApp, common);
+            }
+        }
+
+        [Fact]
+        public void SerialPageConnectsToTheStandInOnAPty()
+        {
+            string shim = Path.Combine(StandIn.Root, "stubs", "ptyioctl", "libptyioctl.so");
+            Assert.True(File.ReadAllText("/proc/self/maps").Contains("libptyioctl.so"),
+                "the test host needs LD_PRELOAD=" + shim + " (the test project's run settings set it)");
+            string dir = Path.Combine(Path.GetTempPath(), "conn-pty-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string app = Path.Combine(dir, "app"), dev = Path.Combine(dir, "dev");
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + app + " pty,raw,echo=0,link=" + dev) { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 50 && !(File.Exists(app) && File.Exists(dev)); i++)
+                    System.Threading.Thread.Sleep(100);
+                using (StandIn standIn = new StandIn(options: "--serial " + dev))
+                {
+                    Common common;
+                    RENVELINMonitorConnect panel;
+                    MainApp mainApp = Start(c => c.ConnectOffline(), out common, out panel);
+                    try
+                    {
+                        RENVELINSerialInterface page = mainApp.myControls.OfType<RENVELINSerialInterface>().Single();
+                        page.Controls.Find("comboBoxPort1", true).Single().Text = app;
+                        typeof(RENVELINSerialInterface).GetMethod("comboBoxPort1_SelectedIndexChanged", Any).Invoke(page, new object[] { null, null });
+
+                        Tester3x link = Assert.IsType<Tester3x>(common._monitor);
+                        Assert.Equal(app, link.GetPortName());
+                        Assert.Equal("SM36 with NT2 connected", panel.ConnectionText(link).connectString);
+                        // Frame bytes (7D/7E/7F) inside the value go escaped both ways.
+                        Assert.True(link.WriteVariable("PW", null, "7E7F", BaseProtocol.addr_main_micro));
+                        Assert.Equal("7E7F", link.ReadVariable("PW"));
+                    }
+                    finally
+                    {
+                        Close(mainApp, common);
+                    }
+                }
+            }
+            finally
+            {
+                socat.Kill();
+                socat.WaitForExit(5000);
+            }
+        }
+
+        [Fact]
+        public void SavedSettingsRestoreIntoASecondMonitor()
+        {
+            string seed = Seed("0000");
+            string file = Path.Combine(Path.GetTempPath(), "conn-" + Guid.NewGuid().ToString("N") + ".sm3x");
+            // A config whose one value page reads the variable with the extension.
+            File.WriteAllText(Path.Combine(Application.StartupPath, "EN", "ConnTests_Config.TXT"),
+                "[Pages]\n\tSettings\t\tP\t\t1\n\t\tLamps\t\t\t2\n[End]\n" +
+                "[Page 1]\tSettings\n\tMonitorSnR\tSave / Restore\t\t\t\t\t0\t0\n[End]\n" +
+                "[Page 2]\tLamps\n\tAlarmStatus\tLamps\tAS01\tI\t1\t\t0\t0\t\t\t\tA\t1\n[End]\n");
+            using (StandIn first = new StandIn(seed))
+            using (StandIn second = new StandIn(seed))
+            {
+                Assert.True(first.Connect().WriteVariable("AS01", null, "0005", BaseProtocol.addr_main_micro));
+                MainApp mainApp = new MainApp();
+                UDPComms3x link = first.Connect(mainApp);
+                Common common = new Common(mainApp, link);
+                common._config = new LORLEVO_ConfigReader.ConfigReader();
+                Assert.True(common._config.Load(Path.Combine("EN", "ConnTests_Config")));
+                mainApp.SetCommon(common);
+                mainApp.Show();
+                StandIn.Pump(200);
+                try
+                {
+                    MonitorSnR page = mainApp.myControls.OfType<MonitorSnR>().Single();
+                    using (Answer(page, file))
+                        Click(page, "buttonSaveVariablesToFileComplete");
+                    Assert.Contains("<Var4153303101>0005</Var4153303101>", File.ReadAllText(file));
+
+                    UDPComms3x secondLink = second.Connect(mainApp);
+                    common.SetNewMonitorConnection(secondLink);
+                    using (Answer(page, file))
+                        Click(page, "buttonLoadVariablesFromFileComplete");
+                    Assert.Equal("0005", secondLink.ReadVariable("AS01"));
+                    Assert.DoesNotContain(Application.OpenForms.OfType<SaveRestoreSettingsProgress>(), f => f.Visible);
+                }
+                finally
+                {
+                    Close(mainApp, common);
+                }
+            }
+        }
+    }
+}
