@@ -1,0 +1,201 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using AlteLio.CustomControls;
+using LORLEVO_ConfigReader;
+using Norsarix.DeviceAccess;
+using Xunit;
+
+namespace AlteLio.Tests
+{
+    public class RectifierTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// A page control on a shown form, as the page builder hosts it, on a Common of a live link.
+        /// </summary>
+        private static Form Host(StandIn standIn, out Common common, out Panel panel)
+        {
+            MainApp mainApp = new MainApp();
+            common = new Common(mainApp, standIn.Connect(mainApp));
+            mainApp.SetCommon(common);
+            Form form = new Form();
+            panel = new Panel { Dock = DockStyle.Fill };
+            form.Controls.Add(panel);
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void NavigatorSelectsModuleAndPageShowsItsBridgeData()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                MainApp mainApp = StartTests.StartConnected(standIn, out common);
+                try
+                {
+                    RectifierMain page = mainApp.myControls.OfType<RectifierMain>().Single();
+                    Field<Button>(page, "buttonSelectRect").PerformClick();
+                    RectNavigator nav = Field<RectNavigator>(page, "nav");
+                    Label box = nav.Bus1Grid.Controls.OfType<ShelfControl>().First().Controls.OfType<Label>()
+                        .First(l => l.BackColor != System.Drawing.SystemColors.ControlDark);
+                    Assert.Equal("25", box.Text);
+                    Call(box.Parent, "LabelDoubleClick", box, EventArgs.Empty);
+
+                    Assert.True(nav.IsDisposed);
+                    Assert.Equal("0000070196", Field<TextBox>(page, "textBoxRectSN").Text);
+                    Assert.Equal("01.05", Field<TextBox>(page, "textBoxRectSV").Text);
+                    Assert.Equal("R48-2000", Field<TextBox>(page, "textBoxDeviceName").Text);
+                    Assert.Equal("3750", Field<TextBox>(page, "textBox_Value1").Text);
+                    Assert.Equal("25.0", Field<TextBox>(page, "textBox_Value3").Text);
+                    Assert.Equal("54.00", Field<TextBox>(page, "textBox_Value7").Text);
+                    Assert.Equal("AC Input Fail", page.AlarmLabels[0].Text);
+                    Assert.NotEqual(MonitorMain.panelColourNoAlarm, page.AlarmPanels[0].BackColor);
+                    Assert.Equal(MonitorMain.panelColourNoAlarm, page.AlarmPanels[1].BackColor);
+                }
+                finally
+                {
+                    common.StopAllScanning();
+                    mainApp.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void EveryScanResultIsShown()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                Panel panel;
+                Form form = Host(standIn, out common, out panel);
+                try
+                {
+                    RectifierMain page = new RectifierMain(common, panel, new ControlList());
+                    foreach (string current in new[] { "1.0", "2.0" })
+                    {
+                        ExtendedRectifierData data = new ExtendedRectifierData { output_current = current, fan_speed1 = "1", fan_speed2 = "1" };
+                        Call(page, "RectifierScanCycleDone", data);
+                        Assert.Equal(current, Field<TextBox>(page, "textBox_Value3").Text);
+                    }
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void StaticBypassScanFillsItsValues()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                Panel panel;
+                Form form = Host(standIn, out common, out panel);
+                try
+                {
+                    StaticBypass sts = new StaticBypass(common, panel, 8, 16);
+                    Assert.Equal(new System.Drawing.Point(8, 16), sts.Location);
+                    Field<Button>(sts, "buttonStartScanning").PerformClick();
+                    TextBox ac = Field<TextBox>(sts, "textBox_AC");
+                    for (int i = 0; i < 50 && ac.Text != "3-Phase"; i++)
+                        StandIn.Pump(100);
+                    common.StopAllScanning();
+
+                    Assert.Equal("3-Phase", ac.Text);
+                    Assert.Equal("50", Field<TextBox>(sts, "textBox_FA").Text);
+                    Assert.Equal("2300", Field<TextBox>(sts, "textBox_PO").Text);
+                    Assert.Equal("230", Field<TextBox>(sts, "textBox_VA").Text);
+                    Assert.Equal("Normal operation", Field<TextBox>(sts, "textBox_BM").Text);
+                    Assert.Equal(System.Drawing.Color.Red, sts.AlarmPanels[1].BackColor);
+                    Assert.Equal(System.Drawing.Color.LimeGreen, sts.AlarmPanels[2].BackColor);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void UploadWritesScaledRows()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                Panel panel;
+                Form form = Host(standIn, out common, out panel);
+                try
+                {
+                    RectifierSnR snr = new RectifierSnR(common, panel, new ControlList());
+                    DataGridView grid = Field<DataGridView>(snr, "dataGridViewSnR");
+                    grid.Rows[0].Cells[3].Value = "54.5";   // R_VS, div 100
+                    grid.Rows[1].Cells[3].Value = 61.2;     // R_IL, div 10, as Load leaves it
+                    grid.Rows[2].Cells[3].Value = "120";    // R_KV
+                    Field<Button>(snr, "buttonUploadVariables").PerformClick();
+
+                    Assert.Equal("154A", common._monitor.ReadVariable("&1", "01565301", BaseProtocol.addr_main_micro));
+                    Assert.Equal("0264", common._monitor.ReadVariable("&1", "01494C01", BaseProtocol.addr_main_micro));
+                    Assert.Equal("0078", common._monitor.ReadVariable("&1", "014B5601", BaseProtocol.addr_main_micro));
+                    // The factory row stays as it is while the Factory filter is off.
+                    Assert.Equal("4142", common._monitor.ReadVariable("&1", "01494401", BaseProtocol.addr_main_micro));
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void LogIsWrittenWhereTheSettingPoints()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "rectlog-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string saved = Properties.Settings.Default.RectifierLoggingDirectory;
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                Panel panel;
+                Form form = Host(standIn, out common, out panel);
+                try
+                {
+                    Properties.Settings.Default.RectifierLoggingDirectory = dir;
+                    RectifierLogging log = new RectifierLogging(common, panel, new ControlList());
+                    string file = Field<TextBox>(log, "textBoxLogFileName").Text;
+                    Assert.Equal(dir, Path.GetDirectoryName(file));
+                    Field<Button>(log, "buttonStartLogging").PerformClick();
+                    Field<Button>(log, "buttonStopLogging").PerformClick();
+
+                    XmlDocument doc = new XmlDocument();
+                    doc.Load(file);
+                    XmlNode rect = doc.SelectSingleNode("/RectifierLog/Record/Rectifier");
+                    Assert.Equal("B1R1C01", rect["Address"].InnerText);
+                    Assert.Equal("54.00", rect["OutputVoltage"].InnerText);
+                    Assert.Equal("AC Input Fail", rect["Alarms"].InnerText);
+                }
+                finally
+                {
+                    Properties.Settings.Default.RectifierLoggingDirectory = saved;
+                    form.Close();
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+    }
+}
