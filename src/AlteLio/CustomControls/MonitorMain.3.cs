@@ -18,7 +18,7 @@ namespace AlteLio.CustomControls
 			// column 0.
 			String[,] ac_values = new String[2, 8];
 			uint val;
-			val = uint.Parse(_common.ReadVariable(PeripheralMapParam, "I"));
+			uint.TryParse(_common.ReadVariable(PeripheralMapParam, "I"), out val);
 			// Bit 0 of the peripheral map marks AC meter 1 as present, and bit 1 marks meter 2.
 			if ((val & 1) != 0)
 			{
@@ -339,14 +339,15 @@ namespace AlteLio.CustomControls
 		void contextMenuStrip4_Click(object sender, EventArgs e)
 		{
 			uint[] results = ReadAlarmWords();
-			UpdateAlarmStatus(results);
+			if (results != null)
+				UpdateAlarmStatus(results);
 		}//End of contextMenuStrip4_Click		
 
 		void toolStripMenuItem4_Click(object sender, EventArgs e)
 		{
 			uint[] PeripheralMap = new uint[2];
-			PeripheralMap[0] = uint.Parse(_common.ReadVariable(PeripheralMapParam, "I"));
-			PeripheralMap[1] = uint.Parse(_common.ReadVariable(PeripheralMissingParam, "I"));
+			uint.TryParse(_common.ReadVariable(PeripheralMapParam, "I"), out PeripheralMap[0]);
+			uint.TryParse(_common.ReadVariable(PeripheralMissingParam, "I"), out PeripheralMap[1]);
 			UpdatePeripheralMapValues(PeripheralMap);
 		}//End of toolStripMenuItem4_Click
 
@@ -595,7 +596,7 @@ namespace AlteLio.CustomControls
 			{
 				groupBox_FanControl2.Visible = false;
 			}
-			if (core_values[22] != null && core_values[22] != "----" && core_values[22] != "32767")
+			if (core_values[22] != null && core_values[22] != "----" && core_values[22] != "32767" && core_values[22] != "3276.7" && core_values[22] != "3276,7")
 			{
 				groupBox_BatteryCapacity.Visible = true;
 				groupBox_BatteryCapacity.Left = TwoCells_MoreLeft_X;
@@ -688,7 +689,8 @@ namespace AlteLio.CustomControls
 				}
 				if (ac_values[0, 6] == "32767")
 					ac_values[0, 6] = "----";
-				groupBoxACMeter1.Visible = true;
+				// A phase-balance monitor in position 1 shows its own box instead (ACMWidgetsArrange).
+				groupBoxACMeter1.Visible = phaseBalanceDisplay1.UIPhaseBalanceInformation.ACMPosition1 != PhaseBalanceDisplay.ACMWidgetType.PhaseBalance;
 				textBox_Phase1_V.Text = ac_values[0, 0];
 				textBox_Phase2_V.Text = ac_values[0, 1];
 				textBox_Phase3_V.Text = ac_values[0, 2];
@@ -779,7 +781,7 @@ namespace AlteLio.CustomControls
 				textBox_Phase6_I.Text = ac_values[1, 5];
 				textBox_Phase4_F.Text = ac_values[1, 6];
 
-				u = uint.Parse(ac_values[1, 7]);
+				uint.TryParse(ac_values[1, 7], out u);
 				if ((u & 0x0007) != 0)
 				{
 					textBox_Phase4_V.BackColor = Color.Red;
@@ -935,8 +937,9 @@ namespace AlteLio.CustomControls
 		void ACMWidgetsArrange()
 		{
 			// Position 1 shows either the phase balancing box, 125 px high, or AC meter 1, 88 px
-			// high, at the same top. Meter 2 is stacked after it. Widget types not handled here
-			// leave those controls unchanged.
+			// high, at the same top. Meter 2 is stacked after it. Whether a meter is shown is
+			// left to UpdateACMonitorValues (peripheral map), except that the phase balancing box
+			// replaces meter 1.
 			int TopModifier = groupBoxDCMetering.Top;
 
 			if (phaseBalanceDisplay1.UIPhaseBalanceInformation.ACMPosition1 == PhaseBalanceDisplay.ACMWidgetType.PhaseBalance)
@@ -951,24 +954,20 @@ namespace AlteLio.CustomControls
 				grpPhaseBalancing.Top = TopModifier;
 				groupBoxACMeter1.Top = TopModifier;
 				grpPhaseBalancing.Visible = false;
-				groupBoxACMeter1.Visible = true;
 				TopModifier += 88;
 			} else if (phaseBalanceDisplay1.UIPhaseBalanceInformation.ACMPosition1 == PhaseBalanceDisplay.ACMWidgetType.None)
 			{
 				grpPhaseBalancing.Top = TopModifier;
 				groupBoxACMeter1.Top = TopModifier;
 				grpPhaseBalancing.Visible = false;
-				groupBoxACMeter1.Visible = false;
 			}
 			if (phaseBalanceDisplay1.UIPhaseBalanceInformation.ACMPosition2 == PhaseBalanceDisplay.ACMWidgetType.ACM)
 			{
 				groupBoxACMeter2.Top = TopModifier;
-				groupBoxACMeter2.Visible = true;
 				TopModifier += 88;
 			} else if (phaseBalanceDisplay1.UIPhaseBalanceInformation.ACMPosition2 == PhaseBalanceDisplay.ACMWidgetType.None)
 			{
 				groupBoxACMeter2.Top = TopModifier;
-				groupBoxACMeter2.Visible = false;
 			}
 
 		}//End of ACMWidgetsArrange
