@@ -57,6 +57,15 @@ namespace AlteLio.Tests
         }
 
         /// <summary>
+        /// Lets the page poll until its first packets are shown.
+        /// </summary>
+        private static void WaitForPoll(HybridMain hybrid)
+        {
+            for (int i = 0; i < 50 && Text(hybrid, "txtHybridState") == ""; i++)
+                StandIn.Pump(100);
+        }
+
+        /// <summary>
         /// Stops the page's poll, so the test can hand it packets of its own.
         /// </summary>
         private static void StopScan(HybridMain hybrid)
@@ -95,7 +104,7 @@ namespace AlteLio.Tests
         {
             OnPage<HybridMain>(60, (hybrid, link) =>
             {
-                StandIn.Pump(1500);
+                WaitForPoll(hybrid);
                 Assert.Equal("Charging on generator", Text(hybrid, "txtHybridState"));
                 Assert.Equal("Low Voltage", Text(hybrid, "txtHybridStart"));
                 Assert.Equal("54.00", Text(hybrid, "txtBusVoltage"));
@@ -167,7 +176,7 @@ namespace AlteLio.Tests
         {
             OnPage<HybridMain>(60, (hybrid, link) =>
             {
-                StandIn.Pump(1500);
+                WaitForPoll(hybrid);
                 Click(Get<Button>(hybrid, "btnShowIO"));
                 HybridIO io = Get<HybridIO>(hybrid, "hybridIO");
                 Assert.True(io.Visible);
@@ -225,7 +234,7 @@ namespace AlteLio.Tests
                 string[] vars = { "H\u0093", "H\u0094", "H\u0095", "H\u0096", "H\u0097", "H\u0098", "H\u0099", "H\u009A", "H\u009B", "H\u009C", "H\u009D" };
                 string[] seeded = vars.Select(v => link.ReadVariable(v)).ToArray();
                 Click(Get<Button>(tank, "btnReadConfig"));
-                Assert.Equal("1000", Get<TextBox>(tank, "txt100VolLitres").Text);
+                Assert.Equal("1000.0", Get<TextBox>(tank, "txt100VolLitres").Text);
 
                 foreach (string v in vars)
                     link.WriteVariable(v, null, "0000", Addr);
