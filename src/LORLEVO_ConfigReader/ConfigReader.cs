@@ -400,13 +400,13 @@ namespace LORLEVO_ConfigReader
                                 PageEntry[PageEntryNum].Controls[NumControls].VarAddress = (char)Int32.Parse(checkhelper(check, 5));
                             PageEntry[PageEntryNum].Controls[NumControls].SubType = checkhelper(check, 6);
                             // [SPLIT] starts a second column one group box width plus 10 to the
-                            // right. lastY is set to -2 gaps so that, with the default gap, this
-                            // control sits at -22 and the next one at 0.
+                            // right. lastY is set back by the previous gap plus the default one, so
+                            // this control sits at -22 and the next one at 0.
                             if (PageEntry[PageEntryNum].Controls[NumControls].Type == "[SPLIT]")
                             {
                                 GroupBoxX = GroupBoxWidth + 10;
                                 TabPageX = GroupBoxWidth + 10;
-                                lastY = -lastSpacer * 2;
+                                lastY = -lastSpacer - TextSpacer;
                             }
                             // A blank or non-numeric X keeps the current indent.
                             if (checkhelper(check, 7) == "")
@@ -531,6 +531,7 @@ namespace LORLEVO_ConfigReader
                                     break;
                                 case "[TabControl]":
                                     inTP = true;
+                                    TabPageMaxHeight = 0;
                                     if (checkhelper(check, 6) != "")
                                         TabPageX = Int32.Parse(checkhelper(check, 6));
                                     if (checkhelper(check, 7) != "")

@@ -243,7 +243,38 @@ namespace AlteLio.Tests
         }
 
         [Fact]
-        public void LayoutStartsAfreshOnEachPage()
+        public void PagesSaveToASettingsFileAndWorkOfflineFromIt()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                MainApp mainApp = Open(standIn, 22, out common);
+                string file = Path.Combine(Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N") + ".sm3x");
+                common._monitor.SaveXMLFile(file);
+                string saved = File.ReadAllText(file);
+                // The third battery row (String3), the timer, a custom label and the NTP value at address 4.
+                foreach (string element in new[] { "Var514801", "Var514501", "Var44FA000001", "Var514B04" })
+                    Assert.Contains("<" + element + ">", saved);
+
+                common.WriteVariable("QC", "I", "1");
+                common._monitor.LoadXMLFile(file);
+                File.Delete(file);
+                mainApp.OfflineState = true;
+                mainApp.RefreshAllPages();
+                RENVELINComboBox combo = Find<RENVELINComboBox>(mainApp, 22, "Mode");
+                Assert.Equal("Manual", Part<ComboBox>(combo).Text);
+                Part<ComboBox>(combo).SelectedIndex = 0;
+                Part<Button>(combo).PerformClick();
+                Assert.Equal("0", common.ReadVariable("QC", "I"));
+
+                mainApp.OfflineState = false;
+                Assert.Equal("1", common.ReadVariable("QC", "I"));
+                mainApp.Close();
+            }
+        }
+
+        [Fact]
+        public void LayoutStartsAfreshOnEachPageAndAtTheSplit()
         {
             string file = Path.Combine(Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N"));
             File.WriteAllText(file + ".TXT", "[Page 1]\tOne\n\tRENVELINTextEdit\tA\n\tBitSelect\tB\n\t[SPLIT]\n\tRENVELINTextEdit\tC\n[End]\n"
@@ -253,6 +284,7 @@ namespace AlteLio.Tests
             File.Delete(file + ".TXT");
 
             ControlList[] page1 = config.PageEntry[1].Controls, page2 = config.PageEntry[2].Controls;
+            Assert.Equal(0, page1[3].Y);
             Assert.Equal(page1[0].X, page2[0].X);
             Assert.Equal(page1[0].Y, page2[0].Y);
             Assert.Equal("[GroupBox]", page2[1].Type);
