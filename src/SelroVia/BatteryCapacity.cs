@@ -9,7 +9,7 @@ namespace SelroVia
 {
     /// <summary>
     /// Three battery capacity rows, one value each: the variables are Var, String2 and String3,
-    /// the captions the comma-separated Data; VarType, VarAddress and ReadType apply to all three.
+    /// captioned String1 and the row number; VarType, VarAddress and ReadType apply to all three.
     /// Each row reads, edits and writes as RENVELINTextEdit does.
     /// </summary>
     public partial class BatteryCapacity : UserControl
@@ -54,13 +54,12 @@ namespace SelroVia
             Left = _control.X;
             Top = _control.Y;
             string[] vars = { _control.Var, _control.String2, _control.String3 };
-            string[] captions = (_control.Data ?? "").Split(',');
             rows = new RENVELINTextEdit[vars.Length];
             for (int i = 0; i < vars.Length; i++)
             {
                 ControlList row = _control;
                 row.Var = vars[i];
-                row.String1 = i < captions.Length ? captions[i] : "";
+                row.String1 = _control.String1 + " " + (i + 1);
                 row.String2 = "";
                 row.X = 0;
                 row.Y = i * 22;
