@@ -55,30 +55,26 @@ namespace AlteLio.Tests
         }
 
         /// <summary>
-        /// Answers the file dialogs of the settings page with the file, and presses Save, then OK,
-        /// in the progress window, while the page's job runs.
+        /// Answers every file dialog (Mono's own forms) with the file, and presses Save, then OK,
+        /// in the progress window, while a job of the settings page runs.
         /// </summary>
-        private static Timer Answer(MonitorSnR page, string file)
+        private static Timer Answer(string file)
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
-                foreach (string name in new[] { "openFileDialog1", "saveFileDialog1" })
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                 {
-                    object dialog = Field(page, name);
-                    Form form = (Form)Field(dialog, "form");
-                    if (form != null && form.Visible)
-                    {
-                        ((ComboBox)Field(dialog, "fileNameComboBox")).Text = file;
-                        ((Button)Field(dialog, "openSaveButton")).PerformClick();
-                    }
-                }
-                foreach (SaveRestoreSettingsProgress p in Application.OpenForms.OfType<SaveRestoreSettingsProgress>().ToList())
-                {
-                    if (p.btnSave.Visible && p.btnSave.Enabled)
+                    SaveRestoreSettingsProgress p = f as SaveRestoreSettingsProgress;
+                    if (p != null && p.btnSave.Visible && p.btnSave.Enabled)
                         p.btnSave.PerformClick();
-                    else if (p.btnCancel.Enabled)
+                    else if (p != null && p.btnCancel.Enabled)
                         p.btnCancel.PerformClick();
+                    if (f.GetType().Name != "DialogForm")
+                        continue;
+                    Control[] all = f.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Concat(new[] { c })).ToArray();
+                    all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    all.OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("Open")).PerformClick();
                 }
             };
             t.Start();
@@ -190,7 +186,7 @@ namespace AlteLio.Tests
             {
                 Assert.Null(common._monitor.ReadVariable("SV", null, BaseProtocol.addr_network_micro));
                 MonitorSnR page = mainApp.myControls.OfType<MonitorSnR>().Single();
-                using (Answer(page, Path.Combine(StandIn.Root, "stubs", "DeviceStandIn", "seeds", "sm36nt2.sm3x")))
+                using (Answer(Path.Combine(StandIn.Root, "stubs", "DeviceStandIn", "seeds", "sm36nt2.sm3x")))
                     Click(page, "buttonLoadVariablesAndEnterOfflineMode");
 
                 Assert.True(mainApp.OfflineState);
@@ -273,16 +269,83 @@ namespace AlteLio.Tests
                 try
                 {
                     MonitorSnR page = mainApp.myControls.OfType<MonitorSnR>().Single();
-                    using (Answer(page, file))
+                    using (Answer(file))
                         Click(page, "buttonSaveVariablesToFileComplete");
                     Assert.Contains("<Var4153303101>0005</Var4153303101>", File.ReadAllText(file));
 
                     UDPComms3x secondLink = second.Connect(mainApp);
                     common.SetNewMonitorConnection(secondLink);
-                    using (Answer(page, file))
+                    using (Answer(file))
                         Click(page, "buttonLoadVariablesFromFileComplete");
                     Assert.Equal("0005", secondLink.ReadVariable("AS01"));
                     Assert.DoesNotContain(Application.OpenForms.OfType<SaveRestoreSettingsProgress>(), f => f.Visible);
+                }
+                finally
+                {
+                    Close(mainApp, common);
+                }
+            }
+        }
+
+        [Fact]
+        public void PrintDrawsEveryPrintablePage()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                MainApp mainApp = StartTests.StartConnected(standIn, out common);
+                try
+                {
+                    // There is no printer here, so the sheets go to bitmaps as a print preview's
+                    // would, from the first printable page on (as PrintSM3xSettings starts).
+                    MonitorSnR page = mainApp.myControls.OfType<MonitorSnR>().Single();
+                    int first = 0, printable = 0, sheets = 0;
+                    while (!common._config.PageList[first].ExpertMode.Contains("P"))
+                        first++;
+                    for (int i = 0; i < common._config.NumPages; i++)
+                        if (common._config.PageList[i].ExpertMode.Contains("P") && !common._config.PageList[i].ExpertMode.Contains("H"))
+                            printable++;
+                    typeof(MonitorSnR).GetField("page_no", Any).SetValue(page, first);
+                    System.Drawing.Printing.PrintPageEventArgs e;
+                    do
+                    {
+                        e = new System.Drawing.Printing.PrintPageEventArgs(System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100)),
+                            new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+                        typeof(MonitorSnR).GetMethod("printDocument1_PrintPage", Any).Invoke(page, new object[] { null, e });
+                        sheets++;
+                    } while (e.HasMorePages && sheets < 200);
+                    Assert.False(e.HasMorePages);
+                    Assert.InRange(sheets, printable, 199);
+                }
+                finally
+                {
+                    Close(mainApp, common);
+                }
+            }
+        }
+
+        [Fact]
+        public void FactoryCalibrationBackupRestores()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "conn-" + Guid.NewGuid().ToString("N") + "-factory.xml");
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                MainApp mainApp = StartTests.StartConnected(standIn, out common);
+                try
+                {
+                    // On the settings page the monitor page's poll has stopped.
+                    mainApp.ShowPage(1);
+                    StandIn.Pump(500);
+                    MonitorSnR page = mainApp.myControls.OfType<MonitorSnR>().Single();
+                    using (Answer(file))
+                        page.SaveCalibration();
+                    Assert.Contains("<Serial_Number>65538</Serial_Number>", File.ReadAllText(file));
+
+                    Assert.True(standIn.Connect().WriteVariable("KV", null, "0001", BaseProtocol.addr_main_micro));
+                    using (Answer(file))
+                        Click(page, "button_ReloadFactorySettings");
+                    Assert.Equal("03E8", standIn.Connect().ReadVariable("KV"));
                 }
                 finally
                 {
