@@ -48,23 +48,29 @@ namespace AlteLio.Tests
                 try
                 {
                     RectifierMain page = mainApp.myControls.OfType<RectifierMain>().Single();
+                    mainApp.ShowPage(50);
+                    // The monitor page's poll shares the link.
+                    common.StopAllScanning();
+                    StandIn.Pump(500);
                     Field<Button>(page, "buttonSelectRect").PerformClick();
                     RectNavigator nav = Field<RectNavigator>(page, "nav");
+                    // The second module of shelf 1 on bus 1: SBI address 2.
                     Label box = nav.Bus1Grid.Controls.OfType<ShelfControl>().First().Controls.OfType<Label>()
-                        .First(l => l.BackColor != System.Drawing.SystemColors.ControlDark);
-                    Assert.Equal("25", box.Text);
+                        .Where(l => l.Text == "22.5").ElementAt(1);
                     Call(box.Parent, "LabelDoubleClick", box, EventArgs.Empty);
 
                     Assert.True(nav.IsDisposed);
-                    Assert.Equal("0000070196", Field<TextBox>(page, "textBoxRectSN").Text);
+                    Assert.Equal(2, common.SBIBusAddress);
+                    Assert.Equal("0000070197", Field<TextBox>(page, "textBoxRectSN").Text);
                     Assert.Equal("01.05", Field<TextBox>(page, "textBoxRectSV").Text);
                     Assert.Equal("R48-2000", Field<TextBox>(page, "textBoxDeviceName").Text);
                     Assert.Equal("3750", Field<TextBox>(page, "textBox_Value1").Text);
-                    Assert.Equal("25.0", Field<TextBox>(page, "textBox_Value3").Text);
+                    Assert.Equal("22.5", Field<TextBox>(page, "textBox_Value3").Text);
+                    Assert.Equal("55.0", Field<TextBox>(page, "textBox_Value5").Text);
                     Assert.Equal("54.00", Field<TextBox>(page, "textBox_Value7").Text);
-                    Assert.Equal("AC Input Fail", page.AlarmLabels[0].Text);
-                    Assert.NotEqual(MonitorMain.panelColourNoAlarm, page.AlarmPanels[0].BackColor);
-                    Assert.Equal(MonitorMain.panelColourNoAlarm, page.AlarmPanels[1].BackColor);
+                    Assert.Equal("Over Temperature", page.AlarmLabels[2].Text);
+                    Assert.NotEqual(MonitorMain.panelColourNoAlarm, page.AlarmPanels[2].BackColor);
+                    Assert.Equal(MonitorMain.panelColourNoAlarm, page.AlarmPanels[0].BackColor);
                 }
                 finally
                 {
@@ -167,7 +173,10 @@ namespace AlteLio.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "rectlog-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            string saved = Properties.Settings.Default.RectifierLoggingDirectory;
+            // The program's Properties.Settings.Default (internal).
+            object settings = typeof(MainApp).Assembly.GetType("AlteLio.Properties.Settings").GetProperty("Default").GetValue(null);
+            PropertyInfo directory = settings.GetType().GetProperty("RectifierLoggingDirectory");
+            object saved = directory.GetValue(settings);
             using (StandIn standIn = new StandIn())
             {
                 Common common;
@@ -175,7 +184,7 @@ namespace AlteLio.Tests
                 Form form = Host(standIn, out common, out panel);
                 try
                 {
-                    Properties.Settings.Default.RectifierLoggingDirectory = dir;
+                    directory.SetValue(settings, dir);
                     RectifierLogging log = new RectifierLogging(common, panel, new ControlList());
                     string file = Field<TextBox>(log, "textBoxLogFileName").Text;
                     Assert.Equal(dir, Path.GetDirectoryName(file));
@@ -184,14 +193,14 @@ namespace AlteLio.Tests
 
                     XmlDocument doc = new XmlDocument();
                     doc.Load(file);
-                    XmlNode rect = doc.SelectSingleNode("/RectifierLog/Record/Rectifier");
-                    Assert.Equal("B1R1C01", rect["Address"].InnerText);
+                    XmlNode rect = doc.SelectNodes("/RectifierLog/Record/Rectifier")[1];
+                    Assert.Equal("B1R1C02", rect["Address"].InnerText);
                     Assert.Equal("54.00", rect["OutputVoltage"].InnerText);
-                    Assert.Equal("AC Input Fail", rect["Alarms"].InnerText);
+                    Assert.Equal("Over Temperature", rect["Alarms"].InnerText);
                 }
                 finally
                 {
-                    Properties.Settings.Default.RectifierLoggingDirectory = saved;
+                    directory.SetValue(settings, saved);
                     form.Close();
                     Directory.Delete(dir, true);
                 }
