@@ -223,5 +223,50 @@ namespace AlteLio.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void ModemDialsAndHangsUpOverTheStandInsSerialSide()
+        {
+            Assert.True(System.IO.File.ReadAllText("/proc/self/maps").Contains("libptyioctl.so"),
+                "the test host needs LD_PRELOAD of stubs/ptyioctl/libptyioctl.so (the test project's run settings set it)");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "logs-pty-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            string app = System.IO.Path.Combine(dir, "app"), dev = System.IO.Path.Combine(dir, "dev");
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + app + " pty,raw,echo=0,link=" + dev) { UseShellExecute = false });
+            try
+            {
+                PumpUntil(() => System.IO.File.Exists(app) && System.IO.File.Exists(dev), 5000);
+                using (StandIn standIn = new StandIn(options: "--serial " + dev))
+                {
+                    // The saved "Use Modem" state is shown when the page loads.
+                    System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(MainApp).Assembly
+                        .GetType("AlteLio.Properties.Settings").GetProperty("Default").GetValue(null);
+                    settings["UseModemState"] = true;
+                    Common common;
+                    Form form;
+                    RENVELINSerialInterface page = Page<RENVELINSerialInterface>(standIn, 11, out common, out form);
+                    Assert.True(Find<CheckBox>(page, "checkBoxUseModem").Checked);
+
+                    Find<ComboBox>(page, "comboBoxPort1").Text = app;
+                    typeof(RENVELINSerialInterface).GetMethod("comboBoxPort1_SelectedIndexChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, null });
+                    Assert.IsType<Tester3x>(common._monitor);
+                    Find<TextBox>(page, "textBoxSPI2").Text = "5551234";
+                    Find<Button>(page, "buttonConnect").PerformClick();
+                    Assert.True((bool)Field(page, "send_keep_alive_message"));
+                    Assert.True(((Timer)Field(page, "timer1")).Enabled);
+                    Assert.False(common._mainapp.OfflineState);
+
+                    Find<Button>(page, "buttondisconnect").PerformClick();
+                    Assert.True(common._mainapp.OfflineState);
+                    Assert.False(common._monitor.port.IsOpen);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                socat.Kill();
+                socat.WaitForExit(5000);
+            }
+        }
     }
 }

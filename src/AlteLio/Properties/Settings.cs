@@ -14,6 +14,19 @@ namespace AlteLio.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono saves a setting not yet read in this run as empty, which loses its default (e.g.
+        /// CurrentLanguage), so every setting is read once before saving.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                object value = this[property.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("EN")]
         public string CurrentLanguage { get { return (string)this["CurrentLanguage"]; } set { this["CurrentLanguage"] = value; } }
 
@@ -47,7 +60,7 @@ namespace AlteLio.Properties
         [UserScopedSetting, DefaultSettingValue("")]
         public string ModemPhoneNumber { get { return (string)this["ModemPhoneNumber"]; } set { this["ModemPhoneNumber"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("&F&K0&D0")]
         public string ModemInitString { get { return (string)this["ModemInitString"]; } set { this["ModemInitString"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("False")]
