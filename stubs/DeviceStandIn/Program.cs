@@ -126,7 +126,7 @@ static class Program
         }
     }
 
-    // A variable seeded more than once, or with err/if attributes, answers from its elements: the
+    // A variable with err/if attributes on any of its elements answers from its elements: the
     // first whose if="VarHEX=HEX" (or "!=") holds now, else the others in turn, cycling (e.g. log
     // records, then err="6" for end_of_log). err="N" answers device error N. Returns -1 or the error.
     static int Pick(string key, ref string v)
@@ -302,8 +302,8 @@ static class Program
             if (!Entries.ContainsKey(key)) Entries[key] = new List<XmlElement>();
             Entries[key].Add((XmlElement)n);
         }
-        foreach (string key in Order)
-            if (Entries[key].Count == 1 && !Entries[key][0].HasAttribute("err") && !Entries[key][0].HasAttribute("if")) Entries.Remove(key);
+        foreach (string key in Order)   // plain repeats keep "the last one wins"
+            if (!Entries[key].Exists(x => x.HasAttribute("err") || x.HasAttribute("if"))) Entries.Remove(key);
     }
 
     static void SaveTable(string file)

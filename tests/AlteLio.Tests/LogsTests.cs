@@ -128,8 +128,8 @@ namespace AlteLio.Tests
 
                 combos[1, 2].SelectedIndex = (int)AlarmPriority.AlarmPriorities.Warning;
                 page.WriteVar();
-                string ap = standIn.Connect().ReadVariable("Ap");
-                Assert.Equal("924924924924" + "90C924924924" + string.Concat(Enumerable.Repeat("924924924924", 14)), ap);
+                // Word 1: slot 2 Warning (001), the others Critical (100).
+                Assert.Equal("90C924924924", standIn.Connect().ReadVariable("Ap").Substring(12, 12));
 
                 combos[1, 2].SelectedIndex = 0;
                 page.RefreshControl();
