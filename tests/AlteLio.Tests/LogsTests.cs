@@ -109,6 +109,12 @@ namespace AlteLio.Tests
                 Assert.Equal((0.5).ToString(), hourly.Rows[0]["Load 1 kWh"]);
                 DataTable daily = (DataTable)Field(page, "dailykWhTable");
                 Assert.Equal("8", daily.Rows[0]["Load 1 kWh"]);
+
+                // Realtime: G\xA4 asks, G\xA1/G\xA2 answer 3 x 10 periods each (hour x 0.01).
+                Find<Button>(page, "btnRealtimePoll").PerformClick();
+                DataTable realtime = (DataTable)Field(page, "realtimeTable");
+                Assert.Equal((1.0).ToString("n2"), realtime.Rows[0]["This Hour"]);
+                Assert.Equal((2.0).ToString("n2"), realtime.Rows[0]["Last Hour"]);
                 form.Close();
             }
         }
