@@ -95,6 +95,10 @@ namespace SelroVia
 
         private void buttonWrite_Click(object sender, EventArgs e)
         {
+            // The login prompt that Common.WriteVariable gives; this write does not go through it.
+            if (_common._mainapp != null && !_common._mainapp.security.Authorised("Customer", _control.Var)
+                && !_common._mainapp.LoginPrompt())
+                return;
             bool written = _common.WriteTimer(_control.Var, textBox1.Text, _control.VarAddress);
             _common.ShowStatusMessage(written ? "WriteSuccess" : "WriteFail", written ? 100 : 0);
             if (written)

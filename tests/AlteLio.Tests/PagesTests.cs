@@ -152,6 +152,37 @@ namespace AlteLio.Tests
         }
 
         [Fact]
+        public void TimerWriteAsksForLoginAndACancelDropsIt()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                MainApp mainApp = Open(standIn, 24, out common);
+                common._monitor.WriteVariable("PS", null, "0000", BaseProtocol.addr_main_micro);
+                mainApp.security.Refresh(common);
+                RENVELINTimeControl timer = Find<RENVELINTimeControl>(mainApp, 24, "Delay");
+                Part<TextBox>(timer).Text = "1:00:30";
+                int prompts = 0;
+                Timer cancel = new Timer { Interval = 100 };
+                cancel.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f is InputBoxDialog)
+                        {
+                            prompts++;
+                            ((Button)f.Controls.Find("buttonCancel", true).Single()).PerformClick();
+                        }
+                };
+                cancel.Start();
+                Part<Button>(timer).PerformClick();
+                cancel.Stop();
+                Assert.Equal(1, prompts);
+                Assert.Equal("2:00:00", common.ReadTimer("QE", null));
+                mainApp.Close();
+            }
+        }
+
+        [Fact]
         public void CustomScreenWritesTheLabelAndKeepsIt()
         {
             using (StandIn standIn = new StandIn())
