@@ -23,6 +23,27 @@ namespace AlteLio.Tests
         }
 
         [Fact]
+        public void ReadsFromTwoThreadsEachGetTheirOwnReply()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                UDPComms3x link = standIn.Connect();
+                string other = null;
+                System.Threading.Thread thread = new System.Threading.Thread(() =>
+                {
+                    for (int i = 0; i < 40 && other == null; i++)
+                        if (link.ReadVariable("SV", null, BaseProtocol.addr_network_micro) != "03F2")
+                            other = "wrong";
+                });
+                thread.Start();
+                for (int i = 0; i < 40; i++)
+                    Assert.Equal("00B0", link.ReadVariable("??"));
+                thread.Join();
+                Assert.Null(other);
+            }
+        }
+
+        [Fact]
         public void UdpBootloaderRequestIsNotSupported()
         {
             using (StandIn standIn = new StandIn())

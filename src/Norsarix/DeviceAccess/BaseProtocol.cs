@@ -244,6 +244,27 @@ namespace Norsarix.DeviceAccess
         }
 
         /// <summary>
+        /// One transaction at a time, spaced by timeBetweenPackets: the scanning threads and the
+        /// user interface share the link.
+        /// </summary>
+        private ReturnType LockedTransaction(string param, char type, string data, char dest_addr)
+        {
+            packetSemaphore.WaitOne();
+            try
+            {
+                int wait = timeBetweenPackets - (int)(DateTime.Now - lastPacketTimestamp).TotalMilliseconds;
+                if (wait > 0)
+                    Thread.Sleep(wait);
+                return RawTransaction(param, type, data, dest_addr);
+            }
+            finally
+            {
+                lastPacketTimestamp = DateTime.Now;
+                packetSemaphore.Release();
+            }
+        }
+
+        /// <summary>
         /// Low-level raw read variable.
         /// </summary>
         /// <param name="parameterName">Parameter name</param>
@@ -259,7 +280,7 @@ namespace Norsarix.DeviceAccess
 
             // The extension is sent in raw form here. The hex form is used only for the progress
             // dialog and the hook.
-            ReturnType returnVal = RawTransaction(parameterName, data_type_read_var, parameterNameExtension, dest_addr);
+            ReturnType returnVal = LockedTransaction(parameterName, data_type_read_var, parameterNameExtension, dest_addr);
 
             // A missing reply reports failure to the dialog and returns null. Nothing is cached in
             // that case.
@@ -314,7 +335,7 @@ namespace Norsarix.DeviceAccess
 
             // The write payload is the extension immediately followed by the value, both in raw
             // form.
-            ReturnType returnVal = RawTransaction(parameterName, data_type_write_var, parameterNameExtension + parameterValue, dest_addr);
+            ReturnType returnVal = LockedTransaction(parameterName, data_type_write_var, parameterNameExtension + parameterValue, dest_addr);
 
             if (returnVal == null || returnVal.Data == null)
                 return false;
