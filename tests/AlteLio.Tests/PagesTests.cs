@@ -47,9 +47,9 @@ namespace AlteLio.Tests
             return false;
         }
 
-        private static T Part<T>(Control c, int index = 0) where T : Control
+        private static T Part<T>(Control c) where T : Control
         {
-            return c.Controls.OfType<T>().ElementAt(index);
+            return c.Controls.OfType<T>().First();
         }
 
         [Fact]
