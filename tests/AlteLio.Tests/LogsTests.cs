@@ -245,9 +245,7 @@ namespace AlteLio.Tests
                 using (StandIn standIn = new StandIn(options: "--serial " + dev))
                 {
                     // The saved "Use Modem" state is shown when the page loads.
-                    System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(MainApp).Assembly
-                        .GetType("AlteLio.Properties.Settings").GetProperty("Default").GetValue(null);
-                    settings["UseModemState"] = true;
+                    Properties.Settings.Default.UseModemState = true;
                     Common common;
                     Form form;
                     RENVELINSerialInterface page = Page<RENVELINSerialInterface>(standIn, 11, out common, out form);
