@@ -45,8 +45,8 @@ namespace AlteLio.CustomControls
 
         public EventLogging()
         {
-            // Without a Common there is nothing to read: the designer's log names stay and the
-            // grid keeps its columns until a load binds a table.
+            // Without a Common there is nothing to read, so Setup is left out and the designer's
+            // log names stay.
             InitializeComponent();
 
             Form pf = this.FindForm();
