@@ -101,6 +101,11 @@ namespace AlteLio.Tests
                 finish.Start();
                 Find<Button>(page, "btnReadMonitor").PerformClick();
                 finish.Stop();
+                // Closed with X, the status window only hides, so the next load can show it.
+                LRECLoadStatus loadStatus = (LRECLoadStatus)Field(page, "loadStatusDialog");
+                loadStatus.Show();
+                loadStatus.Close();
+                Assert.False(loadStatus.IsDisposed);
 
                 DateTime day = new DateTime(2000, 1, 1).AddSeconds(0x30000000 - 0x30000000 % 86400);
                 DataTable hourly = (DataTable)Field(page, "hourlykWhTable");
