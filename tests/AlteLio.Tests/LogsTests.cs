@@ -13,7 +13,8 @@ namespace AlteLio.Tests
 {
     /// <summary>
     /// The log, priority, SNMP, wind, security and serial pages of issue 9, each made from its
-    /// line of the shipped config (pages 70-76) as the page builder makes it, on a shown form.
+    /// line of the shipped config (pages 70-75, and 11 for the serial page) as the page builder
+    /// makes it, on a shown form.
     /// </summary>
     public class LogsTests
     {
@@ -101,6 +102,11 @@ namespace AlteLio.Tests
                 finish.Start();
                 Find<Button>(page, "btnReadMonitor").PerformClick();
                 finish.Stop();
+                // Closed with X, the status window only hides, so the next load can show it.
+                LRECLoadStatus loadStatus = (LRECLoadStatus)Field(page, "loadStatusDialog");
+                loadStatus.Show();
+                loadStatus.Close();
+                Assert.False(loadStatus.IsDisposed);
 
                 DateTime day = new DateTime(2000, 1, 1).AddSeconds(0x30000000 - 0x30000000 % 86400);
                 DataTable hourly = (DataTable)Field(page, "hourlykWhTable");
@@ -245,9 +251,7 @@ namespace AlteLio.Tests
                 using (StandIn standIn = new StandIn(options: "--serial " + dev))
                 {
                     // The saved "Use Modem" state is shown when the page loads.
-                    System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(MainApp).Assembly
-                        .GetType("AlteLio.Properties.Settings").GetProperty("Default").GetValue(null);
-                    settings["UseModemState"] = true;
+                    Properties.Settings.Default.UseModemState = true;
                     Common common;
                     Form form;
                     RENVELINSerialInterface page = Page<RENVELINSerialInterface>(standIn, 11, out common, out form);
