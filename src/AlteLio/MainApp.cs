@@ -154,6 +154,9 @@ namespace AlteLio
             Panel page = new Panel();
             page.Name = "Page" + pageID;
             page.Dock = DockStyle.Fill;
+            // A hidden page is not laid out: give it the host's size for the controls that size
+            // themselves from it.
+            page.Size = pnlPages.ClientSize;
             page.AutoScroll = true;
             page.Visible = false;
             pnlPages.Controls.Add(page);
