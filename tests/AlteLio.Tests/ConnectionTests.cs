@@ -241,6 +241,7 @@ namespace AlteLio.Tests
             {
                 socat.Kill();
                 socat.WaitForExit(5000);
+                Directory.Delete(dir, true);
             }
         }
 
