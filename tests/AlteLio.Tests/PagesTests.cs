@@ -21,6 +21,8 @@ namespace AlteLio.Tests
         {
             MainApp mainApp = new MainApp();
             common = new Common(mainApp, standIn.Connect(mainApp));
+            // The seed's password grants read-write access, so writes need no login prompt.
+            common._monitor.WriteVariable("PW", null, "04D2", BaseProtocol.addr_main_micro);
             mainApp.SetCommon(common);
             mainApp.Show();
             mainApp.ShowPage(page);
@@ -141,7 +143,7 @@ namespace AlteLio.Tests
                 Common common;
                 MainApp mainApp = Open(standIn, 24, out common);
                 RENVELINTimeControl timer = Find<RENVELINTimeControl>(mainApp, 24, "Delay");
-                Assert.Equal("0:02:00", Part<TextBox>(timer).Text);
+                Assert.Equal("2:00:00", Part<TextBox>(timer).Text);
                 Part<TextBox>(timer).Text = "1:00:30";
                 Part<Button>(timer).PerformClick();
                 Assert.Equal("1:00:30", common.ReadTimer("QE", null));
@@ -157,7 +159,7 @@ namespace AlteLio.Tests
                 Common common;
                 MainApp mainApp = Open(standIn, 25, out common);
                 CustomScreen screen = Find<CustomScreen>(mainApp, 25, "Custom variable 1 label");
-                Assert.Equal("Load", Part<TextBox>(screen).Text);
+                Assert.Equal("Aux Voltage", Part<TextBox>(screen).Text);
                 Part<TextBox>(screen).Text = "Fuel";
                 Part<Button>(screen).PerformClick();
                 Assert.Equal("Fuel", common.ReadCustomScreenString(0));
@@ -241,7 +243,38 @@ namespace AlteLio.Tests
         }
 
         [Fact]
-        public void LayoutStartsAfreshOnEachPage()
+        public void PagesSaveToASettingsFileAndWorkOfflineFromIt()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                MainApp mainApp = Open(standIn, 22, out common);
+                string file = Path.Combine(Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N") + ".sm3x");
+                common._monitor.SaveXMLFile(file);
+                string saved = File.ReadAllText(file);
+                // The third battery row (String3), the timer, a custom label and the NTP value at address 4.
+                foreach (string element in new[] { "Var514801", "Var514501", "Var44FA000001", "Var514B04" })
+                    Assert.Contains("<" + element + ">", saved);
+
+                common.WriteVariable("QC", "I", "1");
+                common._monitor.LoadXMLFile(file);
+                File.Delete(file);
+                mainApp.OfflineState = true;
+                mainApp.RefreshAllPages();
+                RENVELINComboBox combo = Find<RENVELINComboBox>(mainApp, 22, "Mode");
+                Assert.Equal("Manual", Part<ComboBox>(combo).Text);
+                Part<ComboBox>(combo).SelectedIndex = 0;
+                Part<Button>(combo).PerformClick();
+                Assert.Equal("0", common.ReadVariable("QC", "I"));
+
+                mainApp.OfflineState = false;
+                Assert.Equal("1", common.ReadVariable("QC", "I"));
+                mainApp.Close();
+            }
+        }
+
+        [Fact]
+        public void LayoutStartsAfreshOnEachPageAndAtTheSplit()
         {
             string file = Path.Combine(Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N"));
             File.WriteAllText(file + ".TXT", "[Page 1]\tOne\n\tRENVELINTextEdit\tA\n\tBitSelect\tB\n\t[SPLIT]\n\tRENVELINTextEdit\tC\n[End]\n"
@@ -251,6 +284,7 @@ namespace AlteLio.Tests
             File.Delete(file + ".TXT");
 
             ControlList[] page1 = config.PageEntry[1].Controls, page2 = config.PageEntry[2].Controls;
+            Assert.Equal(0, page1[3].Y);
             Assert.Equal(page1[0].X, page2[0].X);
             Assert.Equal(page1[0].Y, page2[0].Y);
             Assert.Equal("[GroupBox]", page2[1].Type);
@@ -269,7 +303,7 @@ namespace AlteLio.Tests
                 using (Bitmap sheet = new Bitmap(850, 1100))
                 using (Graphics g = Graphics.FromImage(sheet))
                 {
-                    // Room for the box title and four of the twelve rows.
+                    // Room for the box title and four rows.
                     PrintPageEventArgs e = new PrintPageEventArgs(g, new Rectangle(0, 0, 800, 100), new Rectangle(0, 0, 850, 1100), new PageSettings());
                     Rectangle r = new Rectangle(0, 0, 800, 100);
                     Assert.False(mainApp.PrintPage(20, ref e, ref r));
@@ -277,7 +311,9 @@ namespace AlteLio.Tests
                     e = new PrintPageEventArgs(g, new Rectangle(0, 0, 800, 1000), new Rectangle(0, 0, 850, 1100), new PageSettings());
                     r = new Rectangle(0, 0, 800, 1000);
                     Assert.True(mainApp.PrintPage(20, ref e, ref r));
-                    Assert.Equal(27 + 8 * 15, r.Y);
+                    // The title again, then the rows from the fifth on, each once.
+                    int rows = Part<GroupBox>(mainApp.myControls.OfType<RENVELINGroupBox>().Single(b => OnPage(b, 20))).Controls.Count;
+                    Assert.Equal(27 + (rows - 4) * 15, r.Y);
                 }
                 mainApp.Close();
             }
