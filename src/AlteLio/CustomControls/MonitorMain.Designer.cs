@@ -226,6 +226,7 @@ namespace AlteLio.CustomControls
             // 
             // label60
             // 
+            this.label60.AutoSize = true;
             this.label60.Location = new System.Drawing.Point(3, 19);
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(60, 13);
@@ -251,6 +252,7 @@ namespace AlteLio.CustomControls
             // 
             // label77
             // 
+            this.label77.AutoSize = true;
             this.label77.Location = new System.Drawing.Point(3, 39);
             this.label77.Name = "label77";
             this.label77.Size = new System.Drawing.Size(60, 13);
@@ -276,6 +278,7 @@ namespace AlteLio.CustomControls
             // 
             // label70
             // 
+            this.label70.AutoSize = true;
             this.label70.Location = new System.Drawing.Point(3, 59);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(60, 13);
@@ -303,6 +306,7 @@ namespace AlteLio.CustomControls
             // 
             // label80
             // 
+            this.label80.AutoSize = true;
             this.label80.Location = new System.Drawing.Point(3, 79);
             this.label80.Name = "label80";
             this.label80.Size = new System.Drawing.Size(60, 13);
@@ -328,6 +332,7 @@ namespace AlteLio.CustomControls
             // 
             // label23
             // 
+            this.label23.AutoSize = true;
             this.label23.Location = new System.Drawing.Point(3, 99);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(60, 13);
@@ -353,6 +358,7 @@ namespace AlteLio.CustomControls
             // 
             // label26
             // 
+            this.label26.AutoSize = true;
             this.label26.Location = new System.Drawing.Point(3, 119);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(60, 13);
@@ -378,6 +384,7 @@ namespace AlteLio.CustomControls
             // 
             // label83
             // 
+            this.label83.AutoSize = true;
             this.label83.Location = new System.Drawing.Point(3, 139);
             this.label83.Name = "label83";
             this.label83.Size = new System.Drawing.Size(60, 13);
@@ -403,6 +410,7 @@ namespace AlteLio.CustomControls
             // 
             // label87
             // 
+            this.label87.AutoSize = true;
             this.label87.Location = new System.Drawing.Point(3, 159);
             this.label87.Name = "label87";
             this.label87.Size = new System.Drawing.Size(60, 13);
@@ -1170,7 +1178,7 @@ namespace AlteLio.CustomControls
             // 
             // groupBoxRectStatus
             // 
-            this.groupBoxRectStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBoxRectStatus.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBoxRectStatus.ContextMenuStrip = this.contextMenuStrip3;
             this.groupBoxRectStatus.Controls.Add(this.pnlPollToggleHint);
             this.groupBoxRectStatus.Controls.Add(this.panelRectStatus);
@@ -1202,7 +1210,7 @@ namespace AlteLio.CustomControls
             // 
             // groupBoxStaticBypass
             // 
-            this.groupBoxStaticBypass.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBoxStaticBypass.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBoxStaticBypass.Controls.Add(this.label29);
             this.groupBoxStaticBypass.Controls.Add(this.textBox_STS_OutputPriority);
             this.groupBoxStaticBypass.Controls.Add(this.label_OutputPriority);
@@ -1220,6 +1228,7 @@ namespace AlteLio.CustomControls
             // 
             // label_OutputPower
             // 
+            this.label_OutputPower.AutoSize = true;
             this.label_OutputPower.Location = new System.Drawing.Point(6, 18);
             this.label_OutputPower.Name = "label_OutputPower";
             this.label_OutputPower.Size = new System.Drawing.Size(140, 13);
@@ -1236,6 +1245,7 @@ namespace AlteLio.CustomControls
             // 
             // label_ManualBypass
             // 
+            this.label_ManualBypass.AutoSize = true;
             this.label_ManualBypass.Location = new System.Drawing.Point(156, 18);
             this.label_ManualBypass.Name = "label_ManualBypass";
             this.label_ManualBypass.Size = new System.Drawing.Size(140, 13);
@@ -1252,6 +1262,7 @@ namespace AlteLio.CustomControls
             // 
             // label_OutputPriority
             // 
+            this.label_OutputPriority.AutoSize = true;
             this.label_OutputPriority.Location = new System.Drawing.Point(306, 18);
             this.label_OutputPriority.Name = "label_OutputPriority";
             this.label_OutputPriority.Size = new System.Drawing.Size(140, 13);
@@ -1277,7 +1288,6 @@ namespace AlteLio.CustomControls
             // 
             // groupBox_BatteryMonitors
             // 
-            this.groupBox_BatteryMonitors.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.groupBox_BatteryMonitors.ContextMenuStrip = this.contextMenuStrip5;
             this.groupBox_BatteryMonitors.Controls.Add(this.label_BattMon4);
             this.groupBox_BatteryMonitors.Controls.Add(this.label_BattMon3);
@@ -1333,7 +1343,6 @@ namespace AlteLio.CustomControls
             // 
             // groupBox_IOBoards
             // 
-            this.groupBox_IOBoards.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.groupBox_IOBoards.ContextMenuStrip = this.contextMenuStrip5;
             this.groupBox_IOBoards.Controls.Add(this.label_IOBoard4);
             this.groupBox_IOBoards.Controls.Add(this.label_IOBoard3);
