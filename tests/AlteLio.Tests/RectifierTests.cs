@@ -49,11 +49,6 @@ namespace AlteLio.Tests
                 {
                     RectifierMain page = mainApp.myControls.OfType<RectifierMain>().Single();
                     mainApp.ShowPage(50);
-                    // The monitor page's polls share the link: let them end first.
-                    common.StopAllScanning();
-                    MonitorMain monitor = mainApp.myControls.OfType<MonitorMain>().Single();
-                    foreach (string poll in new[] { "scanningThread", "phaseBalancingScanningThread" })
-                        Field<System.Threading.Thread>(monitor, poll)?.Join(10000);
                     Field<Button>(page, "buttonSelectRect").PerformClick();
                     RectNavigator nav = Field<RectNavigator>(page, "nav");
                     // The second module of shelf 1 on bus 1: SBI address 2.
