@@ -216,12 +216,11 @@ namespace AlteLio.CustomControls
             // 
             // label_Value9
             // 
-            this.label_Value9.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label_Value9.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label_Value9.Location = new System.Drawing.Point(6, 270);
             this.label_Value9.Name = "label_Value9";
             this.label_Value9.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.label_Value9.Size = new System.Drawing.Size(105, 13);
+            this.label_Value9.Size = new System.Drawing.Size(105, 17);
             this.label_Value9.TabIndex = 287;
             this.label_Value9.Text = "MPP Mode :";
             this.label_Value9.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -259,11 +258,10 @@ namespace AlteLio.CustomControls
             // 
             // label_Value8
             // 
-            this.label_Value8.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label_Value8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label_Value8.Location = new System.Drawing.Point(6, 248);
             this.label_Value8.Name = "label_Value8";
-            this.label_Value8.Size = new System.Drawing.Size(105, 13);
+            this.label_Value8.Size = new System.Drawing.Size(105, 17);
             this.label_Value8.TabIndex = 284;
             this.label_Value8.Text = "Input Voltage :";
             this.label_Value8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -503,11 +501,10 @@ namespace AlteLio.CustomControls
             // 
             // labelSV
             // 
-            this.labelSV.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.labelSV.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelSV.Location = new System.Drawing.Point(6, 73);
             this.labelSV.Name = "labelSV";
-            this.labelSV.Size = new System.Drawing.Size(105, 13);
+            this.labelSV.Size = new System.Drawing.Size(105, 17);
             this.labelSV.TabIndex = 58;
             this.labelSV.Text = "Firmware :";
             this.labelSV.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -537,11 +534,10 @@ namespace AlteLio.CustomControls
             // 
             // label_Value7
             // 
-            this.label_Value7.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label_Value7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label_Value7.Location = new System.Drawing.Point(6, 226);
             this.label_Value7.Name = "label_Value7";
-            this.label_Value7.Size = new System.Drawing.Size(105, 13);
+            this.label_Value7.Size = new System.Drawing.Size(105, 17);
             this.label_Value7.TabIndex = 54;
             this.label_Value7.Text = "Output Voltage :";
             this.label_Value7.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -558,11 +554,10 @@ namespace AlteLio.CustomControls
             // 
             // label_Value6
             // 
-            this.label_Value6.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label_Value6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label_Value6.Location = new System.Drawing.Point(6, 205);
             this.label_Value6.Name = "label_Value6";
-            this.label_Value6.Size = new System.Drawing.Size(105, 13);
+            this.label_Value6.Size = new System.Drawing.Size(105, 17);
             this.label_Value6.TabIndex = 50;
             this.label_Value6.Text = "Temperature 2 :";
             this.label_Value6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -579,11 +574,10 @@ namespace AlteLio.CustomControls
             // 
             // label_Value5
             // 
-            this.label_Value5.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label_Value5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label_Value5.Location = new System.Drawing.Point(6, 182);
             this.label_Value5.Name = "label_Value5";
-            this.label_Value5.Size = new System.Drawing.Size(105, 13);
+            this.label_Value5.Size = new System.Drawing.Size(105, 17);
             this.label_Value5.TabIndex = 46;
             this.label_Value5.Text = "Temperature 1 :";
             this.label_Value5.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -600,11 +594,10 @@ namespace AlteLio.CustomControls
             // 
             // label_Value4
             // 
-            this.label_Value4.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label_Value4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label_Value4.Location = new System.Drawing.Point(6, 160);
             this.label_Value4.Name = "label_Value4";
-            this.label_Value4.Size = new System.Drawing.Size(105, 13);
+            this.label_Value4.Size = new System.Drawing.Size(105, 17);
             this.label_Value4.TabIndex = 42;
             this.label_Value4.Text = "Load Share  :";
             this.label_Value4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -621,11 +614,10 @@ namespace AlteLio.CustomControls
             // 
             // label_Value3
             // 
-            this.label_Value3.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label_Value3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label_Value3.Location = new System.Drawing.Point(6, 139);
             this.label_Value3.Name = "label_Value3";
-            this.label_Value3.Size = new System.Drawing.Size(105, 13);
+            this.label_Value3.Size = new System.Drawing.Size(105, 17);
             this.label_Value3.TabIndex = 38;
             this.label_Value3.Text = "Output Current :";
             this.label_Value3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -642,22 +634,20 @@ namespace AlteLio.CustomControls
             // 
             // label_Value2
             // 
-            this.label_Value2.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label_Value2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label_Value2.Location = new System.Drawing.Point(6, 117);
             this.label_Value2.Name = "label_Value2";
-            this.label_Value2.Size = new System.Drawing.Size(105, 13);
+            this.label_Value2.Size = new System.Drawing.Size(105, 17);
             this.label_Value2.TabIndex = 34;
             this.label_Value2.Text = "Fan Speed 2 :";
             this.label_Value2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label_Value1
             // 
-            this.label_Value1.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.label_Value1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label_Value1.Location = new System.Drawing.Point(6, 95);
             this.label_Value1.Name = "label_Value1";
-            this.label_Value1.Size = new System.Drawing.Size(105, 13);
+            this.label_Value1.Size = new System.Drawing.Size(105, 17);
             this.label_Value1.TabIndex = 30;
             this.label_Value1.Text = "Fan Speed 1 :";
             this.label_Value1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
