@@ -49,9 +49,6 @@ namespace AlteLio.Tests
                 {
                     RectifierMain page = mainApp.myControls.OfType<RectifierMain>().Single();
                     mainApp.ShowPage(50);
-                    // The monitor page's poll shares the link.
-                    common.StopAllScanning();
-                    StandIn.Pump(500);
                     Field<Button>(page, "buttonSelectRect").PerformClick();
                     RectNavigator nav = Field<RectNavigator>(page, "nav");
                     // The second module of shelf 1 on bus 1: SBI address 2.
