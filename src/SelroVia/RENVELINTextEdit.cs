@@ -14,8 +14,8 @@ namespace SelroVia
     /// </summary>
     public partial class RENVELINTextEdit : UserControl
     {
-        private Common _common;
-        private ControlList _control;
+        protected Common _common;
+        protected ControlList _control;
         private bool refreshing = false;
 
         public RENVELINTextEdit()
@@ -68,10 +68,20 @@ namespace SelroVia
         public void RefreshControl()
         {
             refreshing = true;
-            textBox1.Text = _common.ReadVariable(_control.Var, _control.VarType, _control.VarAddress);
+            textBox1.Text = ReadValue();
             textBox1.ForeColor = Color.Green;
             buttonWrite.Visible = false;
             refreshing = false;
+        }
+
+        protected virtual string ReadValue()
+        {
+            return _common.ReadVariable(_control.Var, _control.VarType, _control.VarAddress);
+        }
+
+        protected virtual bool WriteValue(string text)
+        {
+            return _common.WriteVariable(_control.Var, _control.VarType, text, _control.VarAddress);
         }
 
         public bool PrintControl(ref PrintPageEventArgs e, ref Rectangle baseRect)
@@ -95,7 +105,7 @@ namespace SelroVia
 
         private void buttonWrite_Click(object sender, EventArgs e)
         {
-            if (_common.WriteVariable(_control.Var, _control.VarType, textBox1.Text, _control.VarAddress))
+            if (WriteValue(textBox1.Text))
             {
                 textBox1.ForeColor = Color.Green;
                 buttonWrite.Visible = false;

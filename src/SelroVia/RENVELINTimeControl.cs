@@ -1,9 +1,5 @@
-using System;
-using System.Drawing;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 using AlteLio;
-using AlteLio.CustomControls;
 using LORLEVO_ConfigReader;
 
 namespace SelroVia
@@ -12,105 +8,51 @@ namespace SelroVia
     /// A timer value (Var in 0.5 s units) through Common.ReadTimer and WriteTimer, in the text
     /// form they use; units String2 and ToolTipText as in RENVELINTextEdit.
     /// </summary>
-    public partial class RENVELINTimeControl : UserControl
+    public partial class RENVELINTimeControl : RENVELINTextEdit
     {
-        private Common _common;
-        private ControlList _control;
-        private bool refreshing = false;
-
         public RENVELINTimeControl()
         {
             InitializeComponent();
         }
 
         public RENVELINTimeControl(Common common, GroupBox gb, ControlList cont)
-            : this(common, cont)
+            : base(common, gb, cont)
         {
-            gb.Controls.Add(this);
+            InitializeComponent();
         }
 
         public RENVELINTimeControl(Common common, Form frm, ControlList cont)
-            : this(common, cont)
+            : base(common, frm, cont)
         {
-            frm.Controls.Add(this);
+            InitializeComponent();
         }
 
         public RENVELINTimeControl(Common common, Panel pnl, ControlList cont)
-            : this(common, cont)
+            : base(common, pnl, cont)
         {
-            pnl.Controls.Add(this);
+            InitializeComponent();
         }
 
         public RENVELINTimeControl(Common common, ControlList cont)
+            : base(common, cont)
         {
-            _common = common;
-            _control = cont;
             InitializeComponent();
-            SetUp();
         }
 
-        public void SetUp()
+        protected override string ReadValue()
         {
-            Left = _control.X;
-            Top = _control.Y;
-            labelCaption.Text = _control.String1;
-            labelUnits.Text = _control.String2;
-            if (_control.ReadType == "R")
-                textBox1.ReadOnly = true;
-            if (!string.IsNullOrEmpty(_control.ToolTipText))
-                toolTip1.SetToolTip(textBox1, _control.ToolTipText);
-            buttonWrite.Text = _common._config.getDisplayText("Write");
-            toolStripMenuItem1.Text = _common._config.getDisplayText("ReadValue");
-            if (_common.mAutoScan)
-                RefreshControl();
+            return _common.ReadTimer(_control.Var, null, _control.VarAddress) ?? "----";
         }
 
-        public void RefreshControl()
-        {
-            refreshing = true;
-            textBox1.Text = _common.ReadTimer(_control.Var, null, _control.VarAddress) ?? "----";
-            textBox1.ForeColor = Color.Green;
-            buttonWrite.Visible = false;
-            refreshing = false;
-        }
-
-        public bool PrintControl(ref PrintPageEventArgs e, ref Rectangle baseRect)
-        {
-            baseRect.Y += 15;
-            if (baseRect.Y > e.MarginBounds.Bottom)
-                return false;
-            baseRect.X += 5;
-            e.Graphics.DrawString(labelCaption.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X += 350;
-            e.Graphics.DrawString(textBox1.Text + " " + labelUnits.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X -= 355;
-            return true;
-        }
-
-        private void textBox1_TextChanged(object sender, EventArgs e)
-        {
-            if (!refreshing && _control.ReadType != "R")
-                _common.SimpleTextChanged(textBox1, buttonWrite);
-        }
-
-        private void buttonWrite_Click(object sender, EventArgs e)
+        protected override bool WriteValue(string text)
         {
             // The login prompt that Common.WriteVariable gives; this write does not go through it.
             if (_common._mainapp != null && !_common._mainapp.security.Authorised("Customer", _control.Var)
                 && !_common._mainapp.LoginPrompt())
-                return;
-            bool written = _common.WriteTimer(_control.Var, textBox1.Text, _control.VarAddress);
+                return false;
+            bool written = _common.WriteTimer(_control.Var, text, _control.VarAddress);
             _common.ShowStatusMessage(written ? "WriteSuccess" : "WriteFail", written ? 100 : 0);
-            if (written)
-            {
-                textBox1.ForeColor = Color.Green;
-                buttonWrite.Visible = false;
-            }
-        }
-
-        private void contextMenuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
-        {
-            RefreshControl();
+            return written;
         }
     }
 }
