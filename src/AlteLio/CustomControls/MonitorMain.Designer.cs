@@ -235,7 +235,7 @@ namespace AlteLio.CustomControls
             // 
             // textBoxSMVSys
             // 
-            this.textBoxSMVSys.Location = new System.Drawing.Point(63, 16);
+            this.textBoxSMVSys.Location = new System.Drawing.Point(66, 16);
             this.textBoxSMVSys.Name = "textBoxSMVSys";
             this.textBoxSMVSys.ReadOnly = true;
             this.textBoxSMVSys.Size = new System.Drawing.Size(46, 20);
@@ -244,7 +244,7 @@ namespace AlteLio.CustomControls
             // label65
             // 
             this.label65.AutoSize = true;
-            this.label65.Location = new System.Drawing.Point(111, 19);
+            this.label65.Location = new System.Drawing.Point(114, 19);
             this.label65.Name = "label65";
             this.label65.Size = new System.Drawing.Size(13, 13);
             this.label65.TabIndex = 5;
@@ -261,7 +261,7 @@ namespace AlteLio.CustomControls
             // 
             // textBoxSMIrect
             // 
-            this.textBoxSMIrect.Location = new System.Drawing.Point(63, 36);
+            this.textBoxSMIrect.Location = new System.Drawing.Point(66, 36);
             this.textBoxSMIrect.Name = "textBoxSMIrect";
             this.textBoxSMIrect.ReadOnly = true;
             this.textBoxSMIrect.Size = new System.Drawing.Size(46, 20);
@@ -270,7 +270,7 @@ namespace AlteLio.CustomControls
             // label78
             // 
             this.label78.AutoSize = true;
-            this.label78.Location = new System.Drawing.Point(111, 39);
+            this.label78.Location = new System.Drawing.Point(114, 39);
             this.label78.Name = "label78";
             this.label78.Size = new System.Drawing.Size(13, 13);
             this.label78.TabIndex = 8;
@@ -287,7 +287,7 @@ namespace AlteLio.CustomControls
             // 
             // textBoxSMIbatt
             // 
-            this.textBoxSMIbatt.Location = new System.Drawing.Point(63, 56);
+            this.textBoxSMIbatt.Location = new System.Drawing.Point(66, 56);
             this.textBoxSMIbatt.Name = "textBoxSMIbatt";
             this.textBoxSMIbatt.ReadOnly = true;
             this.textBoxSMIbatt.Size = new System.Drawing.Size(46, 20);
@@ -298,7 +298,7 @@ namespace AlteLio.CustomControls
             // label72
             // 
             this.label72.AutoSize = true;
-            this.label72.Location = new System.Drawing.Point(111, 59);
+            this.label72.Location = new System.Drawing.Point(114, 59);
             this.label72.Name = "label72";
             this.label72.Size = new System.Drawing.Size(13, 13);
             this.label72.TabIndex = 11;
@@ -315,7 +315,7 @@ namespace AlteLio.CustomControls
             // 
             // textBoxSMIload
             // 
-            this.textBoxSMIload.Location = new System.Drawing.Point(63, 76);
+            this.textBoxSMIload.Location = new System.Drawing.Point(66, 76);
             this.textBoxSMIload.Name = "textBoxSMIload";
             this.textBoxSMIload.ReadOnly = true;
             this.textBoxSMIload.Size = new System.Drawing.Size(46, 20);
@@ -324,7 +324,7 @@ namespace AlteLio.CustomControls
             // label81
             // 
             this.label81.AutoSize = true;
-            this.label81.Location = new System.Drawing.Point(111, 79);
+            this.label81.Location = new System.Drawing.Point(114, 79);
             this.label81.Name = "label81";
             this.label81.Size = new System.Drawing.Size(13, 13);
             this.label81.TabIndex = 14;
@@ -341,7 +341,7 @@ namespace AlteLio.CustomControls
             // 
             // textBoxSMISolar
             // 
-            this.textBoxSMISolar.Location = new System.Drawing.Point(63, 96);
+            this.textBoxSMISolar.Location = new System.Drawing.Point(66, 96);
             this.textBoxSMISolar.Name = "textBoxSMISolar";
             this.textBoxSMISolar.ReadOnly = true;
             this.textBoxSMISolar.Size = new System.Drawing.Size(46, 20);
@@ -350,7 +350,7 @@ namespace AlteLio.CustomControls
             // label24
             // 
             this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(111, 99);
+            this.label24.Location = new System.Drawing.Point(114, 99);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(13, 13);
             this.label24.TabIndex = 17;
@@ -367,7 +367,7 @@ namespace AlteLio.CustomControls
             // 
             // textBoxSMIWind
             // 
-            this.textBoxSMIWind.Location = new System.Drawing.Point(63, 116);
+            this.textBoxSMIWind.Location = new System.Drawing.Point(66, 116);
             this.textBoxSMIWind.Name = "textBoxSMIWind";
             this.textBoxSMIWind.ReadOnly = true;
             this.textBoxSMIWind.Size = new System.Drawing.Size(46, 20);
@@ -376,7 +376,7 @@ namespace AlteLio.CustomControls
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(111, 119);
+            this.label28.Location = new System.Drawing.Point(114, 119);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(13, 13);
             this.label28.TabIndex = 20;
@@ -393,7 +393,7 @@ namespace AlteLio.CustomControls
             // 
             // textBoxSMTbatt
             // 
-            this.textBoxSMTbatt.Location = new System.Drawing.Point(63, 136);
+            this.textBoxSMTbatt.Location = new System.Drawing.Point(66, 136);
             this.textBoxSMTbatt.Name = "textBoxSMTbatt";
             this.textBoxSMTbatt.ReadOnly = true;
             this.textBoxSMTbatt.Size = new System.Drawing.Size(46, 20);
@@ -402,7 +402,7 @@ namespace AlteLio.CustomControls
             // label84
             // 
             this.label84.AutoSize = true;
-            this.label84.Location = new System.Drawing.Point(111, 139);
+            this.label84.Location = new System.Drawing.Point(114, 139);
             this.label84.Name = "label84";
             this.label84.Size = new System.Drawing.Size(20, 13);
             this.label84.TabIndex = 23;
@@ -419,7 +419,7 @@ namespace AlteLio.CustomControls
             // 
             // textBoxSMTroom
             // 
-            this.textBoxSMTroom.Location = new System.Drawing.Point(63, 156);
+            this.textBoxSMTroom.Location = new System.Drawing.Point(66, 156);
             this.textBoxSMTroom.Name = "textBoxSMTroom";
             this.textBoxSMTroom.ReadOnly = true;
             this.textBoxSMTroom.Size = new System.Drawing.Size(46, 20);
@@ -428,7 +428,7 @@ namespace AlteLio.CustomControls
             // label88
             // 
             this.label88.AutoSize = true;
-            this.label88.Location = new System.Drawing.Point(111, 159);
+            this.label88.Location = new System.Drawing.Point(114, 159);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(20, 13);
             this.label88.TabIndex = 26;
