@@ -29,6 +29,11 @@ namespace AlteLio.Tests
             return mainApp;
         }
 
+        private static int CountNodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().Sum(n => 1 + CountNodes(n.Nodes));
+        }
+
         [Fact]
         public void ConnectOpensMainWindowWithTheConfigTree()
         {
@@ -42,10 +47,56 @@ namespace AlteLio.Tests
                     TreeView tree = (TreeView)mainApp.Controls.Find("treeViewPages", true).Single();
                     Assert.Equal(common._config.PageList[0].Title, tree.Nodes[0].Text);
                     Assert.NotEmpty(mainApp.myControls);
+
+                    // Choosing a language reloads the config instead of adding to it.
+                    int pages = common._config.NumPages;
+                    common.SetLanguage("EN");
+                    Assert.Equal(pages, common._config.NumPages);
+                    Assert.Equal(pages, CountNodes(tree.Nodes));
                 }
                 finally
                 {
                     common.StopAllScanning();
+                    mainApp.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void PageBuilderPutsGroupBoxesAndTabsTogether()
+        {
+            string dir = System.IO.Path.Combine(Application.StartupPath, "TestConfig");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Builder.TXT"),
+                "[Pages]\n\tBoxes\t\tP\t\t5\n\tHybrid only\t\tH\t\t6\n[End]\n[Page 5]\tBoxes\n" +
+                "\t[GroupBox]\tValues\t\t\t\t0\t0\n\tRENVELINTextEdit\tVersion\tSV\tI\t1\n\tRENVELINCheckBox\tFlag\tPS\tCHECKBOX\t1\n\t[End GroupBox]\n" +
+                "\t[TabControl]\tFirst\t\t\t\t0\t200\n\tRENVELINTextEdit\tIn first\tSV\tI\t1\n\t[NewPage TabControl]\tSecond\n\tNoSuchControl\tSkipped\n\t[End TabControl]\n[End]\n" +
+                "[Page 6]\tHybrid only\n[End]\n");
+            using (StandIn standIn = new StandIn())
+            {
+                MainApp mainApp = new MainApp();
+                Common common = new Common(mainApp, standIn.Connect(mainApp));
+                common._config = new LORLEVO_ConfigReader.ConfigReader();
+                common._config.Load(System.IO.Path.Combine("TestConfig", "Builder"));
+                mainApp.SetCommon(common);
+                mainApp.Show();
+                try
+                {
+                    TreeView tree = (TreeView)mainApp.Controls.Find("treeViewPages", true).Single();
+                    Assert.Equal(new[] { "Boxes" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+                    global::SelroVia.RENVELINGroupBox box = mainApp.myControls.OfType<global::SelroVia.RENVELINGroupBox>().Single();
+                    GroupBox inner = box.Controls.OfType<GroupBox>().Single();
+                    Assert.Equal(new[] { "RENVELINTextEdit", "RENVELINCheckBox" }, inner.Controls.Cast<Control>().Select(c => c.Name));
+
+                    TabControl tabs = box.Parent.Controls.OfType<TabControl>().Single();
+                    Assert.Equal(new[] { "First", "Second" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+                    Assert.Equal("RENVELINTextEdit", tabs.TabPages[0].Controls.Cast<Control>().Single().Name);
+                    Assert.Empty(tabs.TabPages[1].Controls);
+                    Assert.Equal(4, mainApp.myControls.Count);
+                }
+                finally
+                {
                     mainApp.Close();
                 }
             }
