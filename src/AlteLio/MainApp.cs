@@ -143,6 +143,8 @@ namespace AlteLio
 
             if (firstPageID != -1)
                 ShowPage(firstPageID);
+            if (AutoStartScanning)
+                _common.AutoStartScanning();
         }
 
         /// <summary>
