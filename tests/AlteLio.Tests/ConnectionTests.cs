@@ -335,8 +335,10 @@ namespace AlteLio.Tests
                 MainApp mainApp = StartTests.StartConnected(standIn, out common);
                 try
                 {
-                    // On the settings page the monitor page's poll has stopped.
+                    // The backup does not stop the polls itself (the UDP link serves one request
+                    // at a time): stop them first.
                     mainApp.ShowPage(1);
+                    common.StopAllScanning();
                     StandIn.Pump(500);
                     MonitorSnR page = mainApp.myControls.OfType<MonitorSnR>().Single();
                     using (Answer(file))
