@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AlteLio.CustomControls;
@@ -423,10 +424,9 @@ namespace AlteLio
                 printPageID = pageID;
                 printResumeIndex = 0;
             }
-            Type[] printArgs = { typeof(PrintPageEventArgs).MakeByRefType(), typeof(Rectangle).MakeByRefType() };
             for (; printResumeIndex < controls.Count; printResumeIndex++)
             {
-                MethodInfo m = controls[printResumeIndex].GetType().GetMethod("PrintControl", printArgs);
+                MethodInfo m = PrintMethod(controls[printResumeIndex]);
                 if (m == null)
                     continue;
                 object[] args = { e, r };
@@ -435,7 +435,8 @@ namespace AlteLio
                 r = (Rectangle)args[1];
                 if (!done)
                     return false;
-                if (r.Y > e.MarginBounds.Bottom)
+                // A full sheet goes on to the next one only when something is left to print.
+                if (r.Y > e.MarginBounds.Bottom && controls.Skip(printResumeIndex + 1).Any(c => PrintMethod(c) != null))
                 {
                     printResumeIndex++;
                     return false;
@@ -443,6 +444,11 @@ namespace AlteLio
             }
             printPageID = -1;
             return true;
+        }
+
+        private static MethodInfo PrintMethod(Control ctl)
+        {
+            return ctl.GetType().GetMethod("PrintControl", new Type[] { typeof(PrintPageEventArgs).MakeByRefType(), typeof(Rectangle).MakeByRefType() });
         }
 
         public int HidePanel()
