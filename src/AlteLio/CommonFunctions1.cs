@@ -1355,20 +1355,16 @@ namespace AlteLio
         // handles missing rectifier
         public string ReadRectifierSerialNumber()
         {
-            return ReadDeviceSerialNumber(SBIBus, SBI1);
+            return ReadDeviceSerialNumber(SBIBus, SBIBusAddress);
         }
 
-        /// <summary>
-        /// rect_addr SBI1 means the currently selected bus and address, not address 1.
-        /// </summary>
         public string ReadDeviceSerialNumber(int bus, int rect_addr)
         {
             // low word - read
             string low_word = "";
 			string high_word = "";
 
-            if(rect_addr == SBI1) low_word = ReadRectifierVariable("SN", "S");
-            else low_word = ReadRectifierVariable("SN", "S", bus, rect_addr);
+            low_word = ReadRectifierVariable("SN", "S", bus, rect_addr);
 
             if(low_word == null)
             {
@@ -1376,8 +1372,7 @@ namespace AlteLio
             }
 
             // high word - read
-            if(rect_addr == SBI1) high_word = ReadRectifierVariable("SM", "S");
-            else high_word = ReadRectifierVariable("SM", "S", bus, rect_addr);
+            high_word = ReadRectifierVariable("SM", "S", bus, rect_addr);
 
             if(low_word == null || high_word == null ||
                 low_word == "" || high_word == "" ||

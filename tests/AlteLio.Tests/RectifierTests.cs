@@ -51,8 +51,12 @@ namespace AlteLio.Tests
                     mainApp.ShowPage(50);
                     Field<Button>(page, "buttonSelectRect").PerformClick();
                     RectNavigator nav = Field<RectNavigator>(page, "nav");
+                    StandIn.Pump(200);
+                    ShelfControl shelf = nav.Bus1Grid.Controls.OfType<ShelfControl>().First();
+                    // The shown window holds the whole shelf, its model name included.
+                    Assert.True(nav.ClientSize.Width >= nav.Bus1Grid.Left + shelf.Right);
                     // The second module of shelf 1 on bus 1: SBI address 2.
-                    Label box = nav.Bus1Grid.Controls.OfType<ShelfControl>().First().Controls.OfType<Label>()
+                    Label box = shelf.Controls.OfType<Label>()
                         .Where(l => l.Text == "22.5").ElementAt(1);
                     Call(box.Parent, "LabelDoubleClick", box, EventArgs.Empty);
 
@@ -182,6 +186,8 @@ namespace AlteLio.Tests
                 try
                 {
                     directory.SetValue(settings, dir);
+                    // Module 2 selected on the rectifier page: the log still reads module 1's own serial number.
+                    common.SBIBusAddress = 2;
                     RectifierLogging log = new RectifierLogging(common, panel, new ControlList());
                     string file = Field<TextBox>(log, "textBoxLogFileName").Text;
                     Assert.Equal(dir, Path.GetDirectoryName(file));
@@ -190,6 +196,7 @@ namespace AlteLio.Tests
 
                     XmlDocument doc = new XmlDocument();
                     doc.Load(file);
+                    Assert.Equal("0000070196", doc.SelectNodes("/RectifierLog/Record/Rectifier")[0]["SerialNumber"].InnerText);
                     XmlNode rect = doc.SelectNodes("/RectifierLog/Record/Rectifier")[1];
                     Assert.Equal("B1R1C02", rect["Address"].InnerText);
                     Assert.Equal("54.00", rect["OutputVoltage"].InnerText);

@@ -37,6 +37,7 @@ namespace AlteLio.CustomControls
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "RectNavigator";
             this.Deactivate += new System.EventHandler(this.RectNavigator_Deactivate);
+            this.Shown += new System.EventHandler(this.RectNavigator_Shown);
             this.ResumeLayout(false);
 
         }

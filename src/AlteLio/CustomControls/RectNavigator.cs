@@ -42,6 +42,13 @@ namespace AlteLio.CustomControls
             }
             this.Bus1Grid.UpdateModules(rectifiers, rack_scheme);
             this.Bus2Grid.UpdateModules(rectifiers, rack_scheme);
+        }
+
+        private void RectNavigator_Shown(object sender, System.EventArgs e)
+        {
+            // The grids lay out only the shelves of a shown window: once more now it is shown.
+            this.Bus1Grid.UpdateLayout();
+            this.Bus2Grid.UpdateLayout();
             this.Bus1Grid.Location = new Point(4, 4);
             this.Bus2Grid.Location = new Point(4, this.Bus1Grid.Bottom + 5);
             this.ClientSize = new Size(System.Math.Max(this.Bus1Grid.Right, this.Bus2Grid.Right) + 4, this.Bus2Grid.Bottom + 4);
