@@ -34,8 +34,8 @@ namespace AlteLio.CustomControls
             this.lblC10Rate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblC10Rate.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.lblC10Rate.Location = new System.Drawing.Point(13, 39);
-            this.lblC10Rate.MaximumSize = new System.Drawing.Size(100000, 13);
-            this.lblC10Rate.MinimumSize = new System.Drawing.Size(0, 13);
+            this.lblC10Rate.MaximumSize = new System.Drawing.Size(100000, 16);
+            this.lblC10Rate.MinimumSize = new System.Drawing.Size(0, 16);
             this.lblC10Rate.Name = "lblC10Rate";
             this.lblC10Rate.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.lblC10Rate.Size = new System.Drawing.Size(67, 13);
@@ -105,8 +105,8 @@ namespace AlteLio.CustomControls
             this.lblBatDischargeKWHYesterday.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblBatDischargeKWHYesterday.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.lblBatDischargeKWHYesterday.Location = new System.Drawing.Point(395, 656);
-            this.lblBatDischargeKWHYesterday.MaximumSize = new System.Drawing.Size(100000, 13);
-            this.lblBatDischargeKWHYesterday.MinimumSize = new System.Drawing.Size(0, 13);
+            this.lblBatDischargeKWHYesterday.MaximumSize = new System.Drawing.Size(100000, 16);
+            this.lblBatDischargeKWHYesterday.MinimumSize = new System.Drawing.Size(0, 16);
             this.lblBatDischargeKWHYesterday.Name = "lblBatDischargeKWHYesterday";
             this.lblBatDischargeKWHYesterday.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.lblBatDischargeKWHYesterday.Size = new System.Drawing.Size(134, 13);
@@ -122,8 +122,8 @@ namespace AlteLio.CustomControls
             this.lblBatDischargeKWHToday.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblBatDischargeKWHToday.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.lblBatDischargeKWHToday.Location = new System.Drawing.Point(411, 634);
-            this.lblBatDischargeKWHToday.MaximumSize = new System.Drawing.Size(100000, 13);
-            this.lblBatDischargeKWHToday.MinimumSize = new System.Drawing.Size(0, 13);
+            this.lblBatDischargeKWHToday.MaximumSize = new System.Drawing.Size(100000, 16);
+            this.lblBatDischargeKWHToday.MinimumSize = new System.Drawing.Size(0, 16);
             this.lblBatDischargeKWHToday.Name = "lblBatDischargeKWHToday";
             this.lblBatDischargeKWHToday.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.lblBatDischargeKWHToday.Size = new System.Drawing.Size(118, 13);
@@ -323,7 +323,7 @@ namespace AlteLio.CustomControls
             this.lblTimeOfDay_Time.Font = new System.Drawing.Font("Lucida Console", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblTimeOfDay_Time.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.lblTimeOfDay_Time.Location = new System.Drawing.Point(124, 44);
-            this.lblTimeOfDay_Time.MinimumSize = new System.Drawing.Size(0, 13);
+            this.lblTimeOfDay_Time.MinimumSize = new System.Drawing.Size(0, 16);
             this.lblTimeOfDay_Time.Name = "lblTimeOfDay_Time";
             this.lblTimeOfDay_Time.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.lblTimeOfDay_Time.Size = new System.Drawing.Size(120, 18);
@@ -333,7 +333,7 @@ namespace AlteLio.CustomControls
             this.lblTimeOfDay_Date.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblTimeOfDay_Date.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.lblTimeOfDay_Date.Location = new System.Drawing.Point(124, 58);
-            this.lblTimeOfDay_Date.MinimumSize = new System.Drawing.Size(0, 13);
+            this.lblTimeOfDay_Date.MinimumSize = new System.Drawing.Size(0, 16);
             this.lblTimeOfDay_Date.Name = "lblTimeOfDay_Date";
             this.lblTimeOfDay_Date.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.lblTimeOfDay_Date.Size = new System.Drawing.Size(120, 18);
@@ -350,8 +350,8 @@ namespace AlteLio.CustomControls
             this.lblSolarOptProjSunset.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblSolarOptProjSunset.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.lblSolarOptProjSunset.Location = new System.Drawing.Point(6, 63);
-            this.lblSolarOptProjSunset.MaximumSize = new System.Drawing.Size(100000, 13);
-            this.lblSolarOptProjSunset.MinimumSize = new System.Drawing.Size(0, 13);
+            this.lblSolarOptProjSunset.MaximumSize = new System.Drawing.Size(100000, 16);
+            this.lblSolarOptProjSunset.MinimumSize = new System.Drawing.Size(0, 16);
             this.lblSolarOptProjSunset.Name = "lblSolarOptProjSunset";
             this.lblSolarOptProjSunset.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.lblSolarOptProjSunset.Size = new System.Drawing.Size(60, 13);
@@ -368,8 +368,8 @@ namespace AlteLio.CustomControls
             this.lblSolarOptProjSunrise.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblSolarOptProjSunrise.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.lblSolarOptProjSunrise.Location = new System.Drawing.Point(7, 41);
-            this.lblSolarOptProjSunrise.MaximumSize = new System.Drawing.Size(100000, 13);
-            this.lblSolarOptProjSunrise.MinimumSize = new System.Drawing.Size(0, 13);
+            this.lblSolarOptProjSunrise.MaximumSize = new System.Drawing.Size(100000, 16);
+            this.lblSolarOptProjSunrise.MinimumSize = new System.Drawing.Size(0, 16);
             this.lblSolarOptProjSunrise.Name = "lblSolarOptProjSunrise";
             this.lblSolarOptProjSunrise.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.lblSolarOptProjSunrise.Size = new System.Drawing.Size(60, 13);
@@ -387,8 +387,8 @@ namespace AlteLio.CustomControls
             this.lblSolarOptStatus.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblSolarOptStatus.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             this.lblSolarOptStatus.Location = new System.Drawing.Point(3, 19);
-            this.lblSolarOptStatus.MaximumSize = new System.Drawing.Size(100000, 13);
-            this.lblSolarOptStatus.MinimumSize = new System.Drawing.Size(0, 13);
+            this.lblSolarOptStatus.MaximumSize = new System.Drawing.Size(100000, 16);
+            this.lblSolarOptStatus.MinimumSize = new System.Drawing.Size(0, 16);
             this.lblSolarOptStatus.Name = "lblSolarOptStatus";
             this.lblSolarOptStatus.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.lblSolarOptStatus.Size = new System.Drawing.Size(60, 13);

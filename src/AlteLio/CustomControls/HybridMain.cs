@@ -359,7 +359,7 @@ namespace AlteLio.CustomControls
             lblGridLastStartDurationUnit.Location = new System.Drawing.Point(167, 162);
             lblGridLastStartDurationUnit.Margin = new System.Windows.Forms.Padding(0);
             lblGridLastStartDurationUnit.Name = "lblGridLastStartDurationUnit";
-            lblGridLastStartDurationUnit.Size = new System.Drawing.Size(23, 13);
+            lblGridLastStartDurationUnit.Size = new System.Drawing.Size(23, 16);
             lblGridLastStartDurationUnit.TabIndex = 137;
             lblGridLastStartDurationUnit.Text = "min";
             lblGridLastStartDurationUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -851,8 +851,8 @@ namespace AlteLio.CustomControls
             lblCycleLengthSoFar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             lblCycleLengthSoFar.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             lblCycleLengthSoFar.Location = new System.Drawing.Point(6, 82);
-            lblCycleLengthSoFar.MaximumSize = new System.Drawing.Size(100000, 13);
-            lblCycleLengthSoFar.MinimumSize = new System.Drawing.Size(0, 13);
+            lblCycleLengthSoFar.MaximumSize = new System.Drawing.Size(100000, 16);
+            lblCycleLengthSoFar.MinimumSize = new System.Drawing.Size(0, 16);
             lblCycleLengthSoFar.Name = "lblCycleLengthSoFar";
             lblCycleLengthSoFar.RightToLeft = System.Windows.Forms.RightToLeft.No;
             lblCycleLengthSoFar.Size = new System.Drawing.Size(TOOLTIP_WIDTH, 13);
@@ -871,8 +871,8 @@ namespace AlteLio.CustomControls
             lblHybridNextGeneratorTest.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             lblHybridNextGeneratorTest.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             lblHybridNextGeneratorTest.Location = new System.Drawing.Point(6, 130);
-            lblHybridNextGeneratorTest.MaximumSize = new System.Drawing.Size(100000, 13);
-            lblHybridNextGeneratorTest.MinimumSize = new System.Drawing.Size(0, 13);
+            lblHybridNextGeneratorTest.MaximumSize = new System.Drawing.Size(100000, 16);
+            lblHybridNextGeneratorTest.MinimumSize = new System.Drawing.Size(0, 16);
             lblHybridNextGeneratorTest.Name = "lblHybridNextGeneratorTest";
             lblHybridNextGeneratorTest.RightToLeft = System.Windows.Forms.RightToLeft.No;
             lblHybridNextGeneratorTest.Size = new System.Drawing.Size(121, 13);
