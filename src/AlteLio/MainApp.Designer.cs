@@ -42,7 +42,7 @@ namespace AlteLio
             this.languageToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(1024, 24);
+            this.menuStrip1.Size = new System.Drawing.Size(1200, 24);
             this.menuStrip1.TabIndex = 0;
             // 
             // languageToolStripMenuItem
@@ -57,15 +57,15 @@ namespace AlteLio
             this.toolStripStatusMessage,
             this.toolStripProgressBar,
             this.toolStripStatusScanning});
-            this.statusStrip1.Location = new System.Drawing.Point(0, 706);
+            this.statusStrip1.Location = new System.Drawing.Point(0, 738);
             this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.Size = new System.Drawing.Size(1024, 22);
+            this.statusStrip1.Size = new System.Drawing.Size(1200, 22);
             this.statusStrip1.TabIndex = 3;
             // 
             // toolStripStatusMessage
             // 
             this.toolStripStatusMessage.Name = "toolStripStatusMessage";
-            this.toolStripStatusMessage.Size = new System.Drawing.Size(780, 17);
+            this.toolStripStatusMessage.Size = new System.Drawing.Size(956, 17);
             this.toolStripStatusMessage.Spring = true;
             this.toolStripStatusMessage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -86,7 +86,7 @@ namespace AlteLio
             this.treeViewPages.HideSelection = false;
             this.treeViewPages.Location = new System.Drawing.Point(0, 24);
             this.treeViewPages.Name = "treeViewPages";
-            this.treeViewPages.Size = new System.Drawing.Size(220, 682);
+            this.treeViewPages.Size = new System.Drawing.Size(220, 714);
             this.treeViewPages.TabIndex = 1;
             this.treeViewPages.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeViewPages_AfterSelect);
             // 
@@ -94,7 +94,7 @@ namespace AlteLio
             // 
             this.splitter1.Location = new System.Drawing.Point(220, 24);
             this.splitter1.Name = "splitter1";
-            this.splitter1.Size = new System.Drawing.Size(3, 682);
+            this.splitter1.Size = new System.Drawing.Size(3, 714);
             this.splitter1.TabIndex = 4;
             this.splitter1.TabStop = false;
             // 
@@ -103,14 +103,14 @@ namespace AlteLio
             this.pnlPages.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlPages.Location = new System.Drawing.Point(223, 24);
             this.pnlPages.Name = "pnlPages";
-            this.pnlPages.Size = new System.Drawing.Size(801, 682);
+            this.pnlPages.Size = new System.Drawing.Size(977, 714);
             this.pnlPages.TabIndex = 2;
             // 
             // MainApp
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1024, 728);
+            this.ClientSize = new System.Drawing.Size(1200, 760);
             this.Controls.Add(this.pnlPages);
             this.Controls.Add(this.splitter1);
             this.Controls.Add(this.treeViewPages);
