@@ -153,5 +153,24 @@ namespace AlteLio.Tests
                 Assert.Equal("Normally Energised", tabs2.TabPages[0].GetType().GetProperty("NE_NDE_String").GetValue(tabs2.TabPages[0]));
             }
         }
+
+        [Fact]
+        public void WritingARelayLabelRetitlesTheAddTabMenu()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                UDPComms3x link;
+                Common common = Connect(standIn, out link);
+                RelayLogic relays = new RelayLogic(common, new Panel(), new ControlList());
+                relays.RefreshControl();
+                TabPage pump = Field<TabControl>(relays, "tabControl_Relays").TabPages[0];
+                Field<TextBox>(pump, "TextBox_UserText").Text = "Fan";
+                pump.GetType().GetMethod("Button_Write_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pump, new object[] { null, null });
+
+                ToolStripMenuItem relay1 = (ToolStripMenuItem)Field<ToolStripMenuItem>(relays, "toolStripMenuItem_AddTab").DropDownItems[0];
+                Assert.Equal("Relay 1 - Fan", relay1.Text);
+                Assert.True(relay1.Checked);
+            }
+        }
     }
 }

@@ -109,6 +109,7 @@ namespace AlteLio.CustomControls
             LogicTabPage tab = new LogicTabPage(title, _common, NE_NDE_value, _menu_strings);
             tab.LogicTabPageContextMenuAddEvent += new LogicTabPage.LogicTabPageContextMenuAddHandler(tab_Add);
             tab.LogicTabPageContextMenuRemoveEvent += new LogicTabPage.LogicTabPageContextMenuRemoveHandler(tab_Remove);
+            tab.TextChanged += new EventHandler(tab_TextChanged);
             return tab;
         }
 
@@ -125,6 +126,24 @@ namespace AlteLio.CustomControls
         private void tab_Remove(object sender)
         {
             tabControl_Relays.TabPages.Remove((TabPage)sender);
+            UpdateUsedRelays();
+        }
+
+        /// <summary>
+        /// A tab is renamed when its user relay label is written: every Add Tab menu takes the
+        /// relay titles again, in the order they were built from, so that the used relay stays
+        /// ticked and cannot be added under its old title.
+        /// </summary>
+        private void tab_TextChanged(object sender, EventArgs e)
+        {
+            string[] titles = TOKENS.ReadRelayStrings(_common);
+            List<ToolStripItemCollection> menus = new List<ToolStripItemCollection>();
+            menus.Add(toolStripMenuItem_AddTab.DropDownItems);
+            foreach (TabPage tab in tabControl_Relays.TabPages)
+                menus.Add(((ToolStripMenuItem)tab.ContextMenuStrip.Items[0]).DropDownItems);
+            foreach (ToolStripItemCollection items in menus)
+                for (int i = 0; i < titles.Length; i++)
+                    items[i].Text = titles[i];
             UpdateUsedRelays();
         }
 
