@@ -170,6 +170,8 @@ namespace AlteLio.Tests
                 ToolStripMenuItem relay1 = (ToolStripMenuItem)Field<ToolStripMenuItem>(relays, "toolStripMenuItem_AddTab").DropDownItems[0];
                 Assert.Equal("Relay 1 - Fan", relay1.Text);
                 Assert.True(relay1.Checked);
+                // A condition or operand still showing the old title keeps the relay's code.
+                Assert.Equal("RL\u0000\u0001", TOKENS.StringToVariable("Relay 1 - Pump", common));
             }
         }
     }

@@ -56,6 +56,9 @@ namespace AlteLio.CustomControls
                 foreach (LORLEVO_ConfigReader.AlarmEntry alarm in config.Alarms[w].AlarmEntries)
                     if (alarm.Title == text && text != "Unused") return alarm.Var;
             }
+            // A user relay whose label was written since this text was shown: its old title.
+            for (int i = 0; i < config.NumRelayLabels; i++)
+                if (config.RelayLabels[i].DefaultTitle != null && (text == config.RelayLabels[i].DefaultTitle || text.StartsWith(config.RelayLabels[i].DefaultTitle + " - "))) return config.RelayLabels[i].Var;
             if (text.StartsWith(UNKNOWN_VARIABLE) && text.Length == 9)
                 return Norsarix.DeviceAccess.BaseProtocol.HexDecode(text.Substring(1));
             return null;
