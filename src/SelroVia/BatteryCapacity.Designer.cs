@@ -28,8 +28,7 @@ namespace SelroVia
             // 
             // BatteryCapacity
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Name = "BatteryCapacity";
             this.Size = new System.Drawing.Size(325, 66);
             this.ResumeLayout(false);

@@ -52,9 +52,9 @@ namespace SelroVia
             // 
             // buttonWrite
             // 
-            this.buttonWrite.Location = new System.Drawing.Point(284, 0);
+            this.buttonWrite.Location = new System.Drawing.Point(274, 0);
             this.buttonWrite.Name = "buttonWrite";
-            this.buttonWrite.Size = new System.Drawing.Size(40, 21);
+            this.buttonWrite.Size = new System.Drawing.Size(50, 23);
             this.buttonWrite.TabIndex = 2;
             this.buttonWrite.Text = "Write";
             this.buttonWrite.UseVisualStyleBackColor = true;
@@ -77,8 +77,7 @@ namespace SelroVia
             // 
             // BitSelect
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.buttonWrite);
             this.Controls.Add(this.labelValue);

@@ -151,6 +151,7 @@ namespace SelroVia
                     value |= masks[i];
             if (_common.WriteVariable(_control.Var, _control.VarType, value.ToString(), _control.VarAddress))
             {
+                labelValue.Text = value.ToString();
                 foreach (CheckBox cb in BitCheckBoxes)
                     cb.ForeColor = Color.Green;
                 buttonWrite.Visible = false;

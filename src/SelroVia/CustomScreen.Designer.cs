@@ -47,15 +47,15 @@ namespace SelroVia
             this.textBox1.Location = new System.Drawing.Point(170, 0);
             this.textBox1.MaxLength = 13;
             this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(110, 20);
+            this.textBox1.Size = new System.Drawing.Size(100, 20);
             this.textBox1.TabIndex = 1;
             this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
             // 
             // buttonWrite
             // 
-            this.buttonWrite.Location = new System.Drawing.Point(284, 0);
+            this.buttonWrite.Location = new System.Drawing.Point(274, 0);
             this.buttonWrite.Name = "buttonWrite";
-            this.buttonWrite.Size = new System.Drawing.Size(40, 21);
+            this.buttonWrite.Size = new System.Drawing.Size(50, 23);
             this.buttonWrite.TabIndex = 2;
             this.buttonWrite.Text = "Write";
             this.buttonWrite.UseVisualStyleBackColor = true;
@@ -78,8 +78,7 @@ namespace SelroVia
             // 
             // CustomScreen
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.buttonWrite);
             this.Controls.Add(this.textBox1);

@@ -47,15 +47,15 @@ namespace SelroVia
             this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.comboBox1.Location = new System.Drawing.Point(170, 0);
             this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(110, 21);
+            this.comboBox1.Size = new System.Drawing.Size(100, 21);
             this.comboBox1.TabIndex = 1;
             this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
             // 
             // buttonWrite
             // 
-            this.buttonWrite.Location = new System.Drawing.Point(284, 0);
+            this.buttonWrite.Location = new System.Drawing.Point(274, 0);
             this.buttonWrite.Name = "buttonWrite";
-            this.buttonWrite.Size = new System.Drawing.Size(40, 21);
+            this.buttonWrite.Size = new System.Drawing.Size(50, 23);
             this.buttonWrite.TabIndex = 2;
             this.buttonWrite.Text = "Write";
             this.buttonWrite.UseVisualStyleBackColor = true;
@@ -78,8 +78,7 @@ namespace SelroVia
             // 
             // RENVELINComboBox
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.buttonWrite);
             this.Controls.Add(this.comboBox1);

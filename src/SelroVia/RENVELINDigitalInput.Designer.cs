@@ -10,8 +10,7 @@ namespace SelroVia
             // 
             // RENVELINDigitalInput
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Name = "RENVELINDigitalInput";
             this.ResumeLayout(false);
 

@@ -45,9 +45,9 @@ namespace SelroVia
             // 
             // textBox1
             // 
-            this.textBox1.Location = new System.Drawing.Point(170, 0);
+            this.textBox1.Location = new System.Drawing.Point(150, 0);
             this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(80, 20);
+            this.textBox1.Size = new System.Drawing.Size(100, 20);
             this.textBox1.TabIndex = 1;
             this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
             // 
@@ -61,9 +61,9 @@ namespace SelroVia
             // 
             // buttonWrite
             // 
-            this.buttonWrite.Location = new System.Drawing.Point(284, 0);
+            this.buttonWrite.Location = new System.Drawing.Point(274, 0);
             this.buttonWrite.Name = "buttonWrite";
-            this.buttonWrite.Size = new System.Drawing.Size(40, 21);
+            this.buttonWrite.Size = new System.Drawing.Size(50, 23);
             this.buttonWrite.TabIndex = 3;
             this.buttonWrite.Text = "Write";
             this.buttonWrite.UseVisualStyleBackColor = true;
@@ -86,8 +86,7 @@ namespace SelroVia
             // 
             // RENVELINTextEdit
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.buttonWrite);
             this.Controls.Add(this.labelUnits);

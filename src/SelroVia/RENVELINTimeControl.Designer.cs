@@ -10,8 +10,7 @@ namespace SelroVia
             // 
             // RENVELINTimeControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Name = "RENVELINTimeControl";
             this.ResumeLayout(false);
 

@@ -131,6 +131,7 @@ namespace AlteLio.Tests
                 boxes[3].Checked = true;
                 Part<Button>(bits).PerformClick();
                 Assert.Equal("12", common.ReadVariable("QD", "I"));
+                Assert.Equal("12", bits.Controls["labelValue"].Text);
                 mainApp.Close();
             }
         }
@@ -274,6 +275,20 @@ namespace AlteLio.Tests
         }
 
         [Fact]
+        public void WriteButtonsLieInsideTheirBox()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Common common;
+                MainApp mainApp = Open(standIn, 20, out common);
+                foreach (Control ctl in mainApp.myControls.Where(c => c.Parent is GroupBox))
+                    foreach (Button button in ctl.Controls.OfType<Button>())
+                        Assert.True(ctl.Left + button.Right <= ctl.Parent.ClientSize.Width, ctl.Name);
+                mainApp.Close();
+            }
+        }
+
+        [Fact]
         public void PagesSaveToASettingsFileAndWorkOfflineFromIt()
         {
             using (StandIn standIn = new StandIn())
@@ -308,7 +323,7 @@ namespace AlteLio.Tests
         public void LayoutStartsAfreshOnEachPageAndAtTheSplit()
         {
             string file = Path.Combine(Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N"));
-            File.WriteAllText(file + ".TXT", "[Page 1]\tOne\n\tRENVELINTextEdit\tA\n\tBitSelect\tB\n\t[SPLIT]\n\tRENVELINTextEdit\tC\n[End]\n"
+            File.WriteAllText(file + ".TXT", "[Page 1]\tOne\n\tRENVELINTextEdit\tA\n\tBitSelect\tB\n\t[SPLIT]\n\tRENVELINTextEdit\tC\n\tBitSelect\tF\n[End]\n"
                 + "[Page 2]\tTwo\n\tRENVELINTextEdit\tD\n\t[GroupBox]\tFull\t\t\t\tFW\t0\n\tRENVELINTextEdit\tE\n\t[End GroupBox]\n[End]\n");
             ConfigReader config = new ConfigReader();
             Assert.True(config.Load(file));
