@@ -76,6 +76,8 @@ namespace AlteLio.Tests
             {
                 MainApp mainApp = new MainApp();
                 Common common = new Common(mainApp, standIn.Connect(mainApp));
+                // The connect sets the (static) hybrid type; here a monitor that is not hybrid.
+                common.ForceHybrid(0);
                 common._config = new LORLEVO_ConfigReader.ConfigReader();
                 common._config.Load(System.IO.Path.Combine("TestConfig", "Builder"));
                 mainApp.SetCommon(common);
