@@ -13,11 +13,13 @@ namespace AlteLio
 
         private Common _common;
         private int accessLevel = 0;
+        private bool levelChanged = false;
 
         public void Refresh(Common common)
         {
             _common = common;
             accessLevel = 0;
+            levelChanged = false;
             if (_common == null || _common._monitor == null)
                 return;
             string level = _common.ReadVariable_NoStatus("PS", "I");
@@ -26,10 +28,14 @@ namespace AlteLio
 
         public bool Authorised(string level, string parameter)
         {
+            // A login or logout (the Security page's too) changes the level: read it again at
+            // the next check.
             if (parameter == "PW" || parameter == "PL")
-                return true;
+                return levelChanged = true;
             if (_common != null && _common._monitor != null && _common._monitor.offline)
                 return true;
+            if (levelChanged)
+                Refresh(_common);
             return accessLevel >= ReadWriteLevel;
         }
     }

@@ -105,7 +105,7 @@ namespace AlteLio.Tests
         }
 
         [Fact]
-        public void RefusedLoginDropsTheWrite()
+        public void RefusedLoginDropsTheWriteAndALoginLetsItThrough()
         {
             using (StandIn standIn = new StandIn())
             {
@@ -113,7 +113,7 @@ namespace AlteLio.Tests
                 UDPComms3x link = standIn.Connect(mainApp);
                 Common common = new Common(mainApp, link);
                 mainApp.SetCommon(common);
-                link.WriteVariable("PS", null, "0000", BaseProtocol.addr_main_micro);
+                link.WriteVariable("PW", null, "0000", BaseProtocol.addr_main_micro);
                 mainApp.security.Refresh(common);
 
                 int prompts = 0;
@@ -135,6 +135,14 @@ namespace AlteLio.Tests
 
                 Assert.Equal(1, prompts);
                 Assert.Equal("0078", link.ReadVariable("SV"));
+
+                // A login on the Security page (its own PW write) lets the next write through.
+                cancel.Start();
+                Assert.True(common.WriteVariable("PW", "I", "1234"));
+                Assert.True(common.WriteVariable("SV", "I", "7"));
+                cancel.Stop();
+                Assert.Equal(1, prompts);
+                Assert.Equal("0007", link.ReadVariable("SV"));
             }
         }
     }
