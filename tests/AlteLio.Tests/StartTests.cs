@@ -85,6 +85,8 @@ namespace AlteLio.Tests
             {
                 MainApp mainApp = new MainApp();
                 Common common = new Common(mainApp, standIn.Connect(mainApp));
+                // The connect sets the (static) hybrid type; here a monitor that is not hybrid.
+                common.ForceHybrid(0);
                 common._config = new LORLEVO_ConfigReader.ConfigReader();
                 common._config.Load(System.IO.Path.Combine("TestConfig", "Builder"));
                 mainApp.SetCommon(common);
@@ -112,7 +114,7 @@ namespace AlteLio.Tests
         }
 
         [Fact]
-        public void RefusedLoginDropsTheWrite()
+        public void RefusedLoginDropsTheWriteAndALoginLetsItThrough()
         {
             using (StandIn standIn = new StandIn())
             {
@@ -120,7 +122,7 @@ namespace AlteLio.Tests
                 UDPComms3x link = standIn.Connect(mainApp);
                 Common common = new Common(mainApp, link);
                 mainApp.SetCommon(common);
-                link.WriteVariable("PS", null, "0000", BaseProtocol.addr_main_micro);
+                link.WriteVariable("PW", null, "0000", BaseProtocol.addr_main_micro);
                 mainApp.security.Refresh(common);
 
                 int prompts = 0;
@@ -142,6 +144,14 @@ namespace AlteLio.Tests
 
                 Assert.Equal(1, prompts);
                 Assert.Equal("0078", link.ReadVariable("SV"));
+
+                // A login on the Security page (its own PW write) lets the next write through.
+                cancel.Start();
+                Assert.True(common.WriteVariable("PW", "I", "1234"));
+                Assert.True(common.WriteVariable("SV", "I", "7"));
+                cancel.Stop();
+                Assert.Equal(1, prompts);
+                Assert.Equal("0007", link.ReadVariable("SV"));
             }
         }
     }
