@@ -2,7 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using AlteLio.CustomControls;
 using AlteLio.SelroVia.SubControls;
@@ -125,22 +128,57 @@ namespace AlteLio.Tests
             }
         }
 
+        /// <summary>
+        /// An HTTP proxy on 127.0.0.1 that passes each request's query on to the stand-in's
+        /// listener, one connection at a time.
+        /// </summary>
+        private static TcpListener Proxy(int httpPort)
+        {
+            TcpListener proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            new System.Threading.Thread(() =>
+            {
+                TcpClient client;
+                while ((client = Accept(proxy)) != null)
+                    using (client)
+                        try
+                        {
+                            StreamReader reader = new StreamReader(client.GetStream());
+                            string target = reader.ReadLine().Split(' ')[1];
+                            while (reader.ReadLine() != "") { }
+                            string body = new WebClient { Proxy = null }.DownloadString("http://127.0.0.1:" + httpPort + "/" + target.Substring(target.IndexOf('?')));
+                            byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n" + body);
+                            client.GetStream().Write(reply, 0, reply.Length);
+                        }
+                        catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            return proxy;
+        }
+
+        private static TcpClient Accept(TcpListener listener)
+        {
+            try { return listener.AcceptTcpClient(); }
+            catch (Exception) { return null; }
+        }
+
         [Fact]
         public void HttpConnectReadsAndWritesThroughAUserProxy()
         {
             int httpPort = StandIn.FreePort();
             using (StandIn standIn = new StandIn(options: "--http 127.0.0.1:" + httpPort))
             {
-                // The stand-in's listener also answers the proxied form of the request.
-                string url = "http://127.0.0.1:" + httpPort + "/";
+                // The monitor's name resolves nowhere (and a loopback address would bypass any
+                // proxy), so only the proxy can carry the requests.
+                TcpListener proxy = Proxy(httpPort);
+                string url = "http://monitor.invalid/", proxyUrl = "http://127.0.0.1:" + ((IPEndPoint)proxy.LocalEndpoint).Port + "/";
                 Common common;
                 RENVELINMonitorConnect panel;
-                MainApp mainApp = Start(c => c.ConnectHTTP(url), out common, out panel, c => c.SetHTTPProxy("user", url));
+                MainApp mainApp = Start(c => c.ConnectHTTP(url), out common, out panel, c => c.SetHTTPProxy("user", proxyUrl));
                 try
                 {
+                    Assert.Equal("SM36 with NT2 connected", ((TextBox)Field(panel, "txtConnect")).Text);
                     WebGet3x link = Assert.IsType<WebGet3x>(common._monitor);
-                    Assert.Equal(ProxyMode.UserSpecified, link.proxyMode);
-                    Assert.Equal(url, link.userSpecifiedProxy);
+                    Assert.Equal(proxyUrl, link.userSpecifiedProxy);
                     Assert.Equal(url, link.baseURL);
 
                     Assert.True(link.WriteVariable("PW", null, "1234", BaseProtocol.addr_main_micro));
@@ -150,8 +188,20 @@ namespace AlteLio.Tests
                 finally
                 {
                     Close(mainApp, common);
+                    proxy.Stop();
                 }
             }
+        }
+
+        [Fact]
+        public void SavedSettingsLoadBackAsTheyWere()
+        {
+            // Every connect saves the settings, and the next start loads them: a default lost
+            // there (e.g. CurrentLanguage, the folder of the configs) breaks that start.
+            Properties.Settings.Default.Save();
+            Properties.Settings loaded = new Properties.Settings();
+            foreach (System.Configuration.SettingsProperty p in loaded.Properties)
+                Assert.Equal(Properties.Settings.Default[p.Name], loaded[p.Name]);
         }
 
         [Fact]
