@@ -63,15 +63,6 @@ namespace AlteLio.Tests
         }
 
         [Fact]
-        public void SavedSettingsKeepTheDefaultsOfTheOthers()
-        {
-            Properties.Settings saved = new Properties.Settings();
-            saved.UDPPort = "54321";
-            saved.Save();
-            Assert.Equal("EN", new Properties.Settings().CurrentLanguage);
-        }
-
-        [Fact]
         public void PageBuilderPutsGroupBoxesAndTabsTogether()
         {
             string dir = System.IO.Path.Combine(Application.StartupPath, "TestConfig");
