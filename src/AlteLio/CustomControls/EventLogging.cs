@@ -92,7 +92,7 @@ namespace AlteLio.CustomControls
             _common = com;
             _control = cont;
 
-            this.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.Dock = DockStyle.Fill;
             pnl.Controls.Add(this);
             Setup();
             _common.TranslateComponents(this.Controls);

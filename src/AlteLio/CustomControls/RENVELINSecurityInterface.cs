@@ -79,7 +79,7 @@ namespace AlteLio.CustomControls
             this.buttonLogin.Location = new System.Drawing.Point(288, 33);
             this.buttonLogin.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.buttonLogin.Name = "buttonLogin";
-            this.buttonLogin.Size = new System.Drawing.Size(72, 23);
+            this.buttonLogin.Size = new System.Drawing.Size(72, 26);
             this.buttonLogin.TabIndex = 20;
             this.buttonLogin.Text = "Login";
             this.buttonLogin.UseVisualStyleBackColor = true;
@@ -202,7 +202,7 @@ namespace AlteLio.CustomControls
             this.buttonChange.Location = new System.Drawing.Point(110, 33);
             this.buttonChange.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this.buttonChange.Name = "buttonChange";
-            this.buttonChange.Size = new System.Drawing.Size(72, 23);
+            this.buttonChange.Size = new System.Drawing.Size(72, 26);
             this.buttonChange.TabIndex = 28;
             this.buttonChange.Text = "Edit";
             this.buttonChange.UseVisualStyleBackColor = true;

@@ -175,7 +175,7 @@ namespace AlteLio.CustomControls
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.Name = "RENVELINSerialInterface";
-            this.Size = new System.Drawing.Size(365, 28);
+            this.Size = new System.Drawing.Size(365, 110);
             this.ResumeLayout(false);
             this.PerformLayout();
 

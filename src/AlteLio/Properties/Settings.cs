@@ -15,14 +15,14 @@ namespace AlteLio.Properties
         }
 
         /// <summary>
-        /// Mono saves a setting not yet read in this run as empty, which loses its default (e.g.
-        /// CurrentLanguage), so every setting is read once before saving.
+        /// Mono saves a setting not set in this run as empty, which loses its default (e.g.
+        /// CurrentLanguage), so every setting is set to its own value before saving.
         /// </summary>
         public override void Save()
         {
             foreach (SettingsProperty property in Properties)
             {
-                object value = this[property.Name];
+                this[property.Name] = this[property.Name];
             }
             base.Save();
         }
