@@ -63,6 +63,8 @@ namespace AlteLio.Tests
                 EventLogging page = Page<EventLogging>(standIn, 70, out common, out form);
                 Assert.True(Find<CheckBox>(page, "checkBoxAC1").Checked);
                 Assert.True(Find<CheckBox>(page, "checkBoxLoadCurrent").Checked);
+                // 26 bytes a record (AC1, load current, user alarms 1): 9 a page, 1024 pages.
+                Assert.Equal("9216", Find<Label>(page, "labelMaxRecords").Text);
 
                 Find<RadioButton>(page, "radioButtonReadAll").Checked = true;
                 Find<Button>(page, "buttonLoad").PerformClick();
@@ -132,11 +134,11 @@ namespace AlteLio.Tests
             {
                 Common common;
                 Form form;
-                AlarmPriority page = Page<AlarmPriority>(standIn, 72, out common, out form,
-                    c => c._config.Alarms[1].AlarmEntries[2].Title = "Mains Fail");
+                // Word 2 of the shipped config titles slots 2 and 3; "Unused" slots get no row.
+                AlarmPriority page = Page<AlarmPriority>(standIn, 72, out common, out form);
                 ComboBox[,] combos = (ComboBox[,])Field(page, "combobox_array");
                 Assert.Equal((int)AlarmPriority.AlarmPriorities.Critical, combos[1, 2].SelectedIndex);
-                Assert.Null(combos[1, 3]);
+                Assert.Null(combos[1, 4]);
 
                 combos[1, 2].SelectedIndex = (int)AlarmPriority.AlarmPriorities.Warning;
                 page.WriteVar();
@@ -157,11 +159,8 @@ namespace AlteLio.Tests
             {
                 Common common;
                 Form form;
-                SNMPAlarmTrapSelector page = Page<SNMPAlarmTrapSelector>(standIn, 73, out common, out form, c =>
-                {
-                    c._config.Alarms[1].AlarmEntries[3].Title = "Door Open";
-                    c._config.Alarms[12].AlarmEntries[0].Title = "Fan Fail";
-                });
+                SNMPAlarmTrapSelector page = Page<SNMPAlarmTrapSelector>(standIn, 73, out common, out form,
+                    c => c._config.Alarms[12].AlarmEntries[0].Title = "Fan Fail");
                 ToolStripMenuItem menu = (ToolStripMenuItem)Field(page, "alarms_menu");
                 ToolStripMenuItem door = (ToolStripMenuItem)((ToolStripMenuItem)menu.DropDownItems[1]).DropDownItems[3];
                 ToolStripMenuItem fan = (ToolStripMenuItem)((ToolStripMenuItem)menu.DropDownItems[12]).DropDownItems[0];

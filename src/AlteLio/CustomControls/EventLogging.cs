@@ -713,6 +713,9 @@ namespace AlteLio.CustomControls
             }
             else
                 checkBox_PhaseBal.Visible = false;
+            // Mono raises no CheckStateChanged when Checked is set in code, so the sizes are
+            // refreshed here for the flags just read.
+            update_sizes(checkBoxAC1, EventArgs.Empty);
 
             UInt32 interval = 0;
             try
