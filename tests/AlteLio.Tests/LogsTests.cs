@@ -134,8 +134,10 @@ namespace AlteLio.Tests
             {
                 Common common;
                 Form form;
-                // Word 2 of the shipped config titles slots 2 and 3; "Unused" slots get no row.
-                AlarmPriority page = Page<AlarmPriority>(standIn, 72, out common, out form);
+                // "Unused" slots get no row. Slots 2 and 3 of word 2 have titles in the shipped config,
+                // set here too as the test copy of the config is shared by concurrent runs.
+                AlarmPriority page = Page<AlarmPriority>(standIn, 72, out common, out form,
+                    c => c._config.Alarms[1].AlarmEntries[2].Title = "Mains Fail");
                 ComboBox[,] combos = (ComboBox[,])Field(page, "combobox_array");
                 Assert.Equal((int)AlarmPriority.AlarmPriorities.Critical, combos[1, 2].SelectedIndex);
                 Assert.Null(combos[1, 4]);
@@ -159,8 +161,11 @@ namespace AlteLio.Tests
             {
                 Common common;
                 Form form;
-                SNMPAlarmTrapSelector page = Page<SNMPAlarmTrapSelector>(standIn, 73, out common, out form,
-                    c => c._config.Alarms[12].AlarmEntries[0].Title = "Fan Fail");
+                SNMPAlarmTrapSelector page = Page<SNMPAlarmTrapSelector>(standIn, 73, out common, out form, c =>
+                {
+                    c._config.Alarms[1].AlarmEntries[3].Title = "Door Open";
+                    c._config.Alarms[12].AlarmEntries[0].Title = "Fan Fail";
+                });
                 ToolStripMenuItem menu = (ToolStripMenuItem)Field(page, "alarms_menu");
                 ToolStripMenuItem door = (ToolStripMenuItem)((ToolStripMenuItem)menu.DropDownItems[1]).DropDownItems[3];
                 ToolStripMenuItem fan = (ToolStripMenuItem)((ToolStripMenuItem)menu.DropDownItems[12]).DropDownItems[0];
