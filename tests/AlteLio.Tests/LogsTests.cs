@@ -194,7 +194,7 @@ namespace AlteLio.Tests
             {
                 Common common;
                 Form form;
-                WindModuleProfileEditor page = Page<WindModuleProfileEditor>(standIn, 74, out common, out form, c => c.SBIBusAddress = 0x30);
+                WindModuleProfileEditor page = Page<WindModuleProfileEditor>(standIn, 74, out common, out form, c => c.SBIBusAddress = 3);
                 Find<Button>(page, "btnReadOne").PerformClick();
                 Assert.Equal("12.0", Find<TextBox>(page, "txtP1_volts").Text);
                 Assert.Equal("100", Find<TextBox>(page, "txt_pr1_inc").Text);
@@ -202,7 +202,7 @@ namespace AlteLio.Tests
                 Find<TextBox>(page, "txtP1_volts").Text = "13.5";
                 Find<Button>(page, "btnWriteOne").PerformClick();
                 Assert.Equal("Completed write, no errors.", Find<Label>(page, "lblWriteProgress").Text);
-                Assert.Equal("0087", standIn.Connect().ReadVariable("&1", "30763101", BaseProtocol.addr_main_micro));
+                Assert.Equal("0087", standIn.Connect().ReadVariable("&1", "03763101", BaseProtocol.addr_main_micro));
                 form.Close();
             }
         }
