@@ -63,6 +63,8 @@ namespace AlteLio.Tests
                 EventLogging page = Page<EventLogging>(standIn, 70, out common, out form);
                 Assert.True(Find<CheckBox>(page, "checkBoxAC1").Checked);
                 Assert.True(Find<CheckBox>(page, "checkBoxLoadCurrent").Checked);
+                // 26 bytes a record (AC1, load current, user alarms 1): 9 a page, 1024 pages.
+                Assert.Equal("9216", Find<Label>(page, "labelMaxRecords").Text);
 
                 Find<RadioButton>(page, "radioButtonReadAll").Checked = true;
                 Find<Button>(page, "buttonLoad").PerformClick();
@@ -132,11 +134,13 @@ namespace AlteLio.Tests
             {
                 Common common;
                 Form form;
+                // "Unused" slots get no row. Slots 2 and 3 of word 2 have titles in the shipped config,
+                // set here too as the test copy of the config is shared by concurrent runs.
                 AlarmPriority page = Page<AlarmPriority>(standIn, 72, out common, out form,
                     c => c._config.Alarms[1].AlarmEntries[2].Title = "Mains Fail");
                 ComboBox[,] combos = (ComboBox[,])Field(page, "combobox_array");
                 Assert.Equal((int)AlarmPriority.AlarmPriorities.Critical, combos[1, 2].SelectedIndex);
-                Assert.Null(combos[1, 3]);
+                Assert.Null(combos[1, 4]);
 
                 combos[1, 2].SelectedIndex = (int)AlarmPriority.AlarmPriorities.Warning;
                 page.WriteVar();
@@ -190,7 +194,7 @@ namespace AlteLio.Tests
             {
                 Common common;
                 Form form;
-                WindModuleProfileEditor page = Page<WindModuleProfileEditor>(standIn, 74, out common, out form, c => c.SBIBusAddress = 0x30);
+                WindModuleProfileEditor page = Page<WindModuleProfileEditor>(standIn, 74, out common, out form, c => c.SBIBusAddress = 3);
                 Find<Button>(page, "btnReadOne").PerformClick();
                 Assert.Equal("12.0", Find<TextBox>(page, "txtP1_volts").Text);
                 Assert.Equal("100", Find<TextBox>(page, "txt_pr1_inc").Text);
@@ -198,7 +202,7 @@ namespace AlteLio.Tests
                 Find<TextBox>(page, "txtP1_volts").Text = "13.5";
                 Find<Button>(page, "btnWriteOne").PerformClick();
                 Assert.Equal("Completed write, no errors.", Find<Label>(page, "lblWriteProgress").Text);
-                Assert.Equal("0087", standIn.Connect().ReadVariable("&1", "30763101", BaseProtocol.addr_main_micro));
+                Assert.Equal("0087", standIn.Connect().ReadVariable("&1", "03763101", BaseProtocol.addr_main_micro));
                 form.Close();
             }
         }

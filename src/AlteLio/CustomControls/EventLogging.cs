@@ -92,7 +92,7 @@ namespace AlteLio.CustomControls
             _common = com;
             _control = cont;
 
-            this.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.Dock = DockStyle.Fill;
             pnl.Controls.Add(this);
             Setup();
             _common.TranslateComponents(this.Controls);
@@ -713,6 +713,9 @@ namespace AlteLio.CustomControls
             }
             else
                 checkBox_PhaseBal.Visible = false;
+            // Mono raises no CheckStateChanged when Checked is set in code, so the sizes are
+            // refreshed here for the flags just read.
+            update_sizes(checkBoxAC1, EventArgs.Empty);
 
             UInt32 interval = 0;
             try
