@@ -42,7 +42,7 @@ namespace AlteLio
             this.languageToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(1200, 24);
+            this.menuStrip1.Size = new System.Drawing.Size(1050, 24);
             this.menuStrip1.TabIndex = 0;
             // 
             // languageToolStripMenuItem
@@ -59,13 +59,13 @@ namespace AlteLio
             this.toolStripStatusScanning});
             this.statusStrip1.Location = new System.Drawing.Point(0, 738);
             this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.Size = new System.Drawing.Size(1200, 22);
+            this.statusStrip1.Size = new System.Drawing.Size(1050, 22);
             this.statusStrip1.TabIndex = 3;
             // 
             // toolStripStatusMessage
             // 
             this.toolStripStatusMessage.Name = "toolStripStatusMessage";
-            this.toolStripStatusMessage.Size = new System.Drawing.Size(956, 17);
+            this.toolStripStatusMessage.Size = new System.Drawing.Size(806, 17);
             this.toolStripStatusMessage.Spring = true;
             this.toolStripStatusMessage.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -103,14 +103,14 @@ namespace AlteLio
             this.pnlPages.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlPages.Location = new System.Drawing.Point(223, 24);
             this.pnlPages.Name = "pnlPages";
-            this.pnlPages.Size = new System.Drawing.Size(977, 714);
+            this.pnlPages.Size = new System.Drawing.Size(827, 714);
             this.pnlPages.TabIndex = 2;
             // 
             // MainApp
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 760);
+            this.ClientSize = new System.Drawing.Size(1050, 760);
             this.Controls.Add(this.pnlPages);
             this.Controls.Add(this.splitter1);
             this.Controls.Add(this.treeViewPages);
