@@ -7,7 +7,7 @@ seed=${1:-stubs/DeviceStandIn/seeds/sm36nt2.sm3x}
 port=${2:-54321}
 dotnet build stubs/DeviceStandIn/DeviceStandIn.csproj -nologo -v q
 dotnet build src/AlteLio.csproj -nologo -v q
-mono stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe --seed "$seed" --udp 127.0.0.1:$port &
+mono stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe --seed "$seed" --udp 127.0.0.1:$port > "${TMPDIR:-/tmp}/standin.log" &
 standin=$!
 trap 'kill $standin 2>/dev/null' EXIT
 sleep 1
