@@ -61,9 +61,9 @@ namespace AlteLio
                 if(VarType == "IP")
                 {
                     // StringToIPAddress returns "" for a malformed MAC and null for a wrong dot
-                    // count. Only "" is caught here, and null goes on to the write.
+                    // count. Neither is written.
                     Text = StringToIPAddress(Text);
-                    if(Text == "")
+                    if(string.IsNullOrEmpty(Text))
                     {
                         ShowStatusMessage("WriteFail", 0);
                         Thread.Sleep(500);
@@ -1515,10 +1515,9 @@ namespace AlteLio
             {
                 ShowStatusMessage("Writing", 0);
 
-                // Only a wrong dot count is rejected here. A malformed MAC returns "" and is still
-                // sent.
+                // A wrong dot count (null) and a malformed MAC ("") are both rejected.
                 Text = StringToIPAddress(Text);
-                if(Text == null) return false;
+                if(string.IsNullOrEmpty(Text)) return false;
 
                 if(!_monitor.WriteVariable("PF", null, "9EAB6B96", '\u0004'))
                     return false;

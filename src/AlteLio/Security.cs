@@ -9,7 +9,6 @@ namespace AlteLio
     public class Security
     {
         public const int ReadWriteLevel = 15;
-        public const int FactoryLevel = 63;
 
         private Common _common;
         private int accessLevel = 0;

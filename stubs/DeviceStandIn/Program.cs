@@ -1,10 +1,10 @@
 // DeviceStandIn: a plain stand-in for the SM3x monitor device (the power-system controller).
 // It speaks the program's own wire formats on 127.0.0.1 and is seeded from a settings file:
-//   --udp    UDPComms3x datagrams, one each way (shared/notes/device.md 5.2);
-//   --http   GET /?HEX(UDPComms3x request), answered text/plain HEX(UDPComms3x reply) (5.4);
-//   --serial a pty path: Tester3x frames (5.3), plus Hayes modem AT text lines.
+//   --udp    UDPComms3x datagrams, one each way: addr<<4, status, len, type (01 read, 03 write), data;
+//   --http   GET /?HEX(UDPComms3x request), answered text/plain HEX(UDPComms3x reply);
+//   --serial a pty path: Tester3x frames (see SerialFrame), plus Hayes modem AT text lines.
 // It is not a rebuild of the device. It keeps one table (addr, name+ext) -> value, loaded from a
-// .sm3x file (layout in device.md 4), and answers reads and writes by the rules of device.md 5.1.
+// .sm3x file (see LoadSeed), and answers reads and writes as Handle describes.
 // A few seed attributes script what a table cannot: see Pick (record sequences, err, if).
 // All strings hold raw bytes as chars 0-255. One log line per request goes to stdout.
 using System;
@@ -93,7 +93,9 @@ static class Program
         return 2;
     }
 
-    // ---- the one handler (device.md 5.1); returns the reply data, sets status 0x20/0x30 ----
+    // ---- the one handler: a read answers name + value, a write stores into the longest existing
+    // key that prefixes it and answers the name, else an error code. Returns the reply data, sets
+    // status 0x20/0x30 ----
     static string Handle(string via, int addr, int type, string p, out int status)
     {
         lock (TableLock)
@@ -157,7 +159,7 @@ static class Program
     }
 
     static string Code(int c) { return ((char)c).ToString(); }
-    // UDPComms3x request packet in, reply packet out (device.md 5.2); null if too short. UDP and HTTP.
+    // UDPComms3x request packet in, reply packet out; null if too short. UDP and HTTP.
     static byte[] HandlePacket(string via, byte[] pkt)
     {
         if (pkt.Length < 4) { Log(via + " short packet " + Hex(Str(pkt, 0, pkt.Length)) + " ignored"); return null; }
@@ -199,7 +201,7 @@ static class Program
         }
     }
 
-    // ---- serial: Tester3x frames (device.md 5.3) and modem text on one pty ----
+    // ---- serial: Tester3x frames and modem text on one pty ----
     static FileStream OpenPty(string path) { return new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1); }
 
     static void SerialLoop(string path, FileStream fs)
@@ -281,7 +283,7 @@ static class Program
         try { fs.Write(b, 0, b.Length); fs.Flush(); } catch (IOException e) { Log("serial write error: " + e.Message); }
     }
 
-    // ---- seed and save (device.md 4): <Var + HEX(name+ext) + HEX2(addr)>HEX(value)</...> ----
+    // ---- seed and save: <Var + HEX(name+ext) + HEX2(addr)>HEX(value)</...> ----
     static void LoadSeed(string file)
     {
         var doc = new XmlDocument { XmlResolver = null };

@@ -210,6 +210,8 @@ namespace AlteLio.Tests
             WebGet3x link = new WebGet3x(null);
             link.baseURL = "http://127.0.0.1:" + StandIn.FreePort() + "/";
             Assert.Throws<PortErrorException>(() => link.ReadVariable("??"));
+            link.baseURL = "";
+            Assert.Throws<PortErrorException>(() => link.ReadVariable("??"));
             Assert.Throws<OperationNotSupportedException>(() => link.ReadBootloaderStartInfo(BaseProtocol.addr_main_micro));
 
             System.Net.Sockets.TcpListener silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
@@ -396,9 +398,11 @@ namespace AlteLio.Tests
                     Assert.Contains("<Serial_Number>65538</Serial_Number>", File.ReadAllText(file));
 
                     Assert.True(standIn.Connect().WriteVariable("KV", null, "0001", BaseProtocol.addr_main_micro));
+                    File.WriteAllText(file, File.ReadAllText(file).Replace("0050C2123456", "0050C2ABCDEF"));
                     using (Answer(file))
                         Click(page, "button_ReloadFactorySettings");
                     Assert.Equal("03E8", standIn.Connect().ReadVariable("KV"));
+                    Assert.Equal("0050C2ABCDEF", standIn.Connect().ReadVariable("NM", null, '\u0004'));
                 }
                 finally
                 {

@@ -12,7 +12,7 @@ using Xunit;
 namespace AlteLio.Tests
 {
     /// <summary>
-    /// The log, priority, SNMP, wind, security and serial pages of issue 9, each made from its
+    /// The log, priority, SNMP, wind, security and serial pages, each made from its
     /// line of the shipped config (pages 70-75, and 11 for the serial page) as the page builder
     /// makes it, on a shown form.
     /// </summary>

@@ -248,6 +248,12 @@ namespace AlteLio.Tests
                 Part<TextBox>(ntp).Text = "10.0.0.5";
                 Part<Button>(ntp).PerformClick();
                 Assert.Equal("0A000005", common._monitor.ReadVariable("QK", null, '\u0004'));
+                // A wrong dot count writes nothing.
+                Part<TextBox>(ntp).Text = "10.1.2";
+                Part<Button>(ntp).PerformClick();
+                Assert.Equal("0A000005", common._monitor.ReadVariable("QK", null, '\u0004'));
+                Assert.Equal("Write Failed", ((ToolStripStatusLabel)typeof(MainApp).GetField("toolStripStatusMessage",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(mainApp)).Text);
                 mainApp.Close();
             }
         }

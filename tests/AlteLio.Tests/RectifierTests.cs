@@ -94,10 +94,14 @@ namespace AlteLio.Tests
                     RectifierMain page = new RectifierMain(common, panel, new ControlList());
                     foreach (string current in new[] { "1.0", "2.0" })
                     {
-                        ExtendedRectifierData data = new ExtendedRectifierData { output_current = current, fan_speed1 = "1", fan_speed2 = "1" };
+                        // The second module answers no F1: its fans show "----", not the first one's.
+                        string fan = current == "1.0" ? "1" : "----";
+                        ExtendedRectifierData data = new ExtendedRectifierData { output_current = current, fan_speed1 = fan, fan_speed2 = fan };
                         Call(page, "RectifierScanCycleDone", data);
                         Assert.Equal(current, Field<TextBox>(page, "textBox_Value3").Text);
                     }
+                    Assert.Equal("----", Field<TextBox>(page, "textBox_Value1").Text);
+                    Assert.Equal("----", Field<TextBox>(page, "textBox_Value2").Text);
                 }
                 finally
                 {

@@ -1057,9 +1057,9 @@ namespace AlteLio.CustomControls
 
 				x = doc.DocumentElement.GetElementsByTagName("MAC_Address");
 				if (x.Count >= 1)
-					if (!_common.WriteMACAddress(x[0].InnerText))
-						if (!_common.WriteMACAddress(x[0].InnerText))
-							_common.WriteMACAddress(x[0].InnerText);
+					if (!_common.WriteMACAddress(_common.IPAddressToString(x[0].InnerText)))
+						if (!_common.WriteMACAddress(_common.IPAddressToString(x[0].InnerText)))
+							_common.WriteMACAddress(_common.IPAddressToString(x[0].InnerText));
 
 
 

@@ -387,7 +387,10 @@ namespace AlteLio.CustomControls
             {
                 try
                 {
-                    textBox_Value1.Text = ((int.Parse(data.fan_speed1)) * fan_speed_rpm_multiplier).ToString();
+                    if (data.fan_speed1 == "----")
+                        textBox_Value1.Text = "----";
+                    else
+                        textBox_Value1.Text = ((int.Parse(data.fan_speed1)) * fan_speed_rpm_multiplier).ToString();
                     if (data.fan_speed2 == "----")
                         textBox_Value2.Text = "----";
                     else

@@ -30,19 +30,18 @@ namespace Norsarix.DeviceAccess
 
         public override string UDPSendRecieve(string packetString)
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(baseURL + "?" + HexEncode(packetString));
-            request.Timeout = ReadTimeout * 2;
-            request.ReadWriteTimeout = ReadTimeout * 2;
-            if (proxyMode == ProxyMode.None)
-                request.Proxy = null;
-            else if (proxyMode == ProxyMode.Windows)
-                request.Proxy = WebRequest.GetSystemWebProxy();
-            else
-                request.Proxy = new WebProxy(userSpecifiedProxy);
-
             string body = null;
             try
             {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(baseURL + "?" + HexEncode(packetString));
+                request.Timeout = ReadTimeout * 2;
+                request.ReadWriteTimeout = ReadTimeout * 2;
+                if (proxyMode == ProxyMode.None)
+                    request.Proxy = null;
+                else if (proxyMode == ProxyMode.Windows)
+                    request.Proxy = WebRequest.GetSystemWebProxy();
+                else
+                    request.Proxy = new WebProxy(userSpecifiedProxy);
                 using (WebResponse response = request.GetResponse())
                 using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                     body = reader.ReadToEnd().Trim();
