@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -18,17 +17,6 @@ namespace AlteLio.Tests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        private static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
-                if (f != null)
-                    return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
         /// <summary>
         /// Connects the splash as its command line would (options are set while it is built,
         /// connect runs once it shows), then shows the main window it hands the connection to.
@@ -38,7 +26,7 @@ namespace AlteLio.Tests
         {
             MainApp mainApp = new MainApp();
             SplashScreenConnection splash = new SplashScreenConnection(mainApp);
-            panel = (RENVELINMonitorConnect)Field(splash, "renvelinMonitorConnect1");
+            panel = StandIn.Field<RENVELINMonitorConnect>(splash, "renvelinMonitorConnect1");
             if (options != null)
                 options(panel);
             splash.Show();
@@ -47,7 +35,7 @@ namespace AlteLio.Tests
             Assert.False(splash.DidUserCloseApplication());
             mainApp.Show();
             StandIn.Pump(200);
-            common = (Common)Field(mainApp, "_common");
+            common = StandIn.Field<Common>(mainApp, "_common");
             return mainApp;
         }
 
@@ -116,7 +104,7 @@ namespace AlteLio.Tests
                 MainApp mainApp = Start(c => c.ConnectUDP("127.0.0.1", standIn.Port), out common, out panel);
                 try
                 {
-                    Assert.Equal("SM36 with NT2 connected", ((TextBox)Field(panel, "txtConnect")).Text);
+                    Assert.Equal("SM36 with NT2 connected", StandIn.Field<TextBox>(panel, "txtConnect").Text);
                     Assert.IsType<UDPComms3x>(common._monitor);
                     // The hybrid config (SM36NT2H_Config) has the hybrid-only pages.
                     Assert.Contains(common._config.PageList.Take(common._config.NumPages), p => p.ExpertMode.Contains("H"));
@@ -176,7 +164,7 @@ namespace AlteLio.Tests
                 MainApp mainApp = Start(c => c.ConnectHTTP(url), out common, out panel, c => c.SetHTTPProxy("user", proxyUrl));
                 try
                 {
-                    Assert.Equal("SM36 with NT2 connected", ((TextBox)Field(panel, "txtConnect")).Text);
+                    Assert.Equal("SM36 with NT2 connected", StandIn.Field<TextBox>(panel, "txtConnect").Text);
                     WebGet3x link = Assert.IsType<WebGet3x>(common._monitor);
                     Assert.Equal(proxyUrl, link.userSpecifiedProxy);
                     Assert.Equal(url, link.baseURL);
@@ -254,46 +242,28 @@ namespace AlteLio.Tests
         [Fact]
         public void SerialPageConnectsToTheStandInOnAPty()
         {
-            string shim = Path.Combine(StandIn.Root, "stubs", "ptyioctl", "libptyioctl.so");
-            Assert.True(File.ReadAllText("/proc/self/maps").Contains("libptyioctl.so"),
-                "the test host needs LD_PRELOAD=" + shim + " (the test project's run settings set it)");
-            string dir = Path.Combine(Path.GetTempPath(), "conn-pty-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string app = Path.Combine(dir, "app"), dev = Path.Combine(dir, "dev");
-            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + app + " pty,raw,echo=0,link=" + dev) { UseShellExecute = false });
-            try
+            using (StandIn standIn = new StandIn(serial: true))
             {
-                for (int i = 0; i < 50 && !(File.Exists(app) && File.Exists(dev)); i++)
-                    System.Threading.Thread.Sleep(100);
-                using (StandIn standIn = new StandIn(options: "--serial " + dev))
+                Common common;
+                RENVELINMonitorConnect panel;
+                MainApp mainApp = Start(c => c.ConnectOffline(), out common, out panel);
+                try
                 {
-                    Common common;
-                    RENVELINMonitorConnect panel;
-                    MainApp mainApp = Start(c => c.ConnectOffline(), out common, out panel);
-                    try
-                    {
-                        RENVELINSerialInterface page = mainApp.myControls.OfType<RENVELINSerialInterface>().Single();
-                        page.Controls.Find("comboBoxPort1", true).Single().Text = app;
-                        typeof(RENVELINSerialInterface).GetMethod("comboBoxPort1_SelectedIndexChanged", Any).Invoke(page, new object[] { null, null });
+                    RENVELINSerialInterface page = mainApp.myControls.OfType<RENVELINSerialInterface>().Single();
+                    page.Controls.Find("comboBoxPort1", true).Single().Text = standIn.PtyApp;
+                    typeof(RENVELINSerialInterface).GetMethod("comboBoxPort1_SelectedIndexChanged", Any).Invoke(page, new object[] { null, null });
 
-                        Tester3x link = Assert.IsType<Tester3x>(common._monitor);
-                        Assert.Equal(app, link.GetPortName());
-                        Assert.Equal("SM36 with NT2 connected", panel.ConnectionText(link).connectString);
-                        // Frame bytes (7D/7E/7F) inside the value go escaped both ways.
-                        Assert.True(link.WriteVariable("PW", null, "7E7F", BaseProtocol.addr_main_micro));
-                        Assert.Equal("7E7F", link.ReadVariable("PW"));
-                    }
-                    finally
-                    {
-                        Close(mainApp, common);
-                    }
+                    Tester3x link = Assert.IsType<Tester3x>(common._monitor);
+                    Assert.Equal(standIn.PtyApp, link.GetPortName());
+                    Assert.Equal("SM36 with NT2 connected", panel.ConnectionText(link).connectString);
+                    // Frame bytes (7D/7E/7F) inside the value go escaped both ways.
+                    Assert.True(link.WriteVariable("PW", null, "7E7F", BaseProtocol.addr_main_micro));
+                    Assert.Equal("7E7F", link.ReadVariable("PW"));
                 }
-            }
-            finally
-            {
-                socat.Kill();
-                socat.WaitForExit(5000);
-                Directory.Delete(dir, true);
+                finally
+                {
+                    Close(mainApp, common);
+                }
             }
         }
 

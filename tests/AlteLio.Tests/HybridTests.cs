@@ -18,11 +18,6 @@ namespace AlteLio.Tests
         private const string Seed = "sm36nt2h.sm3x";
         private const char Addr = BaseProtocol.addr_main_micro;
 
-        private static T Get<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
         private static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
@@ -30,7 +25,7 @@ namespace AlteLio.Tests
 
         private static string Text(HybridMain hybrid, string name)
         {
-            return Get<Control>(hybrid, name).Text;
+            return StandIn.Field<Control>(hybrid, name).Text;
         }
 
         /// <summary>
@@ -70,8 +65,8 @@ namespace AlteLio.Tests
         /// </summary>
         private static void StopScan(HybridMain hybrid)
         {
-            if (Get<System.Threading.Thread>(hybrid, "hybridScanningThread").IsAlive)
-                Click(Get<Button>(hybrid, "btnStartScan"));
+            if (StandIn.Field<System.Threading.Thread>(hybrid, "hybridScanningThread").IsAlive)
+                Click(StandIn.Field<Button>(hybrid, "btnStartScan"));
             StandIn.Pump(700);
         }
 
@@ -110,18 +105,18 @@ namespace AlteLio.Tests
                 Assert.Equal("54.00", Text(hybrid, "txtBusVoltage"));
                 Assert.Equal("150.0", Text(hybrid, "txtRectAmps"));
                 Assert.Equal("230.0", Text(hybrid, "txtPhase1V"));
-                Assert.False(Get<TextBox>(hybrid, "txtPhase2V").Visible);
+                Assert.False(StandIn.Field<TextBox>(hybrid, "txtPhase2V").Visible);
                 Assert.Equal("Fast Charge", Text(hybrid, "lblBatChargeStatus"));
                 Assert.Equal("Inhibiting Cycles", Text(hybrid, "txtSolarOptStatus"));
                 Assert.Equal("12.5", Text(hybrid, "txtGen1kWhToday"));
                 Assert.Equal("80.5", Text(hybrid, "txtBatCapacityRemaining"));
                 Assert.Equal("800", Text(hybrid, "txtC10Rate"));
-                Assert.Equal(Color.Green, Get<Label>(hybrid, "lblGen1Running").ForeColor);
+                Assert.Equal(Color.Green, StandIn.Field<Label>(hybrid, "lblGen1Running").ForeColor);
 
-                TextBox hours = Get<TextBox>(hybrid, "txtGen1Hours");
+                TextBox hours = StandIn.Field<TextBox>(hybrid, "txtGen1Hours");
                 Assert.Equal("1234", hours.Text);
                 hours.Text = "1300";
-                Click(Get<Button>(hybrid, "btnGen1HoursWrite"));
+                Click(StandIn.Field<Button>(hybrid, "btnGen1HoursWrite"));
                 Assert.Equal("0514", link.ReadVariable("H\u0090"));
             });
         }
@@ -134,8 +129,8 @@ namespace AlteLio.Tests
                 StopScan(hybrid);
                 string[] packets = Packets(link);
 
-                Get<TextBox>(hybrid, "txtManualMins").Text = "120";
-                Click(Get<Button>(hybrid, "btnManualModeToggle"));
+                StandIn.Field<TextBox>(hybrid, "txtManualMins").Text = "120";
+                Click(StandIn.Field<Button>(hybrid, "btnManualModeToggle"));
                 Assert.Equal("00010078", link.ReadVariable("H\u00C0"));
                 // The device answers Idle; the page waits out its grace polls before it believes it.
                 Poke(packets, 2, 61, 1);
@@ -143,16 +138,16 @@ namespace AlteLio.Tests
                     Receive(hybrid, packets);
                 Assert.Equal("Awaiting Command", Text(hybrid, "lblManualModeStatusText"));
 
-                Get<TextBox>(hybrid, "txtGen1StartTime").Text = "30";
-                Click(Get<Button>(hybrid, "btnGen1ForceStart"));
+                StandIn.Field<TextBox>(hybrid, "txtGen1StartTime").Text = "30";
+                Click(StandIn.Field<Button>(hybrid, "btnGen1ForceStart"));
                 string written = link.ReadVariable("H\u00C0");
                 Assert.Equal("001E", written.Substring(4));
 
                 // Running, with the written opcode reported back.
                 Poke(packets, 2, 61, 5, 0, Convert.ToInt32(written.Substring(0, 4), 16));
                 Receive(hybrid, packets);
-                Assert.Equal(Color.Green, Get<Panel>(hybrid, "pnlGen1ManualStart").BackColor);
-                Assert.Equal(SystemColors.Control, Get<Panel>(hybrid, "pnlGridManualStart").BackColor);
+                Assert.Equal(Color.Green, StandIn.Field<Panel>(hybrid, "pnlGen1ManualStart").BackColor);
+                Assert.Equal(SystemColors.Control, StandIn.Field<Panel>(hybrid, "pnlGridManualStart").BackColor);
                 Assert.Equal("Running Gen 1", Text(hybrid, "lblManualModeStatusText"));
             });
         }
@@ -162,9 +157,9 @@ namespace AlteLio.Tests
         {
             OnPage<HybridMain>(60, (hybrid, link) =>
             {
-                Click(Get<Button>(hybrid, "btnAbortCycle"));
-                Click(Get<Button>(hybrid, "btnForceMPP"));
-                Click(Get<Button>(hybrid, "btnManualEqualise"));
+                Click(StandIn.Field<Button>(hybrid, "btnAbortCycle"));
+                Click(StandIn.Field<Button>(hybrid, "btnForceMPP"));
+                Click(StandIn.Field<Button>(hybrid, "btnManualEqualise"));
                 Assert.Equal("0001", link.ReadVariable(HybridMain.HybridAbortCycleVar));
                 Assert.Equal("0001", link.ReadVariable(HybridMain.HybridForceMPPVar));
                 Assert.Equal("0001", link.ReadVariable(HybridMain.HybridManualEqualiseVar));
@@ -177,21 +172,21 @@ namespace AlteLio.Tests
             OnPage<HybridMain>(60, (hybrid, link) =>
             {
                 WaitForPoll(hybrid);
-                Click(Get<Button>(hybrid, "btnShowIO"));
-                HybridIO io = Get<HybridIO>(hybrid, "hybridIO");
+                Click(StandIn.Field<Button>(hybrid, "btnShowIO"));
+                HybridIO io = StandIn.Field<HybridIO>(hybrid, "hybridIO");
                 Assert.True(io.Visible);
                 Assert.Equal(Color.Green, io.lblGenRunning.ForeColor);
-                Assert.Equal(Color.Green, Get<Panel>(io, "pnlGen1In").BackColor);
-                Assert.True(Get<Panel>(io, "pnlGenSwitch1").Visible);
-                HybridUserVars userVars = Get<HybridUserVars>(hybrid, "hybridUserVars");
+                Assert.Equal(Color.Green, StandIn.Field<Panel>(io, "pnlGen1In").BackColor);
+                Assert.True(StandIn.Field<Panel>(io, "pnlGenSwitch1").Visible);
+                HybridUserVars userVars = StandIn.Field<HybridUserVars>(hybrid, "hybridUserVars");
                 Assert.True(userVars.Visible);
                 Assert.Equal("7", userVars.txtUV1.Text);
 
                 typeof(HybridMain).GetMethod("txtSolarOptStatus_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(hybrid, new object[] { null, EventArgs.Empty });
                 HybridSolarOptDebug solarOpt = Application.OpenForms.OfType<HybridSolarOptDebug>().Single();
-                Assert.Equal("Inhibit", Get<TextBox>(solarOpt, "txtState").Text);
-                Assert.Equal("Yes", Get<TextBox>(solarOpt, "txtInhibiting").Text);
+                Assert.Equal("Inhibit", StandIn.Field<TextBox>(solarOpt, "txtState").Text);
+                Assert.Equal("Yes", StandIn.Field<TextBox>(solarOpt, "txtInhibiting").Text);
                 solarOpt.Close();
                 io.Hide();
                 userVars.Hide();
@@ -209,20 +204,20 @@ namespace AlteLio.Tests
                 Poke(packets, 1, 11, 0, 0);
                 Poke(packets, 2, 19, 0, 2);
                 Receive(hybrid, packets);
-                Assert.Equal(Color.Green, Get<Panel>(hybrid, "pnlGridSeg1").BackColor);
+                Assert.Equal(Color.Green, StandIn.Field<Panel>(hybrid, "pnlGridSeg1").BackColor);
                 // Then a generator starts.
                 Poke(packets, 1, 11, 0, 0x80);
                 Receive(hybrid, packets);
-                Assert.Equal(Color.Gray, Get<Panel>(hybrid, "pnlGridSeg1").BackColor);
+                Assert.Equal(Color.Gray, StandIn.Field<Panel>(hybrid, "pnlGridSeg1").BackColor);
 
                 // Shared tank, with its logic error: generator 2's gauge shows tank 1.
                 Poke(packets, 3, 63, 0, 1);
                 Poke(packets, 1, 15, 0x20, 0);
                 Receive(hybrid, packets);
-                VerticalFuelGauge gauge2 = Get<VerticalFuelGauge>(hybrid, "vfgGen2FuelGauge");
+                VerticalFuelGauge gauge2 = StandIn.Field<VerticalFuelGauge>(hybrid, "vfgGen2FuelGauge");
                 Assert.True(gauge2.Visible);
-                Assert.Equal("75.5%", Get<Label>(gauge2, "lblPercentage").Text);
-                Assert.Equal(Color.Red, Get<Label>(gauge2, "lblLogicError").ForeColor);
+                Assert.Equal("75.5%", StandIn.Field<Label>(gauge2, "lblPercentage").Text);
+                Assert.Equal(Color.Red, StandIn.Field<Label>(gauge2, "lblLogicError").ForeColor);
             });
         }
 
@@ -233,12 +228,12 @@ namespace AlteLio.Tests
             {
                 string[] vars = { "H\u0093", "H\u0094", "H\u0095", "H\u0096", "H\u0097", "H\u0098", "H\u0099", "H\u009A", "H\u009B", "H\u009C", "H\u009D" };
                 string[] seeded = vars.Select(v => link.ReadVariable(v)).ToArray();
-                Click(Get<Button>(tank, "btnReadConfig"));
-                Assert.Equal("1000.0", Get<TextBox>(tank, "txt100VolLitres").Text);
+                Click(StandIn.Field<Button>(tank, "btnReadConfig"));
+                Assert.Equal("1000.0", StandIn.Field<TextBox>(tank, "txt100VolLitres").Text);
 
                 foreach (string v in vars)
                     link.WriteVariable(v, null, "0000", Addr);
-                Click(Get<Button>(tank, "btnWriteConfig"));
+                Click(StandIn.Field<Button>(tank, "btnWriteConfig"));
                 Assert.Equal(seeded, vars.Select(v => link.ReadVariable(v)).ToArray());
             });
         }

@@ -40,11 +40,6 @@ namespace AlteLio.Tests
             return writes;
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         [Fact]
         public void LineTokensDecodeAndEncodeToTheSameLine()
         {
@@ -79,7 +74,7 @@ namespace AlteLio.Tests
                 Panel page = new Panel();
                 InputLogic logic = new InputLogic(common, page, new ControlList());
                 logic.RefreshControl();
-                List<InputLogicComboBox> lines = Field<List<InputLogicComboBox>>(logic, "lines");
+                List<InputLogicComboBox> lines = StandIn.Field<List<InputLogicComboBox>>(logic, "lines");
                 Assert.Equal(4, lines.Count);
 
                 // Drag the last line (ELSE's body) above the first, then copy the IF line.
@@ -97,7 +92,7 @@ namespace AlteLio.Tests
 
                 InputLogic again = new InputLogic(common, page, new ControlList());
                 again.RefreshControl();
-                List<InputLogicComboBox> read = Field<List<InputLogicComboBox>>(again, "lines");
+                List<InputLogicComboBox> read = StandIn.Field<List<InputLogicComboBox>>(again, "lines");
                 Assert.Equal(new[] { moved, SeedIf, SeedIf, SeedAssign, "\u0003\u0000" }, read.Select(l => l.LineTokens));
             }
         }
@@ -111,8 +106,8 @@ namespace AlteLio.Tests
                 Common common = Connect(standIn, out link);
                 InputLogic logic = new InputLogic(common, new Panel(), new ControlList());
                 logic.RefreshControl();
-                InputLogicComboBox assign = Field<List<InputLogicComboBox>>(logic, "lines")[1];
-                Field<List<Label>>(assign, "right_parentheses")[1].Text = " ";
+                InputLogicComboBox assign = StandIn.Field<List<InputLogicComboBox>>(logic, "lines")[1];
+                StandIn.Field<List<Label>>(assign, "right_parentheses")[1].Text = " ";
 
                 List<string> writes = RecordWrites(link);
                 Assert.False(logic.WriteLogic());
@@ -130,12 +125,12 @@ namespace AlteLio.Tests
                 Panel page = new Panel();
                 RelayLogic relays = new RelayLogic(common, page, new ControlList());
                 relays.RefreshControl();
-                TabControl tabs = Field<TabControl>(relays, "tabControl_Relays");
+                TabControl tabs = StandIn.Field<TabControl>(relays, "tabControl_Relays");
                 TabPage pump = tabs.TabPages.Cast<TabPage>().Single();
                 Assert.Equal("Relay 1 - Pump", pump.Text);
 
                 // Add a tab for relay 3 from the Add Tab menu; relay 1 is ticked as used.
-                ToolStripMenuItem add = Field<ToolStripMenuItem>(relays, "toolStripMenuItem_AddTab");
+                ToolStripMenuItem add = StandIn.Field<ToolStripMenuItem>(relays, "toolStripMenuItem_AddTab");
                 Assert.True(((ToolStripMenuItem)add.DropDownItems[0]).Checked);
                 add.DropDownItems[2].PerformClick();
                 Assert.Equal(2, tabs.TabPages.Count);
@@ -148,7 +143,7 @@ namespace AlteLio.Tests
 
                 RelayLogic again = new RelayLogic(common, page, new ControlList());
                 again.RefreshControl();
-                TabControl tabs2 = Field<TabControl>(again, "tabControl_Relays");
+                TabControl tabs2 = StandIn.Field<TabControl>(again, "tabControl_Relays");
                 Assert.Equal(new[] { "Relay 1 - Pump", "Relay 3" }, tabs2.TabPages.Cast<TabPage>().Select(t => t.Text));
                 Assert.Equal("Normally Energised", tabs2.TabPages[0].GetType().GetProperty("NE_NDE_String").GetValue(tabs2.TabPages[0]));
             }
@@ -163,11 +158,11 @@ namespace AlteLio.Tests
                 Common common = Connect(standIn, out link);
                 RelayLogic relays = new RelayLogic(common, new Panel(), new ControlList());
                 relays.RefreshControl();
-                TabPage pump = Field<TabControl>(relays, "tabControl_Relays").TabPages[0];
-                Field<TextBox>(pump, "TextBox_UserText").Text = "Fan";
+                TabPage pump = StandIn.Field<TabControl>(relays, "tabControl_Relays").TabPages[0];
+                StandIn.Field<TextBox>(pump, "TextBox_UserText").Text = "Fan";
                 pump.GetType().GetMethod("Button_Write_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pump, new object[] { null, null });
 
-                ToolStripMenuItem relay1 = (ToolStripMenuItem)Field<ToolStripMenuItem>(relays, "toolStripMenuItem_AddTab").DropDownItems[0];
+                ToolStripMenuItem relay1 = (ToolStripMenuItem)StandIn.Field<ToolStripMenuItem>(relays, "toolStripMenuItem_AddTab").DropDownItems[0];
                 Assert.Equal("Relay 1 - Fan", relay1.Text);
                 Assert.True(relay1.Checked);
                 // A condition or operand still showing the old title keeps the relay's code.

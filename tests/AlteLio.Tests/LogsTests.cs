@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -41,18 +40,6 @@ namespace AlteLio.Tests
             return (C)page.Controls.Find(name, true).Single();
         }
 
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void PumpUntil(Func<bool> done, int ms)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < ms)
-                StandIn.Pump(50);
-        }
-
         [Fact]
         public void EventLogLoadsAndDecodesRecordsUntilEndOfLog()
         {
@@ -68,10 +55,10 @@ namespace AlteLio.Tests
 
                 Find<RadioButton>(page, "radioButtonReadAll").Checked = true;
                 Find<Button>(page, "buttonLoad").PerformClick();
-                PumpUntil(() => Find<Label>(page, "labelRecords").Text == "2", 10000);
+                StandIn.PumpUntil(() => Find<Label>(page, "labelRecords").Text == "2", 10000);
 
                 Assert.Equal("2", Find<Label>(page, "labelRecords").Text);
-                DataTable table = (DataTable)Field(page, "table");
+                DataTable table = StandIn.Field<DataTable>(page, "table");
                 Assert.Equal(new DateTime(2000, 1, 1).AddSeconds(0x30000000), table.Rows[0]["Date/Time"]);
                 Assert.Equal("48", table.Rows[0]["System Voltage"]);
                 Assert.Equal("50", table.Rows[0]["Load Current"]);
@@ -105,22 +92,22 @@ namespace AlteLio.Tests
                 Find<Button>(page, "btnReadMonitor").PerformClick();
                 finish.Stop();
                 // Closed with X, the status window only hides, so the next load can show it.
-                LRECLoadStatus loadStatus = (LRECLoadStatus)Field(page, "loadStatusDialog");
+                LRECLoadStatus loadStatus = StandIn.Field<LRECLoadStatus>(page, "loadStatusDialog");
                 loadStatus.Show();
                 loadStatus.Close();
                 Assert.False(loadStatus.IsDisposed);
 
                 DateTime day = new DateTime(2000, 1, 1).AddSeconds(0x30000000 - 0x30000000 % 86400);
-                DataTable hourly = (DataTable)Field(page, "hourlykWhTable");
+                DataTable hourly = StandIn.Field<DataTable>(page, "hourlykWhTable");
                 Assert.Equal(1, hourly.Rows.Count);
                 Assert.Equal(day.AddHours(14).ToString(), hourly.Rows[0]["Timestamp"]);
                 Assert.Equal((0.5).ToString(), hourly.Rows[0]["Load 1 kWh"]);
-                DataTable daily = (DataTable)Field(page, "dailykWhTable");
+                DataTable daily = StandIn.Field<DataTable>(page, "dailykWhTable");
                 Assert.Equal("8", daily.Rows[0]["Load 1 kWh"]);
 
                 // Realtime: G\xA4 asks, G\xA1/G\xA2 answer 3 x 10 periods each (hour x 0.01).
                 Find<Button>(page, "btnRealtimePoll").PerformClick();
-                DataTable realtime = (DataTable)Field(page, "realtimeTable");
+                DataTable realtime = StandIn.Field<DataTable>(page, "realtimeTable");
                 Assert.Equal((1.0).ToString("n2"), realtime.Rows[0]["This Hour"]);
                 Assert.Equal((2.0).ToString("n2"), realtime.Rows[0]["Last Hour"]);
                 form.Close();
@@ -138,7 +125,7 @@ namespace AlteLio.Tests
                 // set here too as the test copy of the config is shared by concurrent runs.
                 AlarmPriority page = Page<AlarmPriority>(standIn, 72, out common, out form,
                     c => c._config.Alarms[1].AlarmEntries[2].Title = "Mains Fail");
-                ComboBox[,] combos = (ComboBox[,])Field(page, "combobox_array");
+                ComboBox[,] combos = StandIn.Field<ComboBox[,]>(page, "combobox_array");
                 Assert.Equal((int)AlarmPriority.AlarmPriorities.Critical, combos[1, 2].SelectedIndex);
                 Assert.Null(combos[1, 4]);
 
@@ -166,7 +153,7 @@ namespace AlteLio.Tests
                     c._config.Alarms[1].AlarmEntries[3].Title = "Door Open";
                     c._config.Alarms[12].AlarmEntries[0].Title = "Fan Fail";
                 });
-                ToolStripMenuItem menu = (ToolStripMenuItem)Field(page, "alarms_menu");
+                ToolStripMenuItem menu = StandIn.Field<ToolStripMenuItem>(page, "alarms_menu");
                 ToolStripMenuItem door = (ToolStripMenuItem)((ToolStripMenuItem)menu.DropDownItems[1]).DropDownItems[3];
                 ToolStripMenuItem fan = (ToolStripMenuItem)((ToolStripMenuItem)menu.DropDownItems[12]).DropDownItems[0];
                 door.PerformClick();
@@ -180,7 +167,7 @@ namespace AlteLio.Tests
 
                 ListBox list = Find<ListBox>(page, "listBox1");
                 list.SelectedItem = "Fan Fail";
-                ((ToolStripMenuItem)Field(page, "deleteToolStripMenuItem")).PerformClick();
+                StandIn.Field<ToolStripMenuItem>(page, "deleteToolStripMenuItem").PerformClick();
                 Assert.False(fan.Checked);
                 Assert.Equal(new object[] { "Door Open" }, list.Items.Cast<object>().ToArray());
                 form.Close();
@@ -243,43 +230,28 @@ namespace AlteLio.Tests
         [Fact]
         public void ModemDialsAndHangsUpOverTheStandInsSerialSide()
         {
-            Assert.True(System.IO.File.ReadAllText("/proc/self/maps").Contains("libptyioctl.so"),
-                "the test host needs LD_PRELOAD of stubs/ptyioctl/libptyioctl.so (the test project's run settings set it)");
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "logs-pty-" + Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(dir);
-            string app = System.IO.Path.Combine(dir, "app"), dev = System.IO.Path.Combine(dir, "dev");
-            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + app + " pty,raw,echo=0,link=" + dev) { UseShellExecute = false });
-            try
+            using (StandIn standIn = new StandIn(serial: true))
             {
-                PumpUntil(() => System.IO.File.Exists(app) && System.IO.File.Exists(dev), 5000);
-                using (StandIn standIn = new StandIn(options: "--serial " + dev))
-                {
-                    // The saved "Use Modem" state is shown when the page loads.
-                    Properties.Settings.Default.UseModemState = true;
-                    Common common;
-                    Form form;
-                    RENVELINSerialInterface page = Page<RENVELINSerialInterface>(standIn, 11, out common, out form);
-                    Assert.True(Find<CheckBox>(page, "checkBoxUseModem").Checked);
+                // The saved "Use Modem" state is shown when the page loads.
+                Properties.Settings.Default.UseModemState = true;
+                Common common;
+                Form form;
+                RENVELINSerialInterface page = Page<RENVELINSerialInterface>(standIn, 11, out common, out form);
+                Assert.True(Find<CheckBox>(page, "checkBoxUseModem").Checked);
 
-                    Find<ComboBox>(page, "comboBoxPort1").Text = app;
-                    typeof(RENVELINSerialInterface).GetMethod("comboBoxPort1_SelectedIndexChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, null });
-                    Assert.IsType<Tester3x>(common._monitor);
-                    Find<TextBox>(page, "textBoxSPI2").Text = "5551234";
-                    Find<Button>(page, "buttonConnect").PerformClick();
-                    Assert.True((bool)Field(page, "send_keep_alive_message"));
-                    Assert.True(((Timer)Field(page, "timer1")).Enabled);
-                    Assert.False(common._mainapp.OfflineState);
+                Find<ComboBox>(page, "comboBoxPort1").Text = standIn.PtyApp;
+                typeof(RENVELINSerialInterface).GetMethod("comboBoxPort1_SelectedIndexChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, null });
+                Assert.IsType<Tester3x>(common._monitor);
+                Find<TextBox>(page, "textBoxSPI2").Text = "5551234";
+                Find<Button>(page, "buttonConnect").PerformClick();
+                Assert.True(StandIn.Field<bool>(page, "send_keep_alive_message"));
+                Assert.True(StandIn.Field<Timer>(page, "timer1").Enabled);
+                Assert.False(common._mainapp.OfflineState);
 
-                    Find<Button>(page, "buttondisconnect").PerformClick();
-                    Assert.True(common._mainapp.OfflineState);
-                    Assert.False(common._monitor.port.IsOpen);
-                    form.Close();
-                }
-            }
-            finally
-            {
-                socat.Kill();
-                socat.WaitForExit(5000);
+                Find<Button>(page, "buttondisconnect").PerformClick();
+                Assert.True(common._mainapp.OfflineState);
+                Assert.False(common._monitor.port.IsOpen);
+                form.Close();
             }
         }
     }

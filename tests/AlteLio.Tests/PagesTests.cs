@@ -252,8 +252,7 @@ namespace AlteLio.Tests
                 Part<TextBox>(ntp).Text = "10.1.2";
                 Part<Button>(ntp).PerformClick();
                 Assert.Equal("0A000005", common._monitor.ReadVariable("QK", null, '\u0004'));
-                Assert.Equal("Write Failed", ((ToolStripStatusLabel)typeof(MainApp).GetField("toolStripStatusMessage",
-                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(mainApp)).Text);
+                Assert.Equal("Write Failed", StandIn.Field<ToolStripStatusLabel>(mainApp, "toolStripStatusMessage").Text);
                 mainApp.Close();
             }
         }

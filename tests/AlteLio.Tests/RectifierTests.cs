@@ -13,11 +13,6 @@ namespace AlteLio.Tests
 {
     public class RectifierTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
         private static void Call(object owner, string method, params object[] args)
         {
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
@@ -49,8 +44,8 @@ namespace AlteLio.Tests
                 {
                     RectifierMain page = mainApp.myControls.OfType<RectifierMain>().Single();
                     mainApp.ShowPage(50);
-                    Field<Button>(page, "buttonSelectRect").PerformClick();
-                    RectNavigator nav = Field<RectNavigator>(page, "nav");
+                    StandIn.Field<Button>(page, "buttonSelectRect").PerformClick();
+                    RectNavigator nav = StandIn.Field<RectNavigator>(page, "nav");
                     StandIn.Pump(200);
                     ShelfControl shelf = nav.Bus1Grid.Controls.OfType<ShelfControl>().First();
                     // The shown window holds the whole shelf, its model name included.
@@ -62,13 +57,13 @@ namespace AlteLio.Tests
 
                     Assert.True(nav.IsDisposed);
                     Assert.Equal(2, common.SBIBusAddress);
-                    Assert.Equal("0000070197", Field<TextBox>(page, "textBoxRectSN").Text);
-                    Assert.Equal("01.05", Field<TextBox>(page, "textBoxRectSV").Text);
-                    Assert.Equal("R48-2000", Field<TextBox>(page, "textBoxDeviceName").Text);
-                    Assert.Equal("3750", Field<TextBox>(page, "textBox_Value1").Text);
-                    Assert.Equal("22.5", Field<TextBox>(page, "textBox_Value3").Text);
-                    Assert.Equal("55.0", Field<TextBox>(page, "textBox_Value5").Text);
-                    Assert.Equal("54.00", Field<TextBox>(page, "textBox_Value7").Text);
+                    Assert.Equal("0000070197", StandIn.Field<TextBox>(page, "textBoxRectSN").Text);
+                    Assert.Equal("01.05", StandIn.Field<TextBox>(page, "textBoxRectSV").Text);
+                    Assert.Equal("R48-2000", StandIn.Field<TextBox>(page, "textBoxDeviceName").Text);
+                    Assert.Equal("3750", StandIn.Field<TextBox>(page, "textBox_Value1").Text);
+                    Assert.Equal("22.5", StandIn.Field<TextBox>(page, "textBox_Value3").Text);
+                    Assert.Equal("55.0", StandIn.Field<TextBox>(page, "textBox_Value5").Text);
+                    Assert.Equal("54.00", StandIn.Field<TextBox>(page, "textBox_Value7").Text);
                     Assert.Equal("Over Temperature", page.AlarmLabels[2].Text);
                     Assert.NotEqual(MonitorMain.panelColourNoAlarm, page.AlarmPanels[2].BackColor);
                     Assert.Equal(MonitorMain.panelColourNoAlarm, page.AlarmPanels[0].BackColor);
@@ -98,10 +93,10 @@ namespace AlteLio.Tests
                         string fan = current == "1.0" ? "1" : "----";
                         ExtendedRectifierData data = new ExtendedRectifierData { output_current = current, fan_speed1 = fan, fan_speed2 = fan };
                         Call(page, "RectifierScanCycleDone", data);
-                        Assert.Equal(current, Field<TextBox>(page, "textBox_Value3").Text);
+                        Assert.Equal(current, StandIn.Field<TextBox>(page, "textBox_Value3").Text);
                     }
-                    Assert.Equal("----", Field<TextBox>(page, "textBox_Value1").Text);
-                    Assert.Equal("----", Field<TextBox>(page, "textBox_Value2").Text);
+                    Assert.Equal("----", StandIn.Field<TextBox>(page, "textBox_Value1").Text);
+                    Assert.Equal("----", StandIn.Field<TextBox>(page, "textBox_Value2").Text);
                 }
                 finally
                 {
@@ -122,17 +117,17 @@ namespace AlteLio.Tests
                 {
                     StaticBypass sts = new StaticBypass(common, panel, 8, 16);
                     Assert.Equal(new System.Drawing.Point(8, 16), sts.Location);
-                    Field<Button>(sts, "buttonStartScanning").PerformClick();
-                    TextBox ac = Field<TextBox>(sts, "textBox_AC");
+                    StandIn.Field<Button>(sts, "buttonStartScanning").PerformClick();
+                    TextBox ac = StandIn.Field<TextBox>(sts, "textBox_AC");
                     for (int i = 0; i < 50 && ac.Text != "3-Phase"; i++)
                         StandIn.Pump(100);
                     common.StopAllScanning();
 
                     Assert.Equal("3-Phase", ac.Text);
-                    Assert.Equal("50", Field<TextBox>(sts, "textBox_FA").Text);
-                    Assert.Equal("2300", Field<TextBox>(sts, "textBox_PO").Text);
-                    Assert.Equal("230", Field<TextBox>(sts, "textBox_VA").Text);
-                    Assert.Equal("Normal operation", Field<TextBox>(sts, "textBox_BM").Text);
+                    Assert.Equal("50", StandIn.Field<TextBox>(sts, "textBox_FA").Text);
+                    Assert.Equal("2300", StandIn.Field<TextBox>(sts, "textBox_PO").Text);
+                    Assert.Equal("230", StandIn.Field<TextBox>(sts, "textBox_VA").Text);
+                    Assert.Equal("Normal operation", StandIn.Field<TextBox>(sts, "textBox_BM").Text);
                     Assert.Equal(System.Drawing.Color.Red, sts.AlarmPanels[1].BackColor);
                     Assert.Equal(System.Drawing.Color.LimeGreen, sts.AlarmPanels[2].BackColor);
                 }
@@ -154,11 +149,11 @@ namespace AlteLio.Tests
                 try
                 {
                     RectifierSnR snr = new RectifierSnR(common, panel, new ControlList());
-                    DataGridView grid = Field<DataGridView>(snr, "dataGridViewSnR");
+                    DataGridView grid = StandIn.Field<DataGridView>(snr, "dataGridViewSnR");
                     grid.Rows[0].Cells[3].Value = "54.5";   // R_VS, div 100
                     grid.Rows[1].Cells[3].Value = 61.2;     // R_IL, div 10, as Load leaves it
                     grid.Rows[2].Cells[3].Value = "120";    // R_KV
-                    Field<Button>(snr, "buttonUploadVariables").PerformClick();
+                    StandIn.Field<Button>(snr, "buttonUploadVariables").PerformClick();
 
                     Assert.Equal("154A", common._monitor.ReadVariable("&1", "01565301", BaseProtocol.addr_main_micro));
                     Assert.Equal("0264", common._monitor.ReadVariable("&1", "01494C01", BaseProtocol.addr_main_micro));
@@ -193,10 +188,10 @@ namespace AlteLio.Tests
                     // Module 2 selected on the rectifier page: the log still reads module 1's own serial number.
                     common.SBIBusAddress = 2;
                     RectifierLogging log = new RectifierLogging(common, panel, new ControlList());
-                    string file = Field<TextBox>(log, "textBoxLogFileName").Text;
+                    string file = StandIn.Field<TextBox>(log, "textBoxLogFileName").Text;
                     Assert.Equal(dir, Path.GetDirectoryName(file));
-                    Field<Button>(log, "buttonStartLogging").PerformClick();
-                    Field<Button>(log, "buttonStopLogging").PerformClick();
+                    StandIn.Field<Button>(log, "buttonStartLogging").PerformClick();
+                    StandIn.Field<Button>(log, "buttonStopLogging").PerformClick();
 
                     XmlDocument doc = new XmlDocument();
                     doc.Load(file);

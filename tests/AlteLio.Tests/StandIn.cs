@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -19,10 +20,28 @@ namespace AlteLio.Tests
         public static readonly string Root = FindRoot();
         public readonly int Port;
         public readonly string SavedFile;
+        /// <summary>
+        /// With serial: the pty the program opens; socat links it to the stand-in's.
+        /// </summary>
+        public readonly string PtyApp;
         private readonly Process process;
+        private readonly Process socat;
+        private readonly string ptyDir;
 
-        public StandIn(string seed = "sm36nt2.sm3x", string options = null)
+        public StandIn(string seed = "sm36nt2.sm3x", string options = null, bool serial = false)
         {
+            if (serial)
+            {
+                Xunit.Assert.True(File.ReadAllText("/proc/self/maps").Contains("libptyioctl.so"),
+                    "the test host needs LD_PRELOAD of stubs/ptyioctl/libptyioctl.so (the test project's run settings set it)");
+                ptyDir = Path.Combine(Path.GetTempPath(), "pty-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(ptyDir);
+                string dev = Path.Combine(ptyDir, "dev");
+                PtyApp = Path.Combine(ptyDir, "app");
+                socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + PtyApp + " pty,raw,echo=0,link=" + dev) { UseShellExecute = false });
+                PumpUntil(() => File.Exists(PtyApp) && File.Exists(dev), 5000);
+                options += " --serial " + dev;
+            }
             Port = FreePort();
             SavedFile = Path.Combine(Path.GetTempPath(), "standin-" + Port + ".sm3x");
             string exe = Path.Combine(Root, "stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
@@ -85,6 +104,12 @@ namespace AlteLio.Tests
                 process.WaitForExit(5000);
             }
             catch (InvalidOperationException) { }
+            if (socat != null)
+            {
+                socat.Kill();
+                socat.WaitForExit(5000);
+                Directory.Delete(ptyDir, true);
+            }
         }
 
         /// <summary>
@@ -98,6 +123,31 @@ namespace AlteLio.Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+        }
+
+        /// <summary>
+        /// Lets queued UI work run until done holds or ms have passed; returns done().
+        /// </summary>
+        public static bool PumpUntil(Func<bool> done, int ms)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < ms)
+                Pump(50);
+            return done();
+        }
+
+        /// <summary>
+        /// A field of any access, declared on the object's class or a base class.
+        /// </summary>
+        public static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AlteLio.SelroVia.SubControls;
 using Norsarix.DeviceAccess;
@@ -18,14 +17,13 @@ namespace AlteLio.Tests
             MainApp mainApp = new MainApp();
             SplashScreenConnection splash = new SplashScreenConnection(mainApp);
             splash.Show();
-            RENVELINMonitorConnect connect = (RENVELINMonitorConnect)typeof(SplashScreenConnection)
-                .GetField("renvelinMonitorConnect1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(splash);
+            RENVELINMonitorConnect connect = StandIn.Field<RENVELINMonitorConnect>(splash, "renvelinMonitorConnect1");
             connect.ConnectUDP("127.0.0.1", standIn.Port);
             StandIn.Pump(200);
             Assert.False(splash.DidUserCloseApplication());
             mainApp.Show();
             StandIn.Pump(200);
-            common = (Common)typeof(MainApp).GetField("_common", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mainApp);
+            common = StandIn.Field<Common>(mainApp, "_common");
             return mainApp;
         }
 
