@@ -103,7 +103,7 @@ namespace SelroVia
         #endregion
 
         private System.Windows.Forms.Label labelCaption;
-        private System.Windows.Forms.TextBox textBox1;
+        protected System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.Label labelUnits;
         private System.Windows.Forms.Button buttonWrite;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
