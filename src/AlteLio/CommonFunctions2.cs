@@ -49,9 +49,9 @@ namespace AlteLio
         // Adjusts the value of a variable before it is written to the monitor
         private void WriteVariableHook(string param, string ext, ref string value, char dest)
         {
-            // Unlike the read hook, this applies with any extension. It mirrors the read scaling
+            // Like the read hook, this applies only with a null extension. It mirrors the read scaling
             // by dividing, with integer truncation, so 505 writes 50.
-            if(param == "B\u0002" && dest == SBI1)
+            if(param == "B\u0002" && ext == null && dest == SBI1)
             {
                 int value_int = BaseProtocol.ToInteger(value);
                 int product_id = ReadProductID(dest, true);
