@@ -133,6 +133,9 @@ namespace AlteLio.Tests
                 page.WriteVar();
                 // Word 1: slot 2 Warning (001), the others Critical (100).
                 Assert.Equal("90C924924924", standIn.Connect().ReadVariable("Ap").Substring(12, 12));
+                // A settings file whose priority element is empty leaves the device's priorities.
+                AlarmPriority.WritePrioritiesWithAdjustment(common, "");
+                Assert.Equal("90C924924924", standIn.Connect().ReadVariable("Ap").Substring(12, 12));
 
                 combos[1, 2].SelectedIndex = 0;
                 page.RefreshControl();

@@ -576,7 +576,7 @@ namespace AlteLio.CustomControls
 
             for (int i = 0; i < values.Length; i++)
             {
-                if ((values[i] == null || values[i] == "" || values[i] == "----") &&
+                if ((values[i] == null || values[i] == "" || values[i] == "----") ||
                     (priorityString[i] == null || priorityString[i] == "" || priorityString[i] == "----"))
                 {
                     continue;
@@ -667,7 +667,7 @@ namespace AlteLio.CustomControls
                 word = 0;
                 for (bit_index = 0; bit_index < 16; bit_index++)
                 {
-                    if (combobox_array[word_index, bit_index] != null)
+                    if (combobox_array[word_index, bit_index] != null && combobox_array[word_index, bit_index].SelectedIndex >= 0)
                         word |= ((ulong)combobox_array[word_index, bit_index].SelectedIndex << ((15 - bit_index) * 3));
                     else
                         word |= ((ulong)AlarmPriorities.Critical << ((15 - bit_index) * 3));
