@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Globalization;
 
 namespace AlteLio.CustomControls {
     public partial class FuelTankProfile {
@@ -287,19 +288,19 @@ namespace AlteLio.CustomControls {
                 double value;
                 switch (textBoxState.variableType) {
                     case VariableType.l_x10:
-                        value = double.Parse(number);
+                        value = double.Parse(number, CultureInfo.InvariantCulture);
                         // This truncates, not rounds: 12.39 L becomes 12.3.
-                        textBoxState.value = Math.Truncate(value * 10) / 10;
+                        textBoxState.value = (double)(Math.Truncate((decimal)value * 10) / 10);
                         textBoxState.NaN = false;
                         break;
                     case VariableType.percent_x100:
-                        value = double.Parse(number);
-                        textBoxState.value = Math.Truncate(value * 100) / 100;
+                        value = double.Parse(number, CultureInfo.InvariantCulture);
+                        textBoxState.value = (double)(Math.Truncate((decimal)value * 100) / 100);
                         textBoxState.NaN = false;
                         break;
                     case VariableType.sensor:
                     default:
-                        value = double.Parse(number);
+                        value = double.Parse(number, CultureInfo.InvariantCulture);
                         textBoxState.value = Math.Truncate(value);
                         textBoxState.NaN = false;
                         break;
@@ -367,7 +368,7 @@ namespace AlteLio.CustomControls {
                         break;
                 }
 
-                textBoxState.textBox.Text = textBoxState.value.ToString(outFormat);
+                textBoxState.textBox.Text = textBoxState.value.ToString(outFormat, CultureInfo.InvariantCulture);
                 return false;
             }
         }
