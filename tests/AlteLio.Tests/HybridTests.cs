@@ -235,6 +235,16 @@ namespace AlteLio.Tests
                     link.WriteVariable(v, null, "0000", Addr);
                 Click(StandIn.Field<Button>(tank, "btnWriteConfig"));
                 Assert.Equal(seeded, vars.Select(v => link.ReadVariable(v)).ToArray());
+
+                // A typed 0.29 % is kept and sent as 29 hundredths, though 0.29 * 100 is just below 29.
+                TextBox urgent = StandIn.Field<TextBox>(tank, "txtUrgentLevel");
+                MethodInfo keyPress = typeof(FuelTankProfile).GetMethod("NormalTextBox_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+                keyPress.Invoke(tank, new object[] { urgent, new KeyPressEventArgs('0') });
+                urgent.Text = "0.29";
+                keyPress.Invoke(tank, new object[] { urgent, new KeyPressEventArgs('\r') });
+                Click(StandIn.Field<Button>(tank, "btnWriteConfig"));
+                Assert.Equal("0.29", urgent.Text);
+                Assert.Equal("001D", link.ReadVariable("H\u0096"));
             });
         }
     }

@@ -36,7 +36,7 @@ namespace AlteLio.CustomControls {
                         multiplier = 1;
                         break;
                 }
-                resultDouble *= multiplier;
+                resultDouble = (double)((decimal)resultDouble * (decimal)multiplier);
                 resultDouble = Math.Truncate(resultDouble);
                 resultInt = (int)resultDouble;
                 returnString = resultInt.ToString();
