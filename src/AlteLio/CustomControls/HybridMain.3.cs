@@ -324,6 +324,7 @@ namespace AlteLio.CustomControls {
                     packetValue.doubleValue = resultD;
                     packetValue.intValue = resultI;
                     packetValue.stringValue = resultI.ToString();
+                    packetValue.isNull = false;
                     return packetValue;
                 }
 
