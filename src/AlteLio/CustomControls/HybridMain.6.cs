@@ -1052,11 +1052,15 @@ namespace AlteLio.CustomControls
 			InitializeComponent();
 			SetUpThreading();
 			SetUp(0, 0);
-			_common.TranslateComponents(this.Controls);
+			if (_common != null) _common.TranslateComponents(this.Controls);
 			
 			FormClosingEventHandler f = new FormClosingEventHandler(parentForm_Closing);
 			// FindForm only returns a form once the control has a parent form.
-			this.FindForm().FormClosing += f;
+			Form parentForm = this.FindForm();
+			if (parentForm != null)
+			{
+				parentForm.FormClosing += f;
+			}
 		}
 
 		public HybridMain(Common com, Form frm, int x, int y)
