@@ -125,6 +125,11 @@ namespace AlteLio.CustomControls
                                     tokens += (char)((byte)variable_value);
                                     tokens += (char)((byte)(variable_value >> 8));
                                 }
+                                catch (OverflowException)
+                                {
+                                    tokens += (char)0;
+                                    tokens += (char)0;
+                                }
                                 catch (FormatException)
                                 {
                                     // Text that is neither a variable nor a number is stored as
@@ -209,6 +214,11 @@ namespace AlteLio.CustomControls
                                     variable_value = int.Parse(variables[i].Text);
                                     tokens += (char)((byte)variable_value);
                                     tokens += (char)((byte)(variable_value >> 8));
+                                }
+                                catch (OverflowException)
+                                {
+                                    tokens += (char)0;
+                                    tokens += (char)0;
                                 }
                                 catch (FormatException)
                                 {
