@@ -473,8 +473,11 @@ namespace AlteLio.CustomControls
                 tempInt = 0;
                 // Each counter is unsigned, 0 to 65535. For example, 01 F4 is 500, which reads as
                 // 5.00 kWh for an hour, 50.0 kWh for a day and 5000 kWh for a month.
-                tempInt |= (accumulatorPayload[i * 2] << 8);
-                tempInt |= (accumulatorPayload[i * 2 + 1]);
+                // Counters missing from a short payload read as zero.
+                if (i * 2 < accumulatorPayload.Length)
+                    tempInt |= (accumulatorPayload[i * 2] << 8);
+                if (i * 2 + 1 < accumulatorPayload.Length)
+                    tempInt |= (accumulatorPayload[i * 2 + 1]);
                 kWhValues[i] = (float)tempInt * LRECRecord.periodScale[(int)periodName];
             }
         }
@@ -522,10 +525,10 @@ namespace AlteLio.CustomControls
             :base(newType, newSize, newInnerPayload, newPreviousDate, null)
         {
             // Process InnerPayload
-            hourOfDay = innerPayload[0];
+            hourOfDay = (size > 0) ? innerPayload[0] : 0;
             
             byte[]  payload = new byte[size];
-            Array.Copy(innerPayload, 1, payload, 0, size - 1);
+            Array.Copy(innerPayload, Math.Min(1, size), payload, 0, Math.Max(size - 1, 0));
 
             accumulators = new LRECkWhAccumulators(LRECRecord.periodName.hour, payload);
         }
