@@ -928,7 +928,15 @@ namespace AlteLio.CustomControls
 				}
 				catch (Exception)
 				{
-					Thread.Sleep(0x1F4); //500
+					try
+					{
+						Thread.Sleep(0x1F4); //500
+					}
+					catch (ThreadInterruptedException)
+					{
+						System.Diagnostics.Debug.WriteLine("Interrupted MonitorMainPhaseBalancingScan");
+						break;
+					}
 				}
 			}
 			System.Diagnostics.Debug.WriteLine("Exit MonitorMainPhaseBalancingScan");
