@@ -773,7 +773,7 @@ namespace AlteLio.CustomControls
         /// <summary>
         /// Prints one sheet of the current page. When PrintPage returns false, the same page
         /// continues on the next sheet with a "continued" header. Otherwise it moves to the next
-        /// page marked "P", and a page marked "H" ends printing when the product is not hybrid.
+        /// page marked "P", and a page marked "H" is skipped when the product is not hybrid.
         /// </summary>
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -816,8 +816,9 @@ namespace AlteLio.CustomControls
                     {
                         if (this._common._config.PageList[page_no].ExpertMode.Contains("H"))
                         {
-                            if (_Hybrid)
-                                e.HasMorePages = true;
+                            if (!_Hybrid)
+                                continue;
+                            e.HasMorePages = true;
                         }
                         else
                             e.HasMorePages = true;
@@ -1013,7 +1014,10 @@ namespace AlteLio.CustomControls
                     xml_writer.WriteEndDocument();
                     xml_writer.Close(); 
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
@@ -1043,7 +1047,15 @@ namespace AlteLio.CustomControls
 				// XmlResolver is set to null, so DTDs and external entities in the chosen file are
 				// not fetched.
 				doc.XmlResolver = null;
-				doc.Load(openFileDialog1.FileName);
+				try
+				{
+					doc.Load(openFileDialog1.FileName);
+				}
+				catch (XmlException ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
 				// unlock factory access
 				_common.UnlockFactoryAccess();
 
