@@ -17,7 +17,7 @@ namespace AlteLio.CustomControls
         {
             InitializeComponent();
             // _common is never assigned in this constructor, so it is null at this point.
-            _common.TranslateComponents(this.Controls);
+            if (_common != null) _common.TranslateComponents(this.Controls);
         }
 
 
@@ -30,6 +30,7 @@ namespace AlteLio.CustomControls
             SetUp();
 
             frm.Controls.Add(this);
+            CreateBaseList();
             _common.TranslateComponents(this.Controls);
         }
 
@@ -42,8 +43,7 @@ namespace AlteLio.CustomControls
             SetUp();
 
             pnl.Controls.Add(this);
-            // Only the Panel constructor fills the grid; when the Form constructor is used, the
-            // grid stays empty until rows are added some other way.
+            // Fills the grid from the save list.
             CreateBaseList();
 
             _common.TranslateComponents(this.Controls);
@@ -218,12 +218,12 @@ namespace AlteLio.CustomControls
                             break;
                         case "10":
                             // Scaled values are shown as decimals but stored as raw integers: with
-                            // Div "10", "23.5" is saved as "235". The cast truncates, so extra
-                            // precision is lost: "23.57" also becomes "235".
-                            value = string.Format("{0:D}", (int)(double.Parse(value) * 10.0));
+                            // Div "10", "23.5" is saved as "235". The value is rounded to the
+                            // nearest raw unit, so extra precision is lost: "23.57" becomes "236".
+                            value = string.Format("{0:D}", (int)Math.Round(double.Parse(value) * 10.0));
                             break;
                         case "100":
-                            value = string.Format("{0:D}", (int)(double.Parse(value) * 100.0));
+                            value = string.Format("{0:D}", (int)Math.Round(double.Parse(value) * 100.0));
                             break;
                     }
                 }
@@ -273,9 +273,9 @@ namespace AlteLio.CustomControls
                 }
                 string[] splitLine = line.Split('=');
                 // File keys drop the character after the first one; this puts an underscore back
-                // and keeps only the next two characters, so "C12" becomes "C_12" to match the
-                // Variable column. Keys shorter than three characters throw here.
-                splitLine[0] = splitLine[0][0] + "_" + splitLine[0].Substring(1, 2);
+                // and keeps the remaining characters, so "C12" becomes "C_12" to match the
+                // Variable column. An empty key throws here.
+                splitLine[0] = splitLine[0][0] + "_" + splitLine[0].Substring(1);
                 for (int cnt = 0; cnt < this.dataGridViewSnR.Rows.Count; cnt++)
                 {
                     if (splitLine[0] == this.dataGridViewSnR.Rows[cnt].Cells[1].Value.ToString())
