@@ -324,7 +324,7 @@ namespace AlteLio.CustomControls
                         // box i shows rectifier_status[8 - i]; box 0 shows entry 8 and box 8 shows
                         // entry 0. The legacy shelf only has nine slots, so boxes past index 8 are
                         // blanked above.
-                        data = rectifier_status[8 - i];
+                        data = (8 - i < rectifier_status.Length) ? rectifier_status[8 - i] : null;
                     }
                 }
 
