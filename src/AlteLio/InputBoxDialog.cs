@@ -22,7 +22,7 @@ namespace AlteLio
 		private System.ComponentModel.Container components = null;
 		private string formCaption = string.Empty;
 		private string formPrompt  = string.Empty;
-		private string inputResponse = string.Empty;
+		private string inputResponse = null;
 		private string defaultValue = string.Empty;
 		/// <summary>
 		/// char.MinValue leaves the text boxes unmasked; '*' hides what is typed.
