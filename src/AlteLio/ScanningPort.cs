@@ -67,6 +67,8 @@ namespace AlteLio
             Text = What;
             Update();
             Application.DoEvents();
+            if (close)
+                Close();
             return true;
 
         }
@@ -75,6 +77,12 @@ namespace AlteLio
         {
             _parent.Enabled = true;
             Close();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            _parent.Enabled = true;
+            base.OnFormClosed(e);
         }
 
         protected override void Dispose(bool disposing)
