@@ -215,8 +215,7 @@ namespace AlteLio.SelroVia.SubControls
 					String line = reader.ReadLine();
 					String[] fields = line.Split('\t');
 					// The arrays hold 32 entries. A 33rd line, or a line with no tab, throws into
-					// the empty catch and leaves the dropdown holding only the entries read so
-					// far.
+					// the catch and leaves the dropdown holding only the entries read so far.
 					MonitorDescriptions[index] = fields[0];
 					MonitorCodes[index] = fields[1];
 					ddMonitorType.Items.Add(fields[0]);
@@ -245,12 +244,14 @@ namespace AlteLio.SelroVia.SubControls
 					}
 					index++;
 				}
-				// Selection is reset to "Auto" only when the file was read to the end without
-				// error.
+				// Selection is reset to "Auto", and the catch below does the same when the file
+				// cannot be read to the end.
 				ddMonitorType.SelectedIndex = 0;
 			}
 			catch
 			{
+				if (ddMonitorType.Items.Count > 0)
+					ddMonitorType.SelectedIndex = 0;
 			}
 		}
 
@@ -803,12 +804,9 @@ namespace AlteLio.SelroVia.SubControls
 
 
 
-			// The connection object is handed back only on success, so on failure the caller has
-			// no connection to disconnect.
-			if (results.status != MonitorConnectionStatus.Fail)
-			{
-				results.monitorConnection = monitorConnection;
-			}
+			// The connection object is always handed back, so on failure the caller can
+			// disconnect it.
+			results.monitorConnection = monitorConnection;
 
 			
 			return results;
