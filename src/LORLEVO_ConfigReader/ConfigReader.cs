@@ -812,7 +812,7 @@ namespace LORLEVO_ConfigReader
                             if (check[0] == "[Hybrid Alarm Title Overrides]") EntryType = 23;
                         }
                     }
-                    catch
+                    catch (EndOfStreamException)
                     {
                     }
                     br.Close();
