@@ -628,10 +628,10 @@ namespace Norsarix.DeviceAccess
         /// <returns>Hex value string</returns>
         public static string dtfp100(double d)
         {
-            // Scaled by 100 and truncated to 16 bits. For example, 12.34 gives 1234, which is
+            // Scaled by 100, rounded and truncated to 16 bits. For example, 12.34 gives 1234, which is
             // "04D2", and -1.5 gives -150, which is "FF6A".
             d *= 100.0;
-            return string.Format("{0:X4}", (Int16)d);
+            return string.Format("{0:X4}", (Int16)Math.Round(d));
         }
 
         /// <summary>
