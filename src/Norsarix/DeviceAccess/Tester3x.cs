@@ -648,6 +648,10 @@ namespace Norsarix.DeviceAccess
             {
                 return false;
             }
+            catch (IndexOutOfRangeException)
+            {
+                return false;
+            }
 
         }
 
