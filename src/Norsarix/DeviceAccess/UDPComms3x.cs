@@ -54,9 +54,8 @@ namespace Norsarix.DeviceAccess
         }
         public override string GetPortName()
         {
-            // Only works once the socket has a remote end point; sends here go to an explicit
-            // endpoint.
-            return socket.Client.RemoteEndPoint.ToString();
+            // Reports the explicit endpoint that sends here go to.
+            return endpoint != null ? endpoint.ToString() : monitorAddress;
         }
         public override ReturnType RawTransaction(string param, char type, string data, char dest_addr)
         {
@@ -100,6 +99,12 @@ namespace Norsarix.DeviceAccess
             catch (SocketException)
             {
                 RaiseException(ReturnCode.port_error,null);
+            }
+            if (endpoint == null)
+            {
+                IPAddress monitorIp;
+                if (IPAddress.TryParse(monitorAddress, out monitorIp)) endpoint = new IPEndPoint(monitorIp, monitorPort);
+                else { RaiseException(ReturnCode.port_error,null); return null; }
             }
             //send the request
             socket.Send(sendData, sendSize, endpoint);
@@ -220,7 +225,7 @@ namespace Norsarix.DeviceAccess
             // The reply must echo the first two characters of the requested name right after the
             // header; a mismatch means the reply belongs to another request and it is dropped.
             // Names shorter than two characters throw here.
-            if (parameterName[0] != receive[packetHeaderSize  + 0] || parameterName[1] != receive[packetHeaderSize + 1])
+            if (receive.Length < packetHeaderSize + 2 || parameterName[0] != receive[packetHeaderSize  + 0] || parameterName[1] != receive[packetHeaderSize + 1])
             {
                 return null;
             }
@@ -253,7 +258,7 @@ namespace Norsarix.DeviceAccess
                 RaiseException((ReturnCode)receive[4], parameterName);
                 return new ReturnType(null, (int)receive[4]);
             }
-            if (parameterName[0] != receive[packetHeaderSize + 0] || parameterName[1] != receive[packetHeaderSize  + 1])
+            if (receive.Length < packetHeaderSize + 2 || parameterName[0] != receive[packetHeaderSize + 0] || parameterName[1] != receive[packetHeaderSize  + 1])
             {
                 return null;
             }
