@@ -159,8 +159,8 @@ namespace SelroVia
             try
             {
                 // The status is parsed as a decimal int. Example: 5 with masks 1,2,4 gives red,
-                // green, red. Any failure is swallowed and the lamps keep their last colour, grey
-                // before the first good read.
+                // green, red. On any failure every lamp turns grey, the same as before the first
+                // good read, so an old state is not shown as current.
                 int x = int.Parse(_common.ReadVariable(_control.Var, _control.VarType, _control.VarAddress));
 
                 for (int i = 0; i < masks.Length; i++)
@@ -169,7 +169,11 @@ namespace SelroVia
                     else AlarmPanels[i].BackColor = System.Drawing.Color.LimeGreen;
                 }
             }
-            catch { }
+            catch
+            {
+                for (int i = 0; i < AlarmPanels.Length; i++)
+                    AlarmPanels[i].BackColor = System.Drawing.SystemColors.ControlDark;
+            }
         }
 
         protected void contextMenuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
