@@ -122,7 +122,7 @@ namespace AlteLio
                     case "div10":
                         // The cast truncates toward zero. For example, "12.37" writes 123, and
                         // "-0.05" writes 0.
-                        if(!_monitor.WriteVariable(Var, null, Norsarix.DeviceAccess.BaseProtocol.it4h((int)(Double.Parse(Text) * 10)), VarAddr))
+                        if(!_monitor.WriteVariable(Var, null, Norsarix.DeviceAccess.BaseProtocol.it4h((int)((decimal)Double.Parse(Text) * 10)), VarAddr))
                         {
                             ShowStatusMessage("WriteFail", 0);
                             return false;
@@ -132,7 +132,7 @@ namespace AlteLio
 
                     // Type div100 - divide by 100
                     case "div100":
-                        if(!_monitor.WriteVariable(Var, null, Norsarix.DeviceAccess.BaseProtocol.it4h((int)(Double.Parse(Text) * 100)), VarAddr))
+                        if(!_monitor.WriteVariable(Var, null, Norsarix.DeviceAccess.BaseProtocol.it4h((int)((decimal)Double.Parse(Text) * 100)), VarAddr))
                         {
                             ShowStatusMessage("WriteFail", 0);
                             return false;
@@ -142,7 +142,7 @@ namespace AlteLio
 
                     // Type one_pu - scale to one p.u. (i.e. 3276.8) - Regional settings work here except 81.92
                     case "ONE_PU":
-                        if(!_monitor.WriteVariable(Var, null, Norsarix.DeviceAccess.BaseProtocol.it4h((int)(Double.Parse(Text) * 81.92)), VarAddr))
+                        if(!_monitor.WriteVariable(Var, null, Norsarix.DeviceAccess.BaseProtocol.it4h((int)((decimal)Double.Parse(Text) * 81.92m)), VarAddr))
                         {
                             ShowStatusMessage("WriteFail", 0);
                             return false;
@@ -163,7 +163,7 @@ namespace AlteLio
                     case "Current":
                         // Scaled by the same divider used on read, so values round-trip. With
                         // divider 10, "12.5" writes 125.
-                        if(!_monitor.WriteVariable(Var, null, Norsarix.DeviceAccess.BaseProtocol.it4h((int)(Double.Parse(Text) * CurrentDivider)), VarAddr))
+                        if(!_monitor.WriteVariable(Var, null, Norsarix.DeviceAccess.BaseProtocol.it4h((int)((decimal)Double.Parse(Text) * CurrentDivider)), VarAddr))
                         {
                             ShowStatusMessage("WriteFail", 0);
                             return false;
@@ -1173,11 +1173,11 @@ namespace AlteLio
 
                     case "div10":
                         // The cast truncates toward zero, the same as the monitor-side div10.
-                        payload = BaseProtocol.it4h((int)(Double.Parse(Text) * 10.0));
+                        payload = BaseProtocol.it4h((int)((decimal)Double.Parse(Text) * 10));
                         break;
 
                     case "div100":
-                        payload = BaseProtocol.it4h((int)(Double.Parse(Text) * 100.0));
+                        payload = BaseProtocol.it4h((int)((decimal)Double.Parse(Text) * 100));
                         break;
 
                     case "mult20":

@@ -71,6 +71,11 @@ namespace AlteLio.Tests
                 Part<Button>(edit).PerformClick();
                 Assert.Equal("250", common.ReadVariable("Q3", "I"));
                 Assert.False(Part<Button>(edit).Visible);
+                // 0.29 * 100 is just below 29 in binary; the write must still send 29.
+                RENVELINTextEdit hundredths = Find<RENVELINTextEdit>(mainApp, 20, "Hundredths");
+                Part<TextBox>(hundredths).Text = "0.29";
+                Part<Button>(hundredths).PerformClick();
+                Assert.Equal("0.29", common.ReadVariable("Q7", "div100"));
 
                 RENVELINTextEdit readOnly = Find<RENVELINTextEdit>(mainApp, 20, "Software version");
                 Assert.True(Part<TextBox>(readOnly).ReadOnly);
