@@ -6,8 +6,8 @@ using AlteLio;
 namespace AlteLio
 {
     /// <summary>
-    /// Progress window that disables the parent while it is shown. The Cancel button, also
-    /// triggered by Esc, re-enables the parent.
+    /// Progress window that disables the parent while it is shown. Closing it, by the Cancel
+    /// button (also triggered by Esc), the close box or the caller, re-enables the parent.
     /// </summary>
     public class ScanningPort : Form
     {
