@@ -15,9 +15,8 @@ namespace AlteLio.CustomControls
 		public MonitorSnR()
 		{
 			InitializeComponent();
-			// This constructor calls TranslateComponents before _common is set. It is only usable
-			// if something else assigns _common first.
-			_common.TranslateComponents(this.Controls);
+			// _common is never assigned in this constructor, so the translation is skipped.
+			if (_common != null) _common.TranslateComponents(this.Controls);
 			SetUp();
 		}
 
