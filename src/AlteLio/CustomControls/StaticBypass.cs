@@ -11,7 +11,7 @@ namespace AlteLio.CustomControls
     public class StaticBypass : UserControl
     {
         /// <summary>
-        /// The scan reads pass 0x5F directly rather than this constant.
+        /// The module address that the scan reads the static bypass values from.
         /// </summary>
         public const int StaticBypassAddress = 0x5F;
 
@@ -151,22 +151,22 @@ namespace AlteLio.CustomControls
                             static_bypass.output_priority = Int32.Parse(temp_String.Substring(12, 4), System.Globalization.NumberStyles.HexNumber);
                         }
 
-                        static_bypass.mains_input_frequency = float.Parse(_common.ReadRectifierVariable("FA", "div100", 1, 0x5F));
-                        static_bypass.inverter_output_frequency = float.Parse(_common.ReadRectifierVariable("FB", "div100", 1, 0x5F));
-                        static_bypass.sts_output_frequency = Int32.Parse(_common.ReadRectifierVariable("FQ", "I", 1, 0x5F));
+                        static_bypass.mains_input_frequency = float.Parse(_common.ReadRectifierVariable("FA", "div100", 1, StaticBypassAddress));
+                        static_bypass.inverter_output_frequency = float.Parse(_common.ReadRectifierVariable("FB", "div100", 1, StaticBypassAddress));
+                        static_bypass.sts_output_frequency = Int32.Parse(_common.ReadRectifierVariable("FQ", "I", 1, StaticBypassAddress));
 
-                        static_bypass.sts_output_current = float.Parse(_common.ReadRectifierVariable("IO", "div100", 1, 0x5F));
+                        static_bypass.sts_output_current = float.Parse(_common.ReadRectifierVariable("IO", "div100", 1, StaticBypassAddress));
 
                         // This overwrites the power parsed from the SB reply, so the displayed
                         // power always comes from PO when that read succeeds.
-                        static_bypass.sts_output_power = float.Parse(_common.ReadRectifierVariable("PO", "I", 1, 0x5F));
+                        static_bypass.sts_output_power = float.Parse(_common.ReadRectifierVariable("PO", "I", 1, StaticBypassAddress));
 
-                        static_bypass.sts_temperature = float.Parse(_common.ReadRectifierVariable("T1", "div10", 1, 0x5F));
+                        static_bypass.sts_temperature = float.Parse(_common.ReadRectifierVariable("T1", "div10", 1, StaticBypassAddress));
 
-                        static_bypass.mains_input_voltage = float.Parse(_common.ReadRectifierVariable("VA", "div10", 1, 0x5F));
-                        static_bypass.inverter_input_voltage = float.Parse(_common.ReadRectifierVariable("VB", "div10", 1, 0x5F));
-                        static_bypass.sts_output_voltage = float.Parse(_common.ReadRectifierVariable("VO", "div10", 1, 0x5F));
-                        static_bypass.ac_phase_number = int.Parse(_common.ReadRectifierVariable("AC", "I", 1, 0x5F));
+                        static_bypass.mains_input_voltage = float.Parse(_common.ReadRectifierVariable("VA", "div10", 1, StaticBypassAddress));
+                        static_bypass.inverter_input_voltage = float.Parse(_common.ReadRectifierVariable("VB", "div10", 1, StaticBypassAddress));
+                        static_bypass.sts_output_voltage = float.Parse(_common.ReadRectifierVariable("VO", "div10", 1, StaticBypassAddress));
+                        static_bypass.ac_phase_number = int.Parse(_common.ReadRectifierVariable("AC", "I", 1, StaticBypassAddress));
                     }
                     catch (FormatException)
                     {
