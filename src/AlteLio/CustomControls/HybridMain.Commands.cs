@@ -103,17 +103,17 @@ namespace AlteLio.CustomControls
 
 		private void btnAbortCycle_Click(object sender, EventArgs e)
 		{
-			_common.WriteVariable(HybridAbortCycleVar, "I", "1", (char) 0x01);
+			_common.WriteVariable(HybridAbortCycleVar, "I", "1", BaseProtocol.addr_main_micro);
 		}
 
 		private void btnForceMPP_Click(object sender, EventArgs e)
 		{
-			_common.WriteVariable(HybridForceMPPVar, "I", "1", (char) 0x01);
+			_common.WriteVariable(HybridForceMPPVar, "I", "1", BaseProtocol.addr_main_micro);
 		}
 
 		private void btnManualEqualise_Click(object sender, EventArgs e)
 		{
-			_common.WriteVariable(HybridManualEqualiseVar, "I", "1", (char) 0x01);
+			_common.WriteVariable(HybridManualEqualiseVar, "I", "1", BaseProtocol.addr_main_micro);
 		}
 
 		/// <summary>
@@ -153,7 +153,7 @@ namespace AlteLio.CustomControls
 				if (!Int32.TryParse(textBoxText.Trim(), out minutes) || minutes < 0 || minutes > 0xFFFF)
 					return false;
 			}
-			return _common.WriteVariable(HybridManualControlVar, "H", BaseProtocol.it4h(callbackID) + BaseProtocol.it4h(minutes), (char) 0x01);
+			return _common.WriteVariable(HybridManualControlVar, "H", BaseProtocol.it4h(callbackID) + BaseProtocol.it4h(minutes), BaseProtocol.addr_main_micro);
 		}
 
 		/// <summary>
