@@ -81,12 +81,12 @@ namespace SelroVia
 
         public bool PrintControl(ref PrintPageEventArgs e, ref Rectangle baseRect)
         {
-            baseRect.Y += 15;
+            baseRect.Y += MonitorSnR.line_height_print;
             if (baseRect.Y > e.MarginBounds.Bottom)
                 return false;
-            baseRect.X += 5;
+            baseRect.X += MonitorSnR.line_posx;
             e.Graphics.DrawString(checkBox1.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X += 350;
+            baseRect.X += MonitorSnR.line_value_posx;
             if (checkBox1.CheckState == CheckState.Indeterminate)
                 e.Graphics.DrawString("----", MonitorSnR.printFont, Brushes.Black, baseRect);
             else if (checkBox1.Checked)

@@ -200,9 +200,9 @@ namespace SelroVia
         RefreshControl();
       // The title is drawn 20 below the incoming position, and the children start 7 below that, so
       // baseRect.Y grows by 27 before any child prints.
-      baseRect.Y += 20;
+      baseRect.Y += MonitorSnR.line_height_sub;
       e.Graphics.DrawString(groupBox1.Text, MonitorSnR.subFont, Brushes.Black, baseRect);
-      baseRect.Y += 7;
+      baseRect.Y += MonitorSnR.line_spacer;
       try
       {
         // Only these Names are printed. AlarmStatus, RENVELINSecurityInterface, DPHRTCControl,

@@ -86,12 +86,12 @@ namespace SelroVia
 
         public bool PrintControl(ref PrintPageEventArgs e, ref Rectangle baseRect)
         {
-            baseRect.Y += 15;
+            baseRect.Y += MonitorSnR.line_height_print;
             if (baseRect.Y > e.MarginBounds.Bottom)
                 return false;
-            baseRect.X += 5;
+            baseRect.X += MonitorSnR.line_posx;
             e.Graphics.DrawString(labelCaption.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X += 350;
+            baseRect.X += MonitorSnR.line_value_posx;
             e.Graphics.DrawString(textBox1.Text + " " + labelUnits.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
             baseRect.X -= 355;
             return true;

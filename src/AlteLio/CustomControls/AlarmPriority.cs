@@ -286,15 +286,15 @@ namespace AlteLio.CustomControls
                 {
                     if (label_array[print_page_index, print_alarm_index] != null)
                     {
-                        baseRect.Y += 15;
+                        baseRect.Y += MonitorSnR.line_height_print;
                         if (baseRect.Y > e.MarginBounds.Bottom)
                         {
                             return false;
                         }
-                        baseRect.X += 5;
+                        baseRect.X += MonitorSnR.line_posx;
                         e.Graphics.DrawString(label_array[print_page_index, print_alarm_index].Text, MonitorSnR.printFont, Brushes.Black, baseRect);
 
-                        baseRect.X += 350;
+                        baseRect.X += MonitorSnR.line_value_posx;
                         e.Graphics.DrawString(combobox_array[print_page_index, print_alarm_index].Text, MonitorSnR.printFont, Brushes.Black, baseRect);
                         baseRect.X -= 355;
                     }

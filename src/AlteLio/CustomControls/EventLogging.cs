@@ -321,13 +321,13 @@ namespace AlteLio.CustomControls
 
         public bool PrintControl(ref System.Drawing.Printing.PrintPageEventArgs e, ref Rectangle baseRect)
         {
-            baseRect.Y += 20;
+            baseRect.Y += MonitorSnR.line_height_sub;
             e.Graphics.DrawString("Periodic Logging", MonitorSnR.subFont, Brushes.Black, baseRect);
-            baseRect.Y += 7;
-            baseRect.X += 5;
-            baseRect.Y += 15;
+            baseRect.Y += MonitorSnR.line_spacer;
+            baseRect.X += MonitorSnR.line_posx;
+            baseRect.Y += MonitorSnR.line_height_print;
             e.Graphics.DrawString("Enabled", MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X += 350;
+            baseRect.X += MonitorSnR.line_value_posx;
             if (Convert.ToUInt16(_common._monitor.ReadVariable("LM", "", SM3XMICRO)) == 0)
                 e.Graphics.DrawString("FALSE", MonitorSnR.printFont, Brushes.Black, baseRect);
             else
@@ -340,42 +340,42 @@ namespace AlteLio.CustomControls
                 // point, and what was drawn is kept.
                 UInt32 interval = ((UInt32)UInt16.Parse(_common._monitor.ReadVariable("LI", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber)) << 16;
                 interval |= UInt16.Parse(_common._monitor.ReadVariable("LJ", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber);
-                baseRect.X += 5;
-                baseRect.Y += 15;
+                baseRect.X += MonitorSnR.line_posx;
+                baseRect.Y += MonitorSnR.line_height_print;
                 e.Graphics.DrawString("Interval", MonitorSnR.printFont, Brushes.Black, baseRect);
-                baseRect.X += 350;
+                baseRect.X += MonitorSnR.line_value_posx;
                 e.Graphics.DrawString(interval.ToString(), MonitorSnR.printFont, Brushes.Black, baseRect);
-                baseRect.X += 40;
+                baseRect.X += MonitorSnR.line_units_posx;
                 e.Graphics.DrawString("Seconds", MonitorSnR.printFont, Brushes.Black, baseRect);
                 baseRect.X -= 395;
 
                 ulong storage_flags = ((UInt32)UInt16.Parse(_common._monitor.ReadVariable("LC", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber)) << 16;
                 storage_flags |= UInt16.Parse(_common._monitor.ReadVariable("LD", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber);
                 storage_flags |= (ulong)UInt16.Parse(_common._monitor.ReadVariable("LG", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber) << 32;
-                baseRect.Y += 7;
-                baseRect.Y += 15;
-                baseRect.X += 5;
+                baseRect.Y += MonitorSnR.line_spacer;
+                baseRect.Y += MonitorSnR.line_height_print;
+                baseRect.X += MonitorSnR.line_posx;
                 e.Graphics.DrawString("Alarm Flags", MonitorSnR.Italics, Brushes.Black, baseRect);
-                baseRect.X += 350;
+                baseRect.X += MonitorSnR.line_value_posx;
                 e.Graphics.DrawString("Logged", MonitorSnR.Italics, Brushes.Black, baseRect);
-                baseRect.X -= 350;
+                baseRect.X -= MonitorSnR.line_value_posx;
                 PrintAllAlarms(storage_flags, ref e, ref baseRect);
-                baseRect.X -= 5;
+                baseRect.X -= MonitorSnR.line_posx;
 
 
-                baseRect.Y += 7;
-                baseRect.Y += 20;
+                baseRect.Y += MonitorSnR.line_spacer;
+                baseRect.Y += MonitorSnR.line_height_sub;
                 e.Graphics.DrawString("Event Logging", MonitorSnR.subFont, Brushes.Black, baseRect);
-                baseRect.Y += 7;
+                baseRect.Y += MonitorSnR.line_spacer;
                 storage_flags = ((UInt32)UInt16.Parse(_common._monitor.ReadVariable("LE", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber)) << 16;
                 storage_flags |= UInt16.Parse(_common._monitor.ReadVariable("LF", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber);
                 storage_flags |= (ulong)UInt16.Parse(_common._monitor.ReadVariable("LH", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber) << 32;
-                baseRect.Y += 15;
-                baseRect.X += 5;
+                baseRect.Y += MonitorSnR.line_height_print;
+                baseRect.X += MonitorSnR.line_posx;
                 e.Graphics.DrawString("Alarm Flags", MonitorSnR.Italics, Brushes.Black, baseRect);
-                baseRect.X += 350;
+                baseRect.X += MonitorSnR.line_value_posx;
                 e.Graphics.DrawString("Logged", MonitorSnR.Italics, Brushes.Black, baseRect);
-                baseRect.X -= 350;
+                baseRect.X -= MonitorSnR.line_value_posx;
                 PrintAllAlarms(storage_flags, ref e, ref baseRect);
             }
             catch
@@ -423,14 +423,14 @@ namespace AlteLio.CustomControls
 
         private void PrintAlarm(string DisplayText, ulong ul_flags, ulong ul_mask, ref System.Drawing.Printing.PrintPageEventArgs e, ref Rectangle baseRect)
         {
-            baseRect.Y += 15;
+            baseRect.Y += MonitorSnR.line_height_print;
             e.Graphics.DrawString(DisplayText, MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X += 350;
+            baseRect.X += MonitorSnR.line_value_posx;
             if ((ul_flags & ul_mask) != 0)
                 e.Graphics.DrawString("TRUE", MonitorSnR.printFont, Brushes.Black, baseRect);
             else
                 e.Graphics.DrawString("FALSE", MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X -= 350;
+            baseRect.X -= MonitorSnR.line_value_posx;
         }
 
         /// <summary>

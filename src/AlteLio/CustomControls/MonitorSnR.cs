@@ -783,7 +783,7 @@ namespace AlteLio.CustomControls
             r.Y += line_height_head;
             e.Graphics.DrawString("SM3x Monitor Settings", headFont, System.Drawing.Brushes.Black, r);
             r.X += 355;
-            r.Y += 7;
+            r.Y += line_spacer;
             e.Graphics.DrawString("Page " + printed_page_no.ToString(), printFont, System.Drawing.Brushes.Black, r);
             r.X -= 355;
 
@@ -801,7 +801,7 @@ namespace AlteLio.CustomControls
                 r.Y += line_height_sub;
                 e.Graphics.DrawString("...continued...", subFontB, System.Drawing.Brushes.Black, r);
             }
-            r.Y += 7;
+            r.Y += line_spacer;
 
             previous_page_no = page_no;
 

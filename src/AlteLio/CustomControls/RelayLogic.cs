@@ -188,7 +188,7 @@ namespace AlteLio.CustomControls
                 LogicTabPage tab = (LogicTabPage)tabControl_Relays.TabPages[print_tab];
                 for (; print_row < tab.alarms.Count; print_row++)
                 {
-                    baseRect.Y += 15;
+                    baseRect.Y += MonitorSnR.line_height_print;
                     if (baseRect.Y > e.MarginBounds.Bottom)
                         return false;
                     string text;

@@ -218,7 +218,7 @@ namespace AlteLio.CustomControls
             RefreshControl();
             while (i < listBox1.Items.Count)
             {
-                baseRect.Y += 15;
+                baseRect.Y += MonitorSnR.line_height_print;
 
                 if (baseRect.Y > e.MarginBounds.Bottom)
                 {
