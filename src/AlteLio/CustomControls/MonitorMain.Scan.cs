@@ -45,7 +45,7 @@ namespace AlteLio.CustomControls
 			// These buffers are allocated once and the same instances are passed to the UI on
 			// every cycle. This relies on Invoke blocking until ScanCycleDone has finished reading
 			// them before the next cycle overwrites them.
-			RectifierData[] rectifiers		= new RectifierData[170];
+			RectifierData[] rectifiers		= new RectifierData[Common.MaxRectifierCount];
 			StaticBypassData static_bypass	= new StaticBypassData();
 
 			while (true)

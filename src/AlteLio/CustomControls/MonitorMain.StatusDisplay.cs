@@ -454,7 +454,7 @@ namespace AlteLio.CustomControls
 					return 1;
 				return 2;
 			}
-			if(deviceIndex < 85)
+			if(deviceIndex < Common.MaxRectifiersPerBus)
 				return 1;
 			return 2;
 		}
@@ -471,8 +471,8 @@ namespace AlteLio.CustomControls
 					deviceIndex -= 64;
 				return deviceIndex + 1;
 			}
-			if(deviceIndex >= 85)
-				deviceIndex -= 85;
+			if(deviceIndex >= Common.MaxRectifiersPerBus)
+				deviceIndex -= Common.MaxRectifiersPerBus;
 			if(deviceIndex < 64)
 				return deviceIndex + 1;
 			return (deviceIndex - 64) + 100;

@@ -125,7 +125,7 @@ namespace AlteLio.CustomControls
 		{
 			// The array is always replaced, so slots for rectifiers not in the map stay null. The
 			// method returns early on a device error, leaving every slot null.
-			rectifiers = new RectifierData[170];
+			rectifiers = new RectifierData[Common.MaxRectifierCount];
 			uint u;
 			// Callers may pass a null or short array. rack_scheme is then resized to 14 zeroed
 			// positions so the copy below always has room. An existing array of 14 or more entries

@@ -135,7 +135,7 @@ namespace AlteLio.CustomControls
                 {
                     try
                     {
-                        _serialport = new SerialPort(portList[i], 19200, System.IO.Ports.Parity.None, 8, StopBits.One);
+                        _serialport = new SerialPort(portList[i], Common.Baudrate, System.IO.Ports.Parity.None, 8, StopBits.One);
                         _serialport.ReadTimeout = 1000;
                         _serialport.WriteTimeout = 100;
                         Application.DoEvents();
@@ -188,7 +188,7 @@ namespace AlteLio.CustomControls
                 // These are the same 19200 8N1 settings that the scan uses, so a port found by the
                 // scan is reopened the same way. The old link is disconnected (its port closed).
                 _common.SetNewMonitorConnection(new Tester3x(new SerialPort(Settings.Default.MonitorPort,
-                    19200, System.IO.Ports.Parity.None, 8, StopBits.One), _common._mainapp));
+                    Common.Baudrate, System.IO.Ports.Parity.None, 8, StopBits.One), _common._mainapp));
             }
             Settings.Default.Save();
         }
@@ -248,7 +248,7 @@ namespace AlteLio.CustomControls
                 System.Threading.Thread.Sleep(500);
                 _common._monitor.port.ReadTimeout = 5000;
                 _common._monitor.port.WriteTimeout = 100;
-                _common._monitor.port.BaudRate = 19200;
+                _common._monitor.port.BaudRate = Common.Baudrate;
                 _common._monitor.port.Parity = Parity.None;
                 _common._monitor.port.StopBits = StopBits.One;
                 _common._monitor.port.Handshake = Handshake.RequestToSend;
@@ -394,7 +394,7 @@ namespace AlteLio.CustomControls
             // The flag is cleared before the port is touched, so timer ticks stop sending
             // keep-alive reads during the hang-up exchange.
             send_keep_alive_message = false;
-            _common._monitor.port.BaudRate = 19200;
+            _common._monitor.port.BaudRate = Common.Baudrate;
             _common._monitor.port.Handshake = Handshake.RequestToSend;
             try
             {

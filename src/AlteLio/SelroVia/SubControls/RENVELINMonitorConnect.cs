@@ -1001,7 +1001,7 @@ namespace AlteLio.SelroVia.SubControls
 								txtConnect.Update();
 								// The port is set to 19200 baud, 8 data bits, no parity and one
 								// stop bit.
-								comPort = new SerialPort(comPortName, 19200, Parity.None, 8, StopBits.One);
+								comPort = new SerialPort(comPortName, Common.Baudrate, Parity.None, 8, StopBits.One);
 								if (comPort.IsOpen)
 									break;
 
