@@ -122,7 +122,7 @@ namespace SelroVia
             e.Graphics.DrawString(labelCaption.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
             baseRect.X += MonitorSnR.line_value_posx;
             e.Graphics.DrawString(labelValue.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X -= 355;
+            baseRect.X -= MonitorSnR.line_posx + MonitorSnR.line_value_posx;
             for (int i = 0; i < BitCheckBoxes.Length; i++)
             {
                 baseRect.Y += MonitorSnR.line_height_print;

@@ -93,7 +93,7 @@ namespace SelroVia
                 e.Graphics.DrawString("TRUE", MonitorSnR.printFont, Brushes.Black, baseRect);
             else
                 e.Graphics.DrawString("FALSE", MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X -= 355;
+            baseRect.X -= MonitorSnR.line_posx + MonitorSnR.line_value_posx;
             return true;
         }
 

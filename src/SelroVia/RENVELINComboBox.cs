@@ -101,7 +101,7 @@ namespace SelroVia
             e.Graphics.DrawString(labelCaption.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
             baseRect.X += MonitorSnR.line_value_posx;
             e.Graphics.DrawString(comboBox1.Text, MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X -= 355;
+            baseRect.X -= MonitorSnR.line_posx + MonitorSnR.line_value_posx;
             return true;
         }
 

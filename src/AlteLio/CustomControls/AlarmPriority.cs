@@ -296,7 +296,7 @@ namespace AlteLio.CustomControls
 
                         baseRect.X += MonitorSnR.line_value_posx;
                         e.Graphics.DrawString(combobox_array[print_page_index, print_alarm_index].Text, MonitorSnR.printFont, Brushes.Black, baseRect);
-                        baseRect.X -= 355;
+                        baseRect.X -= MonitorSnR.line_posx + MonitorSnR.line_value_posx;
                     }
 
                     print_alarm_index++;

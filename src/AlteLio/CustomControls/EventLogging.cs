@@ -332,7 +332,7 @@ namespace AlteLio.CustomControls
                 e.Graphics.DrawString("FALSE", MonitorSnR.printFont, Brushes.Black, baseRect);
             else
                 e.Graphics.DrawString("TRUE", MonitorSnR.printFont, Brushes.Black, baseRect);
-            baseRect.X -= 355;
+            baseRect.X -= MonitorSnR.line_posx + MonitorSnR.line_value_posx;
             try
             {
                 // Print output mirrors RefreshControl: LI:LJ is the interval, LC:LD:LG the periodic
@@ -347,7 +347,7 @@ namespace AlteLio.CustomControls
                 e.Graphics.DrawString(interval.ToString(), MonitorSnR.printFont, Brushes.Black, baseRect);
                 baseRect.X += MonitorSnR.line_units_posx;
                 e.Graphics.DrawString("Seconds", MonitorSnR.printFont, Brushes.Black, baseRect);
-                baseRect.X -= 395;
+                baseRect.X -= MonitorSnR.line_posx + MonitorSnR.line_value_posx + MonitorSnR.line_units_posx;
 
                 ulong storage_flags = ((UInt32)UInt16.Parse(_common._monitor.ReadVariable("LC", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber)) << 16;
                 storage_flags |= UInt16.Parse(_common._monitor.ReadVariable("LD", "", SM3XMICRO), System.Globalization.NumberStyles.HexNumber);
