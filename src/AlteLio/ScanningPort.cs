@@ -75,7 +75,6 @@ namespace AlteLio
 
         private void button1_Click(object sender, EventArgs e)
         {
-            _parent.Enabled = true;
             Close();
         }
 
