@@ -1279,13 +1279,13 @@ namespace AlteLio
 
                 switch(VarType)
                 {
-                    case "I":
+                    case "IU":
                         rectDouble = rectInt;
 
-                        // "I" breaks out to the shared tail below, which adds 65536 to negatives.
-                        // Here it behaves as unsigned, unlike the monitor-side "I".
+                        // "IU" breaks out to the shared tail below, which adds 65536 to negatives,
+                        // as the monitor-side "IU" does.
                         break;
-                    case "IU":
+                    case "I":
                         rectDouble = rectInt;
                         ShowStatusMessage("ReadSuccess", 100);
 
@@ -1335,7 +1335,7 @@ namespace AlteLio
                         return "----";
                 }
 
-                if(VarType == "I")
+                if(VarType == "IU")
                 {
                     if(rectDouble < 0) rectDouble += 65536;
                 }

@@ -160,6 +160,12 @@ namespace AlteLio.Tests
                     Assert.Equal("0078", common._monitor.ReadVariable("&1", "014B5601", BaseProtocol.addr_main_micro));
                     // The factory row stays as it is while the Factory filter is off.
                     Assert.Equal("4142", common._monitor.ReadVariable("&1", "01494401", BaseProtocol.addr_main_micro));
+
+                    // A negative calibration reads back signed as "I"; "IU" reads it unsigned.
+                    common._monitor.WriteVariable("&1", "014B5601", "FFF6", BaseProtocol.addr_main_micro);
+                    StandIn.Field<Button>(snr, "buttonGenerateList").PerformClick();
+                    Assert.Equal("-10", grid.Rows[2].Cells[3].Value);
+                    Assert.Equal("65526", common.ReadVariable("R_KV", "IU"));
                 }
                 finally
                 {

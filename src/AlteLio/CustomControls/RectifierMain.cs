@@ -631,7 +631,7 @@ namespace AlteLio.CustomControls
                     RectifierData _RectData2 = _common._monitor.GetRectifierData(n);
                     data.alarm_status = _RectData2.alarm_status_32;
 
-                    uint mmode = uint.Parse(_common.ReadRectifierVariable("MM", "I"));
+                    uint mmode = uint.Parse(_common.ReadRectifierVariable("MM", "IU"));
 
                     switch (mmode)
                     {
@@ -655,8 +655,8 @@ namespace AlteLio.CustomControls
                             break;
                     }
 #if true
-                    data.debug += "A# : " + (uint.Parse(_common.ReadRectifierVariable("A#", "I"))).ToString("X4") + "\r\n";
-                    data.debug += "A% : " + (uint.Parse(_common.ReadRectifierVariable("A%", "I"))).ToString("X4") + "\r\n";
+                    data.debug += "A# : " + (uint.Parse(_common.ReadRectifierVariable("A#", "IU"))).ToString("X4") + "\r\n";
+                    data.debug += "A% : " + (uint.Parse(_common.ReadRectifierVariable("A%", "IU"))).ToString("X4") + "\r\n";
 #endif
                 }
                 else
@@ -664,12 +664,12 @@ namespace AlteLio.CustomControls
                     if (data.product_id == 0xBB)
                     {
                         data.debug += "Vitali 2048HE\r\n";
-                        data.debug += "CB : " + (uint.Parse(_common.ReadRectifierVariable("CB", "I"))).ToString("X4") + "\r\n";
+                        data.debug += "CB : " + (uint.Parse(_common.ReadRectifierVariable("CB", "IU"))).ToString("X4") + "\r\n";
                     }
 
                     // Load status of Alarms
 
-                    string alarm_status = _common.ReadRectifierVariable("A#", "I");
+                    string alarm_status = _common.ReadRectifierVariable("A#", "IU");
                     if (alarm_status != null)
                         data.alarm_status = uint.Parse(alarm_status);
                     else
