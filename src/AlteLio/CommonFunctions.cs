@@ -790,8 +790,7 @@ namespace AlteLio
         }
 
         /// <summary>
-        /// length counts 16-bit characters. A reply of length*4 'F's would mean an erased slot, but
-        /// this check compares against only length*2 'F's.
+        /// length counts 16-bit characters. A reply of length*4 'F's means an erased slot.
         /// </summary>
         private string ReadStringGeneric(string parameter, string parameterExtension, int length)
         {
@@ -810,7 +809,7 @@ namespace AlteLio
 
             if(length > 0)
             {
-                string stringoflength = new string('F', length * 2);
+                string stringoflength = new string('F', length * 4);
 
                 //If its an empty string of all 'F's then report it as a blank string
                 if(outStr == stringoflength)

@@ -201,6 +201,9 @@ namespace AlteLio.Tests
                 Part<Button>(screen).PerformClick();
                 Assert.Equal("Fuel", common.ReadCustomScreenString(0));
                 Assert.Equal("Fuel", common.CustomVariables.GetLabel(0, false));
+                // An erased slot, all F digits for its 13 characters, reads as blank.
+                common._monitor.WriteVariable("D\u00FA", "0000", new string('F', 13 * 4), BaseProtocol.addr_main_micro);
+                Assert.Equal("", common.ReadCustomScreenString(0));
                 mainApp.Close();
             }
         }
