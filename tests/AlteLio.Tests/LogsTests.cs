@@ -71,6 +71,21 @@ namespace AlteLio.Tests
                 Assert.Equal("000000", standIn.Connect().ReadVariable("LA"));
                 form.Close();
             }
+
+            // A packed record holding only alarm word 1 (flag 0x8) keeps its alarm block.
+            string seed = StandIn.SeedWith("sm36nt2.sm3x", "<Var4C4101>000000</Var4C4101>", "<Var4C4101>000000</Var4C4101><Var3F5001>0001</Var3F5001>"
+                + "<Var4C5001>30000000000000080001000000000000000000000000000000000000</Var4C5001><Var4C5001 err=\"6\"></Var4C5001>");
+            using (StandIn standIn = new StandIn(seed))
+            {
+                Common common;
+                Form form;
+                EventLogging page = Page<EventLogging>(standIn, 70, out common, out form);
+                Find<RadioButton>(page, "radioButtonReadAll").Checked = true;
+                Find<Button>(page, "buttonLoad").PerformClick();
+                StandIn.PumpUntil(() => Find<Label>(page, "labelRecords").Text == "1", 10000);
+                Assert.StartsWith("Unused (0,0", (string)StandIn.Field<DataTable>(page, "table").Rows[0]["Alarms"]);
+                form.Close();
+            }
         }
 
         [Fact]

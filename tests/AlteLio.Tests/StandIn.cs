@@ -79,6 +79,18 @@ namespace AlteLio.Tests
             return port;
         }
 
+        /// <summary>
+        /// A copy of a shipped seed with one text replaced, for a device state the seed does not hold.
+        /// </summary>
+        public static string SeedWith(string seed, string oldText, string newText)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "seed-" + Guid.NewGuid().ToString("N") + ".sm3x");
+            string text = File.ReadAllText(Path.Combine(Root, "stubs", "DeviceStandIn", "seeds", seed));
+            Xunit.Assert.Contains(oldText, text);
+            File.WriteAllText(path, text.Replace(oldText, newText));
+            return path;
+        }
+
         private static string FindRoot()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;

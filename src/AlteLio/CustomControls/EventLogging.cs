@@ -1128,9 +1128,9 @@ namespace AlteLio.CustomControls
                 s = s.Substring(0, 16) + repeated("7FFF", 7) + s.Substring(16);
             if ((flags & 0x00000004) == 0)
                 s = s.Substring(0, 44) + repeated("7FFF", 7) + s.Substring(44);
-            // Any of the alarm-word bits 0x10 to 0x1000 keeps the whole 40-character alarm block.
+            // Any of the alarm-word bits 0x8 to 0x1000 keeps the whole 40-character alarm block.
             // The block is only padded when all of those bits are clear.
-            if ((flags & 0x00001FF0) == 0)
+            if ((flags & 0x00001FF8) == 0)
                 s = s.Substring(0, 72) + repeated("0000", 10) + s.Substring(72);
             if ((flags & 0x000F6000) == 0)
                 s = s.Substring(0, 112) + repeated("7FFF", 8) + s.Substring(112);
