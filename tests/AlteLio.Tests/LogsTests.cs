@@ -190,6 +190,21 @@ namespace AlteLio.Tests
                 Assert.Equal(new object[] { "Door Open" }, list.Items.Cast<object>().ToArray());
                 form.Close();
             }
+
+            // A read that stops at word 5 leaves the later words unread: a write then keeps word 6's traps.
+            string seed = StandIn.SeedWith("sm36nt2.sm3x", "<Var420504>0000</Var420504>", "<Var420504 err=\"5\"></Var420504>");
+            using (StandIn standIn = new StandIn(seed))
+            {
+                UDPComms3x link = standIn.Connect();
+                link.WriteVariable("B\u0006", null, "0001", BaseProtocol.addr_network_micro);
+                Common common;
+                Form form;
+                SNMPAlarmTrapSelector page = Page<SNMPAlarmTrapSelector>(standIn, 73, out common, out form);
+                page.RefreshControl();
+                page.WriteVar();
+                Assert.Equal("0001", link.ReadVariable("B\u0006", null, BaseProtocol.addr_network_micro));
+                form.Close();
+            }
         }
 
         [Fact]

@@ -20,6 +20,12 @@ namespace AlteLio.CustomControls
         /// can continue on the next page, and it returns to zero once the whole list is printed.
         /// </summary>
         int print_index = 0;
+
+        /// <summary>
+        /// Set while the last read stopped before every word was read: the list then lacks the
+        /// unread words' alarms, so WriteVar would clear them on the device.
+        /// </summary>
+        bool read_failed = false;
         public SNMPAlarmTrapSelector()
         {
             InitializeComponent();
@@ -196,9 +202,12 @@ namespace AlteLio.CustomControls
                 // Runs only if every word was read, so after a failed read the write button keeps
                 // its previous state.
                 button1.Visible = false;
+                read_failed = false;
             }
             catch
             {
+                read_failed = true;
+                _common.ShowStatusMessage("ReadFail", 0);
             }
 
             for(i=0;i<listBox1.Items.Count;i++)
@@ -246,6 +255,13 @@ namespace AlteLio.CustomControls
             
 
             int num_alarm_masks = Common.AlarmWordsTotal(_common,true);
+
+            // After a failed read nothing is written until a read succeeds.
+            if (read_failed)
+            {
+                _common.ShowStatusMessage("WriteFail", 0);
+                return;
+            }
 
             // If basic customer permission is missing, the user is asked to log in, and nothing is
             // written unless that login succeeds.
