@@ -333,7 +333,7 @@ namespace AlteLio.CustomControls
                 // A password of "0" is shown as an empty box.
                 if (val_pw == "0") textBoxPW.Text = ""; else textBoxPW.Text = val_pw;
 
-                string val_UPW = _common.ReadVariable("PX", "I");
+                string val_UPW = _common.ReadVariable("PX", "IU");
                 // 65535 means the user password is disabled. It is shown as the translated word,
                 // not as the number.
                 if (val_UPW == "65535") textBoxUPW.Text = _common.getTranslation("Disabled"); else textBoxUPW.Text = val_UPW;
@@ -398,13 +398,17 @@ namespace AlteLio.CustomControls
                 DisableWriteToggle = "Disable";
                 buttonDisableWrite.Text = _common.getTranslation("Disable");
                 textBoxUPW.ForeColor = Color.Green;
-                _common.WriteVariable("PX", "I", textBoxUPW.Text);
+                // As in writeToolStripMenuItem_Click, the translated "Disabled" word is written as
+                // 65535.
+                _common.WriteVariable("PX", "I", textBoxUPW.Text == _common.getTranslation("Disabled") ? "65535" : textBoxUPW.Text);
             }
             else
             {
+                // The text is set first: its TextChanged switches the button to Write, and the
+                // lines after it put the button back to Disable.
+                textBoxUPW.Text = _common.getTranslation("Disabled");
                 DisableWriteToggle = "Disable";
                 buttonDisableWrite.Text = _common.getTranslation("Disable");
-                textBoxUPW.Text = _common.getTranslation("Disabled");
                 textBoxUPW.ForeColor = Color.Green;
                 _common.WriteVariable("PX", "I", "65535");
             }
