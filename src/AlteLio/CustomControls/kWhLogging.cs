@@ -897,10 +897,10 @@ namespace AlteLio.CustomControls
 
         private void dgRealtime_VisibleChanged(object sender, EventArgs e)
         {
-            if (dgRealtime.Visible)
+            if (dgRealtime.Visible && _common != null)
             {
                 // Every time the grid becomes visible, such as on switching to the realtime tab,
-                // the monitor is read on the UI thread.
+                // the monitor is read on the UI thread. Before Setup has run there is no monitor.
                 loadRealtimeValues();
             }
         }
