@@ -62,7 +62,7 @@ namespace AlteLio.CustomControls
 			tmpPV = FormatPacketField(rawPacket1.Substring( 48, 2), "IU");
 			txtHybrid1HAttempts.Text = tmpPV.stringValue;
 
-			tmpPV = FormatPacketField(rawPacket1.Substring(pollingFade, 2), "IU");
+			tmpPV = FormatPacketField(rawPacket1.Substring(50, 2), "IU");
 			txtRapidRepeats.Text = tmpPV.stringValue;
 
 			tmpPV = FormatPacketField(rawPacket1.Substring(62, 1), "HSTART");
